@@ -1,0 +1,88 @@
+using System;
+using System.Xml;
+using System.Xml.Serialization;
+using GalviRex.Interface;
+
+namespace GalviRex.Data.ProgramSchedulesData
+{
+	/// <summary>
+	/// プロデューサ用スケジュールクラス
+	/// スケジュールリストに格納するスケジュールアイテム
+	/// </summary>
+	public class ProgramSchedule : CoreInterface
+	{
+		//***********************************
+		// XMLタグ用の定数群
+		//***********************************
+		public const string ConstTagStart = "start";
+		public const string ConstTagTime = "time";
+		public const string ConstTagName = "name";
+
+		//***********************************
+		// 保持する物理情報
+		//***********************************
+		private int _start;
+		public int Start { get { return (_start); } set { _start = value; } }
+		private int _time;
+		public int Time { get { return (_time); } set { _time = value; } }
+		private string _name;
+		public string Name { get { return (_name); } set { _name = value; } }
+
+		//***********************************
+		// CoreInterface定義メソッド（仮想メソッド実装）
+		//***********************************
+		public string GetNodeString()
+		{
+			string nodeString = string.Empty;
+			// Values are concatenated without escaping, so a name containing markup characters
+			// yields malformed XML.
+			nodeString = nodeString + "<" + ConstTagStart + ">" + _start.ToString() + "</" + ConstTagStart + ">";
+			nodeString = nodeString + "<" + ConstTagTime + ">" + _time.ToString() + "</" + ConstTagTime + ">";
+			nodeString = nodeString + "<" + ConstTagName + ">" + _name + "</" + ConstTagName + ">";
+			return (nodeString);
+		}
+		public void SetNode(XmlNode Node)
+		{
+			// Fields are reset first so a missing or unparsable element leaves 0 or empty rather
+			// than an old value.
+			_start = 0;
+			_time = 0;
+			_name = string.Empty;
+			XmlNode node01 = Node.SelectSingleNode(ConstTagStart);
+			if(node01 != null)
+			{
+				// A failed parse sets the value to 0.
+				Int32.TryParse(node01.InnerText, out _start);
+			}
+			XmlNode node02 = Node.SelectSingleNode(ConstTagTime);
+			if(node02!=null)
+			{
+				Int32.TryParse(node02.InnerText, out _time);
+			}
+			XmlNode node03 = Node.SelectSingleNode(ConstTagName);
+			if(node03 != null)
+			{
+				_name = node03.InnerText;
+			}
+		}
+		//***********************************
+		// コンストラクタ
+		//***********************************
+		public ProgramSchedule(int start, int time, string name)
+		{
+			_start = start;
+			_time = time;
+			_name = name;
+		}
+		public ProgramSchedule(XmlNode node)
+		{
+			this.SetNode(node);
+		}
+		/// <summary>
+		/// Leaves the name null, unlike SetNode, which defaults it to empty.
+		/// </summary>
+		public ProgramSchedule()
+		{
+		}
+	}
+}
