@@ -54,7 +54,12 @@ namespace GalviRex
             YesNo = 4,
             YesNoCancel = 3,
             RetryCancel = 5,
-            AbortRetryIgnore = 2
+            AbortRetryIgnore = 2,
+            Close = OK,
+            YesOrNo = YesNo,
+            OkCancel = OKCancel,
+            OK_CopyCancel8 = OKCancel,
+            Yes_No6 = YesNo
         }
         /// <summary>
         /// Messege Box の　アイコン表示
@@ -73,7 +78,8 @@ namespace GalviRex
             Error = 0x10,
             Asterisk = 0x40,
             Exclamation = 0x30,
-            Stop = 0x10
+            Stop = 0x10,
+            Hand = Error
         }
         /// <summary>
         /// Messege Box の　返信値
@@ -89,7 +95,10 @@ namespace GalviRex
             Retry = 4,
             Ignore = 5,
             Yes = 6,
-            No = 7
+            No = 7,
+            Ok = OK,
+            OK1 = OK,
+            No7 = No
         }
 
         #region Constant
@@ -609,13 +618,13 @@ namespace GalviRex
                 // folder name is appended without one.
                 distributeDrive = value;
                 distributeDataFolder = distributeDrive + ConstLordadorDataDistributeFolder;
-                distributeDisplayDataFolder = distributeDataFolder + "\\" + ConstDisplayDataFolder;
-                distributeDisplayDataLordadorContentFolder = distributeDisplayDataFolder + "\\" + ConstLordadorContentsFolder;
-                distributeDisplayDataProgramFolder = distributeDisplayDataFolder + "\\" + ConstProgramsFolder;
-                distributeDisplayDataProgramScheduleFolder = distributeDisplayDataFolder + "\\" + ConstProgramSchedulesFolder;
-                distributeDisplayDataWeekScheduleFolder = distributeDisplayDataFolder + "\\" + ConstWeekSchedulesFolder;
-                distributeDisplayDataScheduleFolder = distributeDisplayDataFolder + "\\" + ConstSchedulesFolder;
-                distributeDisplayDataLocalFolder = distributeDisplayDataFolder + "\\" + ConstLocalDataFolder;
+                distributeDisplayDataFolder = distributeDataFolder + Path.DirectorySeparatorChar + ConstDisplayDataFolder;
+                distributeDisplayDataLordadorContentFolder = distributeDisplayDataFolder + Path.DirectorySeparatorChar + ConstLordadorContentsFolder;
+                distributeDisplayDataProgramFolder = distributeDisplayDataFolder + Path.DirectorySeparatorChar + ConstProgramsFolder;
+                distributeDisplayDataProgramScheduleFolder = distributeDisplayDataFolder + Path.DirectorySeparatorChar + ConstProgramSchedulesFolder;
+                distributeDisplayDataWeekScheduleFolder = distributeDisplayDataFolder + Path.DirectorySeparatorChar + ConstWeekSchedulesFolder;
+                distributeDisplayDataScheduleFolder = distributeDisplayDataFolder + Path.DirectorySeparatorChar + ConstSchedulesFolder;
+                distributeDisplayDataLocalFolder = distributeDisplayDataFolder + Path.DirectorySeparatorChar + ConstLocalDataFolder;
             }
         }
         public string DistributeDataFolder
@@ -730,7 +739,7 @@ namespace GalviRex
             
             // Trace output goes to <path>\Log and is tagged with the host name, so logs from
             // several machines can be told apart.
-            traceMain = new Lordador_TraceMain(path + "\\" + ConstLogFolder, myComputerNameIs,_debugMode);
+            traceMain = new Lordador_TraceMain(path + Path.DirectorySeparatorChar + ConstLogFolder, myComputerNameIs,_debugMode);
 
             lordadorMode = new LordadorMode(_lordadorExecuteMode, _lordadorExecuteLevel);
             lordadorColor = new LordadorSystemColor();
@@ -769,16 +778,16 @@ namespace GalviRex
             #endregion
 
             #region VirtualScreen Load
-            CreateVirtualScreen(lordador_DataPath + "\\" + ConstSettingFolder);
+            CreateVirtualScreen(lordador_DataPath + Path.DirectorySeparatorChar + ConstSettingFolder);
             #endregion
 
             #region LordadorStacks
             // Both image stocks share the data path and are told apart by their stock type.
             this.lordadorWebStock = new LordadorStackImage(path, false
-                , LordadorStackImage.LordadorStackImageType.WebImageStock);
+                , LordadorStackImage.LordadorStackImageType.Web);
 
             this.lordadorImageStock = new LordadorStackImage(path, false
-                , LordadorStackImage.LordadorStackImageType.BitmapImageStock);
+                , LordadorStackImage.LordadorStackImageType.Image);
             #endregion
 
             #region LastDisplayData
@@ -834,15 +843,15 @@ namespace GalviRex
                 // myDisplayDataFolder is relative to the data path, for example
                 // "MediaPlayer.Data\Display.Data". The mode folder is rebuilt from its first
                 // segment, so both always refer to the same folder.
-                this.myDisplayDataFolder = ConstControlCenterFolder + "\\" + ConstDisplayDataFolder;
+                this.myDisplayDataFolder = ConstControlCenterFolder + Path.DirectorySeparatorChar + ConstDisplayDataFolder;
 
-                ModeFolder = dataPath + "\\" + this.myDisplayDataFolder.Split('\\')[0];
+                ModeFolder = dataPath + Path.DirectorySeparatorChar + this.myDisplayDataFolder.Split(Path.DirectorySeparatorChar)[0];
             }
             else
             {
-                this.myDisplayDataFolder = ConstMediaPlayerFolder + "\\" +  ConstDisplayDataFolder;
+                this.myDisplayDataFolder = ConstMediaPlayerFolder + Path.DirectorySeparatorChar +  ConstDisplayDataFolder;
 
-                ModeFolder =  dataPath + "\\" + this.myDisplayDataFolder.Split('\\')[0];
+                ModeFolder =  dataPath + Path.DirectorySeparatorChar + this.myDisplayDataFolder.Split(Path.DirectorySeparatorChar)[0];
             }
 
             // Only the mode folder and the Display.Data subtree are created here. The material
@@ -861,14 +870,14 @@ namespace GalviRex
 
             #region ContentFolder
 
-            this.contentsFolder = ModeFolder + "\\" + ConstContentsFolder;
+            this.contentsFolder = ModeFolder + Path.DirectorySeparatorChar + ConstContentsFolder;
             contentData = new DataCollections<Content>(this.contentsFolder);
 
             #endregion
 
             #region LayoutFolder
 
-            this.layoutsFolder = ModeFolder + "\\" + ConstLayoutsFolder;
+            this.layoutsFolder = ModeFolder + Path.DirectorySeparatorChar + ConstLayoutsFolder;
             this.layoutData = new DataCollections<Layout>(this.layoutsFolder);
 
             // Runs on every start after the layout collection is loaded. This needs rm, so the
@@ -879,42 +888,42 @@ namespace GalviRex
 
             #region LordadorContentFolder
 
-            this.lordadorContentsFolder = ModeFolder + "\\" + ConstLordadorContentsFolder;
+            this.lordadorContentsFolder = ModeFolder + Path.DirectorySeparatorChar + ConstLordadorContentsFolder;
             this.lordadorContentData = new DataCollections<LordadorContent>(this.lordadorContentsFolder);
 
             #endregion
 
             #region ProgramFolder
 
-            this.programsFolder = ModeFolder + "\\" + ConstProgramsFolder;
+            this.programsFolder = ModeFolder + Path.DirectorySeparatorChar + ConstProgramsFolder;
             this.programData = new DataCollections<Program>(this.programsFolder);
 
             #endregion
 
             #region ProgramScheduleFolder
 
-            this.programSchedulesFolder = ModeFolder + "\\" + ConstProgramSchedulesFolder;
+            this.programSchedulesFolder = ModeFolder + Path.DirectorySeparatorChar + ConstProgramSchedulesFolder;
             this.programScheduleData = new DataCollections<ProgramSchedule>(this.programSchedulesFolder);
 
             #endregion
 
             #region WeekScheduleFolder
 
-            this.weekSchedulesFolder = ModeFolder + "\\" + ConstWeekSchedulesFolder;
+            this.weekSchedulesFolder = ModeFolder + Path.DirectorySeparatorChar + ConstWeekSchedulesFolder;
             this.weekScheduleData = new DataCollections<WeekSchedule>(this.weekSchedulesFolder);
 
             #endregion
 
             #region ScheduleFolder
 
-            this.schedulesFolder = ModeFolder + "\\" + ConstSchedulesFolder;
+            this.schedulesFolder = ModeFolder + Path.DirectorySeparatorChar + ConstSchedulesFolder;
             this.scheduleData = new DataCollections<Schedule>(this.schedulesFolder);
 
             #endregion
 
             #region PlayerFolder
 
-            this.playersFolder = ModeFolder + "\\" + ConstPlayersFolder;
+            this.playersFolder = ModeFolder + Path.DirectorySeparatorChar + ConstPlayersFolder;
             this.playerData = new DataCollections<Player>(this.playersFolder);
 
             #endregion
@@ -928,7 +937,7 @@ namespace GalviRex
             #region DisplayDataFolderCheck
             // The display-data subfolders are created in full before the distribute copy below,
             // because that copy lists their files and copies into them.
-            this.displayDataFolder = ModeFolder + "\\" + ConstDisplayDataFolder;
+            this.displayDataFolder = ModeFolder + Path.DirectorySeparatorChar + ConstDisplayDataFolder;
             if (!Directory.Exists(displayDataFolder))
             {
                 Directory.CreateDirectory(displayDataFolder);
@@ -938,7 +947,7 @@ namespace GalviRex
             #region DisplayDataFolder
             #region LordadorContentFolderCheck
 
-            this.displayDataLordadorContentFolder = displayDataFolder + "\\" + ConstLordadorContentsFolder;
+            this.displayDataLordadorContentFolder = displayDataFolder + Path.DirectorySeparatorChar + ConstLordadorContentsFolder;
             if (!Directory.Exists(displayDataLordadorContentFolder))
             {
                 Directory.CreateDirectory(displayDataLordadorContentFolder);
@@ -946,48 +955,48 @@ namespace GalviRex
             #endregion
             // Every folder has both an absolute path (displayData...) and a path relative to the
             // data path (myDisplayData...); both use the same subfolder names.
-            this.myDisplayDataLordadorContentFolder = this.myDisplayDataFolder + "\\" + ConstLordadorContentsFolder;
+            this.myDisplayDataLordadorContentFolder = this.myDisplayDataFolder + Path.DirectorySeparatorChar + ConstLordadorContentsFolder;
             #region ProgramFolderCheck
-            this.displayDataProgramFolder = displayDataFolder + "\\" + ConstProgramsFolder;
+            this.displayDataProgramFolder = displayDataFolder + Path.DirectorySeparatorChar + ConstProgramsFolder;
             if (!Directory.Exists(displayDataProgramFolder))
             {
                 Directory.CreateDirectory(displayDataProgramFolder);
             }
             #endregion
-            this.myDisplayDataProgramFolder = this.myDisplayDataFolder + "\\" + ConstProgramsFolder;
+            this.myDisplayDataProgramFolder = this.myDisplayDataFolder + Path.DirectorySeparatorChar + ConstProgramsFolder;
             #region ProgramScheduleFolderCheck
-            this.displayDataProgramScheduleFolder = displayDataFolder + "\\" + ConstProgramSchedulesFolder;
+            this.displayDataProgramScheduleFolder = displayDataFolder + Path.DirectorySeparatorChar + ConstProgramSchedulesFolder;
             if (!Directory.Exists(displayDataProgramScheduleFolder))
             {
                 Directory.CreateDirectory(displayDataProgramScheduleFolder);
             }
             #endregion
-            this.myDisplayDataProgramScheduleFolder = this.myDisplayDataFolder + "\\" + ConstProgramSchedulesFolder;
+            this.myDisplayDataProgramScheduleFolder = this.myDisplayDataFolder + Path.DirectorySeparatorChar + ConstProgramSchedulesFolder;
             #region WeekScheduleFolderCheck
-            this.displayDataWeekScheduleFolder = displayDataFolder + "\\" + ConstWeekSchedulesFolder;
+            this.displayDataWeekScheduleFolder = displayDataFolder + Path.DirectorySeparatorChar + ConstWeekSchedulesFolder;
             if (!Directory.Exists(displayDataWeekScheduleFolder))
             {
                 Directory.CreateDirectory(displayDataWeekScheduleFolder);
             }
             #endregion
-            this.myDisplayDataWeekScheduleFolder = this.myDisplayDataFolder + "\\" + ConstWeekSchedulesFolder;
+            this.myDisplayDataWeekScheduleFolder = this.myDisplayDataFolder + Path.DirectorySeparatorChar + ConstWeekSchedulesFolder;
             #region ScheduleFolderCheck
-            this.displayDataScheduleFolder = displayDataFolder + "\\" + ConstSchedulesFolder;
+            this.displayDataScheduleFolder = displayDataFolder + Path.DirectorySeparatorChar + ConstSchedulesFolder;
             if (!Directory.Exists(displayDataScheduleFolder))
             {
                 Directory.CreateDirectory(displayDataScheduleFolder);
             }
             #endregion
-            this.myDisplayDataScheduleFolder = this.myDisplayDataFolder + "\\" + ConstSchedulesFolder;
+            this.myDisplayDataScheduleFolder = this.myDisplayDataFolder + Path.DirectorySeparatorChar + ConstSchedulesFolder;
 
             #region LocalFolderCheck
-            this.displayDataLocalFolder = displayDataFolder + "\\" + ConstLocalDataFolder;
+            this.displayDataLocalFolder = displayDataFolder + Path.DirectorySeparatorChar + ConstLocalDataFolder;
             if (!Directory.Exists(displayDataLocalFolder))
             {
                 Directory.CreateDirectory(displayDataLocalFolder);
             }
             #endregion
-            this.myDisplayDataLocalFolder = this.myDisplayDataFolder + "\\" + ConstLocalDataFolder;
+            this.myDisplayDataLocalFolder = this.myDisplayDataFolder + Path.DirectorySeparatorChar + ConstLocalDataFolder;
             #endregion
 
             #endregion
@@ -1039,7 +1048,7 @@ namespace GalviRex
 
             if (mediaPlayerSettings.InitialSchedule == true)
             {
-                string filePath = this.displayDataFolder + "\\" + ConstLastDisplayDataFileName;
+                string filePath = this.displayDataFolder + Path.DirectorySeparatorChar + ConstLastDisplayDataFileName;
 
                 if (File.Exists(filePath))
                 {
@@ -1075,7 +1084,7 @@ namespace GalviRex
         {
             // The old file is always removed, even when InitialSchedule is off. In that case the
             // item is forgotten rather than recorded.
-            string filePath = this.displayDataFolder + "\\" + ConstLastDisplayDataFileName;
+            string filePath = this.displayDataFolder + Path.DirectorySeparatorChar + ConstLastDisplayDataFileName;
             if (File.Exists(filePath))
             {
                 File.Delete(filePath);
@@ -1130,7 +1139,7 @@ namespace GalviRex
         /// </summary>
         public void DeleteLastDisplayData()
         {
-            string filePath = this.displayDataFolder + "\\" + ConstLastDisplayDataFileName;
+            string filePath = this.displayDataFolder + Path.DirectorySeparatorChar + ConstLastDisplayDataFileName;
 
             if (File.Exists(filePath))
             {
@@ -1650,7 +1659,10 @@ namespace GalviRex
             Program,
             ProgramSchedule,
             WeekSchedule,
-            Schedule
+            Schedule,
+            Normal,             // all types
+            None = Normal,
+            Unknown = Unknow
         }
 
 
@@ -1689,13 +1701,13 @@ namespace GalviRex
 
             distributeDataFolder = distributeDrive + ConstLordadorDataDistributeFolder;
 
-            distributeDisplayDataFolder = distributeDataFolder + "\\" + ConstDisplayDataFolder;
-            distributeDisplayDataLordadorContentFolder = distributeDisplayDataFolder + "\\" + ConstLordadorContentsFolder;
-            distributeDisplayDataProgramFolder = distributeDisplayDataFolder + "\\" + ConstProgramsFolder;
-            distributeDisplayDataProgramScheduleFolder = distributeDisplayDataFolder + "\\" + ConstProgramSchedulesFolder;
-            distributeDisplayDataWeekScheduleFolder = distributeDisplayDataFolder + "\\" + ConstWeekSchedulesFolder;
-            distributeDisplayDataScheduleFolder = distributeDisplayDataFolder + "\\" + ConstSchedulesFolder;
-            distributeDisplayDataLocalFolder = distributeDisplayDataFolder + "\\" + ConstLocalDataFolder;
+            distributeDisplayDataFolder = distributeDataFolder + Path.DirectorySeparatorChar + ConstDisplayDataFolder;
+            distributeDisplayDataLordadorContentFolder = distributeDisplayDataFolder + Path.DirectorySeparatorChar + ConstLordadorContentsFolder;
+            distributeDisplayDataProgramFolder = distributeDisplayDataFolder + Path.DirectorySeparatorChar + ConstProgramsFolder;
+            distributeDisplayDataProgramScheduleFolder = distributeDisplayDataFolder + Path.DirectorySeparatorChar + ConstProgramSchedulesFolder;
+            distributeDisplayDataWeekScheduleFolder = distributeDisplayDataFolder + Path.DirectorySeparatorChar + ConstWeekSchedulesFolder;
+            distributeDisplayDataScheduleFolder = distributeDisplayDataFolder + Path.DirectorySeparatorChar + ConstSchedulesFolder;
+            distributeDisplayDataLocalFolder = distributeDisplayDataFolder + Path.DirectorySeparatorChar + ConstLocalDataFolder;
 
             // Every source folder must exist before any deletion runs. Without this check, an
             // incomplete drive would wipe the local display data with nothing to replace it.
@@ -1777,7 +1789,7 @@ namespace GalviRex
             fis = di.GetFiles();
             foreach (FileInfo fi in fis)
             {
-                fi.CopyTo(displayDataLordadorContentFolder + "\\" + fi.Name);
+                fi.CopyTo(displayDataLordadorContentFolder + Path.DirectorySeparatorChar + fi.Name);
             }
             #endregion
             #region ProgramFolderCheck
@@ -1785,7 +1797,7 @@ namespace GalviRex
             fis = di.GetFiles();
             foreach (FileInfo fi in fis)
             {
-                fi.CopyTo(displayDataProgramFolder + "\\" + fi.Name);
+                fi.CopyTo(displayDataProgramFolder + Path.DirectorySeparatorChar + fi.Name);
             }
             #endregion
             #region ProgramScheduleFolderCheck
@@ -1793,7 +1805,7 @@ namespace GalviRex
             fis = di.GetFiles();
             foreach (FileInfo fi in fis)
             {
-                fi.CopyTo(displayDataProgramScheduleFolder + "\\" + fi.Name);
+                fi.CopyTo(displayDataProgramScheduleFolder + Path.DirectorySeparatorChar + fi.Name);
             }
             #endregion
             #region WeekScheduleFolderCheck
@@ -1801,7 +1813,7 @@ namespace GalviRex
             fis = di.GetFiles();
             foreach (FileInfo fi in fis)
             {
-                fi.CopyTo(displayDataWeekScheduleFolder + "\\" + fi.Name);
+                fi.CopyTo(displayDataWeekScheduleFolder + Path.DirectorySeparatorChar + fi.Name);
             }
             #endregion
             #region ScheduleFolderCheck
@@ -1809,7 +1821,7 @@ namespace GalviRex
             fis = di.GetFiles();
             foreach (FileInfo fi in fis)
             {
-                fi.CopyTo(displayDataScheduleFolder + "\\" + fi.Name);
+                fi.CopyTo(displayDataScheduleFolder + Path.DirectorySeparatorChar + fi.Name);
             }
             #endregion
             #region LocalFolderCheck
@@ -1817,7 +1829,7 @@ namespace GalviRex
             fis = di.GetFiles();
             foreach (FileInfo fi in fis)
             {
-                fi.CopyTo(displayDataLocalFolder + "\\" + fi.Name);
+                fi.CopyTo(displayDataLocalFolder + Path.DirectorySeparatorChar + fi.Name);
             }
             #endregion
 

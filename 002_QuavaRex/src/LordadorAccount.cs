@@ -35,7 +35,7 @@ namespace QuavaRex
         {
             if (_ready)
             {
-                string fileName = _folder + "\\" + name + ConstExtention;
+                string fileName = _folder + Path.DirectorySeparatorChar + name + ConstExtention;
 
                 // Opened in append mode, so each event adds a line; a missing file is created.
                 StreamWriter sw = new StreamWriter(fileName, true);
@@ -48,7 +48,7 @@ namespace QuavaRex
 
         public LordadorAccount(string folder, Lordador_Data lordador_data, Lordador_Data.LordadorObjectType objectType)
         {
-            _folder = folder + "\\Account.Data";
+            _folder = folder + Path.DirectorySeparatorChar + "Account.Data";
             lordador_Data = lordador_data;
             _objectType = objectType;
 
@@ -66,7 +66,7 @@ namespace QuavaRex
                 return;
             }
 
-            _folder = _folder + "\\" + objectTypeName;
+            _folder = _folder + Path.DirectorySeparatorChar + objectTypeName;
             if (!Directory.Exists(_folder))
             {
                 Directory.CreateDirectory(_folder);

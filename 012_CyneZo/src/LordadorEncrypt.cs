@@ -32,7 +32,7 @@ namespace CyneZo
 
 
             string path = Path.GetDirectoryName(fileName) +
-                                  @"\" + 
+                                  Path.DirectorySeparatorChar +  
                                   Path.GetFileNameWithoutExtension(fileName) + ".enc";
             FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write);
 

@@ -134,7 +134,7 @@ namespace GarsaTor
 				// 番号をインクリメントしつつ、ファイル名で未使用のものを取れるまで評価
 				for (int i = 1; i < 32767; ++i)
 				{
-					string name = stackFolder + "\\" + ConstFileName + i.ToString() + ConstFileSuffix;
+					string name = stackFolder + Path.DirectorySeparatorChar + ConstFileName + i.ToString() + ConstFileSuffix;
 					if (!System.IO.File.Exists(name))
 					{
 						// 未使用ファイルを見つけたら終わり
@@ -221,7 +221,7 @@ namespace GarsaTor
 		public LordadorStackImage(string path, bool mode, LordadorStackImageType Type)
 		{
 			// Save Path
-			saveFolder = path + "\\" + ConstImageStackFolder;
+			saveFolder = path + Path.DirectorySeparatorChar + ConstImageStackFolder;
 			stackMode = mode;
 			stackType = Type;
 

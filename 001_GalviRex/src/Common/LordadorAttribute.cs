@@ -148,7 +148,7 @@ namespace GalviRex.Common
 			this.name = Name;
 			// For example folder "C:\data" and name "a" give "C:\data\a.xml"; the name must not
 			// already carry the extension.
-			this.path = folder + "\\" + name + ConstFileExtension;
+			this.path = folder + System.IO.Path.DirectorySeparatorChar + name + ConstFileExtension;
 
 			// When no file exists nothing is created, so fileType stays 0 (System) and both dates
 			// stay DateTime.MinValue.
@@ -168,7 +168,7 @@ namespace GalviRex.Common
 			this.folder = Folder;
 			this.name = Name;
 			this.fileType = FileType;
-			this.path = folder + "\\" + name + ConstFileExtension;
+			this.path = folder + System.IO.Path.DirectorySeparatorChar + name + ConstFileExtension;
 
 			// A new file is written in two passes: the empty skeleton first, then AddNode reopens
 			// it and fills the attribute node.

@@ -214,7 +214,7 @@ namespace GalviRex.Generic
             name = Name;
             // The path is built as Folder\Name.xml. For example, Folder "C:\data" and Name "list"
             // give "C:\data\list.xml".
-            path = folder + @"\" + name + ConstFileExtension;
+            path = folder + System.IO.Path.DirectorySeparatorChar + name + ConstFileExtension;
 
             contentList = new List<T>();
         }

@@ -210,7 +210,7 @@ namespace GalviRex.Generic
 			// Folderデータフォルダもバックアップしておきます
 			folder = Folder;
 			// The backup folder sits inside the data folder.
-			bkupFolder = folder + @"\" + ConstBkupFolder;
+			bkupFolder = folder + Path.DirectorySeparatorChar + ConstBkupFolder;
 			contentCollections = null;
 
 			// 存在しない場合はフォルダを作成する
@@ -242,7 +242,7 @@ namespace GalviRex.Generic
 			}
 			foreach (System.IO.FileInfo fi in files)
 			{
-				string uri = bkupFolder + @"\" + fi.Name;
+				string uri = bkupFolder + Path.DirectorySeparatorChar + fi.Name;
 				fi.CopyTo(uri);
 			}
 			// ********************************************************

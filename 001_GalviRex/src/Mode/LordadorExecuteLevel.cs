@@ -15,6 +15,9 @@ namespace GalviRex.Mode
 			Ayumi,			// 歩(基本版)
 			Takumi,			// 匠(上級版)
 			ControlCenter,	// 管制センター
+			StandAlone = Ayumi,
+			Editor = Takumi,
+			ExecuteModeKyoiku = MediaPlayer,	// the module whose display data come from a distribution drive
 		}
 		// ビルダーのレベル
 		public enum LordadorExecuteLevel
@@ -23,6 +26,11 @@ namespace GalviRex.Mode
 			Trial,			// トライアル(素材無し)
 			Standard,		// スタンダード(Msとその他の素材)
 			Developer,		// 開発者版(実機)
+			Unregistered = Unknow,
+			Mini = Standard,
+			User = Standard,
+			Full = Developer,
+			Debug = Developer,
 		}
 		// 上記情報からS/Wの設定値
 		private LordadorExecuteMode executeMode;

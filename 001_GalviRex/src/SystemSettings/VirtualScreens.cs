@@ -31,7 +31,7 @@ namespace GalviRex.SystemSettings
             this.filename = Filename;
             // The file path is joined with a backslash, so Folder should not already end in one;
             // "C:\a" and "s.xml" give "C:\a\s.xml".
-            this.path = Folder + "\\" + filename;
+            this.path = Folder + System.IO.Path.DirectorySeparatorChar + filename;
 
             if (!System.IO.Directory.Exists(Folder))
             {

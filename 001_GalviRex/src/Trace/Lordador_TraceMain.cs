@@ -54,7 +54,7 @@ namespace GalviRex.Trace
 			_folder = folder;
 			// Parts are not zero-padded, so 1 Nov 9:05:03 and 11 Jan 9:05:03 of the same year both
 			// give the digits 1119503 after the year; names can repeat and sort badly.
-			_filename = _folder + "\\Log_" + DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() +
+			_filename = _folder + Path.DirectorySeparatorChar + "Log_" + DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() +
 				DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString() + ConstLogExtension;
 			_mode = mode;
 			

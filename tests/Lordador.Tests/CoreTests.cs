@@ -1,0 +1,169 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using CyneZo;
+using GalviRex;
+using GalviRex.Common;
+using GalviRex.Data.ContentsData;
+using GalviRex.Data.LayoutsData;
+using GalviRex.Data.ProgramsData;
+using GalviRex.Generic;
+using GalviRex.Mode;
+using GarsaTor;
+using QuavaRex;
+using Xunit;
+
+namespace Lordador.Tests
+{
+	public class CoreTests
+	{
+		[Fact]
+		public void StartMakesFoldersSeedsSystemLayoutsScreensAndLog()
+		{
+			Lordador_Data data = TestData.Start();
+			string root = data.DataPath;
+
+			Assert.True(Directory.Exists(Path.Combine(root, "ControlCenter.Data", "Layouts")));
+			Assert.True(Directory.Exists(Path.Combine(root, "ControlCenter.Data", "Display.Data")));
+			Assert.Equal(4, data.LayoutData.NameStatusList.Count);
+			LordadorAttribute attribute = data.LayoutData.InquireAttribute("All Screen");
+			Assert.Equal(Lordador_Data.FileType_System, attribute.FileType);
+			Assert.Single(data.LayoutData.Inquire("All Screen").ContentList);
+			Assert.Equal(2, data.LayoutData.Inquire("All Screen with Telop").ContentList.Count);
+			Assert.NotEmpty(data.VirtualScreenList.VirtualScreenList);
+			Assert.NotEmpty(Directory.GetFiles(Path.Combine(root, "Log")));
+		}
+
+		[Fact]
+		public void ObjectsOfEachTypeAreCreatedSavedReadListedAndRemoved()
+		{
+			Lordador_Data data = TestData.Start();
+			DataCollections<Content> contents = data.ContentData;
+
+			Assert.True(contents.Create("News & Weather", Lordador_Data.FileType_User));
+			Assert.False(contents.Create("news & weather", Lordador_Data.FileType_User));
+			contents.Inquire("News & Weather").Add(new Content("Web", "A & B", "http://localhost/?a=1&b=2", null, 30, ""));
+			contents.Inquire("News & Weather").Add(new Content("Telop", "T", "Hello", new TelopAttributeClass(Color.Red, Color.Blue, 20), 2, ""));
+			Assert.True(contents.Save("News & Weather"));
+			Assert.Equal("News & Weather(1)", contents.NewName("News & Weather"));
+
+			DataCollections<Content> reread = new DataCollections<Content>(Path.GetDirectoryName(contents.InquireAttribute("News & Weather").FileName));
+			Content[] items = reread.Inquire("News & Weather").ContentList.ToArray();
+			Assert.Equal("http://localhost/?a=1&b=2", items[0].Link);
+			Assert.Equal(0, items[0].TypeNo);
+			Assert.Equal(Color.Red.ToArgb(), items[1].TelopAttribute.ForeColor.ToArgb());
+			Assert.Equal(new[] { "News & Weather" }, reread.ListName.Select(n => n.Name).ToArray());
+			Assert.True(File.Exists(Path.Combine(data.DataPath, "ControlCenter.Data", "Contents", "bkup", "News & Weather.xml")));
+
+			data.ProgramData.Create("P", Lordador_Data.FileType_User);
+			data.ProgramData.Inquire("P").Add(new Program("CC", 15));
+			data.ProgramData.Save("P");
+			Assert.Equal(15, new DataCollections<Program>(Path.Combine(data.DataPath, "ControlCenter.Data", "Programs")).Inquire("P").ContentList[0].Time);
+
+			Assert.True(reread.Remove("News & Weather"));
+			Assert.Empty(reread.ListName);
+			Assert.False(File.Exists(Path.Combine(data.DataPath, "ControlCenter.Data", "Contents", "News & Weather.xml")));
+		}
+
+		[Fact]
+		public void LayoutKeepsItsAreaAndViewThroughAFile()
+		{
+			Lordador_Data data = TestData.Start();
+			data.LayoutData.Create("L", Lordador_Data.FileType_User);
+			Layout area = new Layout(0.25f, 0.5f, 0.5f, 0.125f, 1);
+			area.ViewWidth = 0.5f;
+			area.ViewHeight = 0.5f;
+			data.LayoutData.Inquire("L").Add(area);
+			data.LayoutData.Save("L");
+
+			Layout read = new DataCollections<Layout>(Path.Combine(data.DataPath, "ControlCenter.Data", "Layouts")).Inquire("L").ContentList[0];
+			Assert.Equal(0.25f, read.Left);
+			Assert.Equal(0.125f, read.Height);
+			Assert.Equal(1, read.ZOrder);
+			Assert.True(read.View);
+		}
+
+		[Fact]
+		public void SystemFilesAreProtectedBelowDeveloper()
+		{
+			Lordador_Data data = TestData.Start(LordadorMode.LordadorExecuteMode.ControlCenter, LordadorMode.LordadorExecuteLevel.Standard);
+			LordadorAttribute system = data.LayoutData.InquireAttribute("All Screen");
+			Assert.False(system.IsDeleteAble(LordadorMode.LordadorExecuteLevel.Trial));
+			Assert.False(system.IsDeleteAble(LordadorMode.LordadorExecuteLevel.Standard));
+			Assert.True(system.IsDeleteAble(LordadorMode.LordadorExecuteLevel.Developer));
+			Assert.False(data.IsChange(system));
+		}
+
+		[Fact]
+		public void TrialAllowsNoImageEtcOrNetwork()
+		{
+			LordadorMode trial = new LordadorMode(LordadorMode.LordadorExecuteMode.MediaPlayer, LordadorMode.LordadorExecuteLevel.Trial);
+			Assert.False(trial.TypeImageEnable);
+			Assert.False(trial.TypeEtcEnable);
+			Assert.False(trial.LordadorNetWork);
+			Assert.True(new LordadorMode(LordadorMode.LordadorExecuteMode.MediaPlayer, LordadorMode.LordadorExecuteLevel.Standard).LordadorNetWork);
+		}
+
+		[Fact]
+		public void StringsComeFromTheTableAndTimesAreFormatted()
+		{
+			Lordador_Data data = TestData.Start();
+			Assert.Equal("Save", data.RmString("strSave"));
+			Assert.Equal("1:02:05", data.ContentTimeToString(new Content("Web", "", "", null, 3725, "")));
+			Assert.Equal("3 times", data.ContentTimeToString(new Content("Telop", "", "", null, 3, "")));
+		}
+
+		[Fact]
+		public void StackImagesArePushedListedNewestFirstAndPopped()
+		{
+			Lordador_Data data = TestData.Start();
+			int changes = 0;
+			data.WebStock.StackChanged += delegate { changes++; };
+			data.WebStock.Push("http://localhost/a", "A", new Bitmap(8, 8));
+			data.WebStock.Push("http://localhost/b", "B", new Bitmap(8, 8));
+
+			Assert.Equal(new[] { "B", "A" }, data.WebStock.I_StackList.Select(s => s.Title).ToArray());
+			Assert.Equal(LordadorStackImage.LordadorStackImageType.Web, data.WebStock.I_StackList[0].StackType);
+			Assert.Equal("http://localhost/b", data.WebStock.Pop().Name);
+			Assert.Single(data.WebStock.I_StackList);
+			Assert.Empty(data.ImageStock.I_StackList);
+			Assert.True(changes >= 2);
+		}
+
+		[Fact]
+		public void EncryptionRoundTripsAndReportsErrors()
+		{
+			LordadorEncrypt encrypt = new LordadorEncrypt();
+			string secret = encrypt.EncryptString("display list", "key1");
+			Assert.NotEqual("display list", secret);
+			Assert.Equal("display list", encrypt.DecryptString(secret, "key1"));
+
+			string file = Path.Combine(TestData.NewFolder(), "data.txt");
+			File.WriteAllText(file, "schedule");
+			Assert.True(encrypt.EncryptFile(file, "key1"));
+			string encrypted = Path.ChangeExtension(file, ".enc");
+			Assert.Equal("schedule", encrypt.DecryptFile(encrypted, "key1"));
+
+			Assert.NotEqual("schedule", encrypt.DecryptFile(encrypted, "other"));
+			Assert.NotEqual(string.Empty, encrypt.LastError);
+			Assert.False(encrypt.EncryptFile(file + ".missing", "key1"));
+			Assert.Equal(string.Empty, new LordadorEncrypt().DecryptFile(file + ".missing", "key1"));
+		}
+
+		[Fact]
+		public void AccountWritesStartAndEndLines()
+		{
+			Lordador_Data data = TestData.Start();
+			string folder = TestData.NewFolder();
+			LordadorAccount account = new LordadorAccount(folder, data, Lordador_Data.LordadorObjectType.Program);
+			account.StartDisplay("P");
+			account.EndDisplay("P");
+
+			string[] lines = File.ReadAllLines(Path.Combine(folder, "Account.Data", data.GetFolderName(Lordador_Data.LordadorObjectType.Program), "P.csv"));
+			Assert.StartsWith("Start,", lines[0]);
+			Assert.StartsWith("End,", lines[1]);
+		}
+	}
+}
