@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace GalviRex.SystemSettings
 {
 	/// <summary>
-	/// Edits the six values a LordadorControlCenterSettings holds. OK copies them back into it and
-	/// saves; Cancel leaves it as it was.
+	/// Edits the six values a LordadorControlCenterSettings holds. OK copies them back into it;
+	/// the caller saves. Cancel leaves it as it was.
 	/// </summary>
 	public class FormControlCenterSettings : Form
 	{
@@ -102,7 +102,6 @@ namespace GalviRex.SystemSettings
 			s.ClientReceiveWaitTime = (int)updClientReceiveWaitTime.Value;
 			s.ClientReportTime = (int)updClientReportTime.Value;
 			s.MapFilename = textMapFilename.Text;
-			s.Save();
 		}
 	}
 }

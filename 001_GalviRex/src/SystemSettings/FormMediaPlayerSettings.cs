@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace GalviRex.SystemSettings.FormSystemSettings
 {
 	/// <summary>
-	/// Edits the values a LordadorMediaPlayerSettings holds. OK copies them back into it and saves;
+	/// Edits the values a LordadorMediaPlayerSettings holds. OK copies them back into it (the caller saves);
 	/// Cancel leaves it as it was.
 	/// </summary>
 	public class FormMediaPlayerSettings : Form
@@ -159,7 +159,6 @@ namespace GalviRex.SystemSettings.FormSystemSettings
 			s.HostName = textHostName.Text;
 			s.MobileLordadorEnable = checkMobileLordadorEnable.Checked;
 			s.MobileLordadorPortNo = (int)updMobileLordadorPortNo.Value;
-			s.Save();
 		}
 	}
 }
