@@ -4,6 +4,8 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build Lordador.csproj -v q -nologo
 dotnet build tests/Lordador.Tests/Lordador.Tests.csproj -v q -nologo
+# The program's user settings go to a folder of this run.
+export XDG_DATA_HOME=$(mktemp -d) XDG_CONFIG_HOME=$(mktemp -d)
 export DISPLAY=:97
 Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 &
 xvfb=$!

@@ -1,0 +1,115 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using BeldeRa;
+using GalviRex;
+using GalviRex.Mode;
+using IxdeVo;
+using SelviVio;
+
+namespace Lordador
+{
+	/// <summary>
+	/// The display window: borderless over the primary screen, it holds the viewer. Its right-click
+	/// menu opens the edit panel, the remote control and the settings, and closes the program.
+	/// </summary>
+	public class FormLordador : Form
+	{
+		private Lordador_Data lordador_Data;
+		private LordadorViewer lordadorViewer = new LordadorViewer();
+		private LordadorEditPanel lordadorEditPanel = new LordadorEditPanel();
+		private LordadorSound lordadorSound = new LordadorSound();
+		private Lordador_Data.LordadorObjectType playObjectType = Lordador_Data.LordadorObjectType.Unknow;
+		private Lordador_Data.LordadorCommunicationStatusMode playStatus = Lordador_Data.LordadorCommunicationStatusMode.Unknow;
+
+		public FormLordador(Lordador_Data lordador_data)
+		{
+			lordador_Data = lordador_data;
+			FormBorderStyle = FormBorderStyle.None;
+			StartPosition = FormStartPosition.Manual;
+			Bounds = Screen.PrimaryScreen.Bounds;
+			BackColor = Color.Black;
+			Text = lordador_Data.GetProductName() + lordador_Data.GetExexuteTitle();
+
+			ContextMenuStrip = new ContextMenuStrip();
+			ContextMenuStrip.Items.Add(lordador_Data.RmString("strEditPanel"), null, delegate { ShowEditPanel(); });
+			ContextMenuStrip.Items.Add(lordador_Data.RmString("strSetting"), null, delegate { ShowSettings(); });
+			ContextMenuStrip.Items.Add(lordador_Data.RmString("strClose"), null, delegate { Close(); });
+
+			lordadorViewer.ViewerPlay += new eventLordadorViewerPlay(lordadorViewer_ViewerPlay);
+			lordadorViewer.ViewerStop += new eventLordadorViewerStop(lordadorViewer_ViewerStop);
+			lordadorEditPanel.Display += new EditPanelDisplay(lordadorEditPanel_Display);
+		}
+
+		/// <summary>
+		/// Plays an object: display data are built from the objects when fileName is empty, read
+		/// from Display.Data otherwise.
+		/// </summary>
+		public void Play(Lordador_Data.LordadorObjectType objectType, string name, string fileName, Lordador_Data.LordadorCommunicationStatusMode status)
+		{
+			playObjectType = objectType;
+			playStatus = status;
+			// The viewer drops its display classes after a final stop; Create makes them again.
+			if (!lordadorViewer.ExecuteDisplay) lordadorViewer.Create(this, lordador_Data);
+			lordadorViewer.LordadorPlay(objectType, name, fileName);
+		}
+
+		public void Stop()
+		{
+			lordadorViewer.LordadorStop();
+		}
+
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			lordadorViewer.Create(this, lordador_Data);
+			lordadorSound.PlayStatupSound();
+			if (lordador_Data.LastDisplayObjectType != Lordador_Data.LordadorObjectType.Unknow)
+			{
+				// Only the MediaPlayer keeps its display data over a start; the others build them again.
+				Play(lordador_Data.LastDisplayObjectType, lordador_Data.LastDisplayObjectName,
+					(lordador_Data.ExecuteMode == LordadorMode.LordadorExecuteMode.MediaPlayer) ? lordador_Data.LastDisplayObjectName : string.Empty,
+					Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			}
+			if (lordador_Data.MediaPlayerSettings.ViewEditPanel) ShowEditPanel();
+		}
+
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			lordadorViewer.LordadorStop();
+			lordador_Data.MediaPlayerSettings.Save();
+			if (lordador_Data.ControlCenterSettings != null) lordador_Data.ControlCenterSettings.Save();
+			base.OnFormClosed(e);
+		}
+
+		private void ShowEditPanel()
+		{
+			lordadorEditPanel.Create(lordador_Data);
+			lordadorEditPanel.ShowPanel(lordador_Data.MediaPlayerSettings.OpenObjectType);
+		}
+
+		private void ShowSettings()
+		{
+			if (lordador_Data.ShowMediaPlayerSettings(this)) lordador_Data.MediaPlayerSettings.Save();
+			if (lordador_Data.ExecuteMode == LordadorMode.LordadorExecuteMode.ControlCenter && lordador_Data.ShowControlCenterSettings(this))
+			{
+				lordador_Data.ControlCenterSettings.Save();
+			}
+		}
+
+		private void lordadorEditPanel_Display(object sender, Lordador_Data.LordadorObjectType objectType, string name)
+		{
+			Play(objectType, name, string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+		}
+
+		private void lordadorViewer_ViewerPlay(object sender, string name)
+		{
+			lordador_Data.SetLordadorDisplayStatus(playStatus, Lordador_Data.LordadorDisplayStatusMode.Display, name, lordador_Data.GetObjectName(playObjectType));
+		}
+
+		private void lordadorViewer_ViewerStop(object sender)
+		{
+			lordador_Data.SetLordadorDisplayStatus(playStatus, Lordador_Data.LordadorDisplayStatusMode.Disappear, string.Empty, string.Empty);
+		}
+	}
+}
