@@ -1,11 +1,13 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using AlraVan;
 using BeldeRa;
 using GalviRex;
 using GalviRex.Mode;
 using IxdeVo;
 using SelviVio;
+using ZaldaVan;
 
 namespace Lordador
 {
@@ -21,6 +23,8 @@ namespace Lordador
 		private LordadorSound lordadorSound = new LordadorSound();
 		private Lordador_Data.LordadorObjectType playObjectType = Lordador_Data.LordadorObjectType.Unknow;
 		private Lordador_Data.LordadorCommunicationStatusMode playStatus = Lordador_Data.LordadorCommunicationStatusMode.Unknow;
+		private LordadorNetwork lordadorNetwork;
+		private ToolStripMenuItem remoteControlItem;
 
 		public FormLordador(Lordador_Data lordador_data)
 		{
@@ -33,6 +37,10 @@ namespace Lordador
 
 			ContextMenuStrip = new ContextMenuStrip();
 			ContextMenuStrip.Items.Add(lordador_Data.RmString("strEditPanel"), null, delegate { ShowEditPanel(); });
+			remoteControlItem = new ToolStripMenuItem(lordador_Data.RmString("strDisplayControl"));
+			remoteControlItem.Click += delegate { if (remoteControlItem.DropDownItems.Count == 0) ShowRemoteControl(ItemList.CreateContent(lordador_Data), null); };
+			ContextMenuStrip.Items.Add(remoteControlItem);
+			ContextMenuStrip.Opening += delegate { ListPlayers(); };
 			ContextMenuStrip.Items.Add(lordador_Data.RmString("strSetting"), null, delegate { ShowSettings(); });
 			ContextMenuStrip.Items.Add(lordador_Data.RmString("strClose"), null, delegate { Close(); });
 
@@ -71,12 +79,18 @@ namespace Lordador
 					(lordador_Data.ExecuteMode == LordadorMode.LordadorExecuteMode.MediaPlayer) ? lordador_Data.LastDisplayObjectName : string.Empty,
 					Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
 			}
+			if (lordador_Data.Mode.LordadorNetWork) lordadorNetwork = new LordadorNetwork(this, lordador_Data);
 			if (lordador_Data.MediaPlayerSettings.ViewEditPanel) ShowEditPanel();
+			if (lordador_Data.MediaPlayerSettings.ViewControlPanel)
+			{
+				BeginInvoke((MethodInvoker)delegate { ShowRemoteControl(ItemList.CreateContent(lordador_Data), null); });
+			}
 		}
 
 		protected override void OnFormClosed(FormClosedEventArgs e)
 		{
 			lordadorViewer.LordadorStop();
+			if (lordadorNetwork != null) lordadorNetwork.End();
 			lordador_Data.MediaPlayerSettings.Save();
 			if (lordador_Data.ControlCenterSettings != null) lordador_Data.ControlCenterSettings.Save();
 			base.OnFormClosed(e);
@@ -86,6 +100,50 @@ namespace Lordador
 		{
 			lordadorEditPanel.Create(lordador_Data);
 			lordadorEditPanel.ShowPanel(lordador_Data.MediaPlayerSettings.OpenObjectType);
+		}
+
+		/// <summary>
+		/// The remote control over a display-data list: this player's own (player null), or a
+		/// registered player's, to which its commands are then sent.
+		/// </summary>
+		private void ShowRemoteControl(string content, string player)
+		{
+			FormRemoteControler formRemoteControler = new FormRemoteControler(content, lordador_Data.DistributeMode);
+			formRemoteControler.Display += delegate(object sender, Lordador_Data.LordadorObjectType objectType, string name)
+			{
+				if (player == null) Play(objectType, name, name, Lordador_Data.LordadorCommunicationStatusMode.LordadorRemoteControler);
+				else lordadorNetwork.Send(player, LordadorNet.LordadorNetCommand.DisplayCommand, objectType, name, null);
+			};
+			formRemoteControler.Disappear += delegate
+			{
+				if (player == null) Stop();
+				else lordadorNetwork.Send(player, LordadorNet.LordadorNetCommand.DisappearCommand, Lordador_Data.LordadorObjectType.Unknow, string.Empty, null);
+			};
+			formRemoteControler.ShowDialog(this);
+		}
+
+		/// <summary>
+		/// In the remote-control entry, the players registered with this ControlCenter.
+		/// </summary>
+		private void ListPlayers()
+		{
+			remoteControlItem.DropDownItems.Clear();
+			if (lordadorNetwork == null) return;
+			foreach (string player in lordadorNetwork.Players)
+			{
+				remoteControlItem.DropDownItems.Add(player, null, delegate { InquireDisplayData(player); });
+			}
+		}
+
+		private void InquireDisplayData(string player)
+		{
+			lordadorNetwork.Send(player, LordadorNet.LordadorNetCommand.InquireDisplayData, Lordador_Data.LordadorObjectType.Unknow, string.Empty,
+				delegate(object sender, string name, string data)
+				{
+					LordadorNet response = new LordadorNet(lordador_Data.MyComputerNameIs);
+					response.AnalysisReceiveData(data);
+					BeginInvoke((MethodInvoker)delegate { ShowRemoteControl(response.GetDisplayData.ReceiveData, player); });
+				});
 		}
 
 		private void ShowSettings()

@@ -245,7 +245,7 @@ namespace GalviRex.Properties
         /// </summary>
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool ViewEditPanel {
             get {
                 return ((bool)(this["ViewEditPanel"]));
@@ -260,7 +260,7 @@ namespace GalviRex.Properties
         /// </summary>
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool ViewControlPanel {
             get {
                 return ((bool)(this["ViewControlPanel"]));
