@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using GalviRex.Lordador_Data;
+using static GalviRex.Lordador_Data;
 using AlraVan.Properties;
 
 namespace AlraVan {

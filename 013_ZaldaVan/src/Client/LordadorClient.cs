@@ -87,6 +87,7 @@ namespace ZaldaVan.Client
                 {
                     if (this._sendRequest)
                     {
+                        this._sendRequest = false;
                         this._tcpClient = new TcpClient(this._hostName, this._portNo);
                         this._ns = this._tcpClient.GetStream();
                         if (LordadorClientConnected != null)
@@ -97,8 +98,6 @@ namespace ZaldaVan.Client
                         // Encodes as UTF-16 to match the "Unicode" declaration in the XML header;
                         // the receiver must decode with the same encoding.
                         byte[] sendBytes = System.Text.Encoding.Unicode.GetBytes(this._sendData);
-                        // Clearing the data before the loop repeats means a second pass sends
-                        // nothing and just connects and closes again.
                         this._sendData = String.Empty;
                         if (sendBytes.Length > 0)
                         {

@@ -68,8 +68,7 @@ namespace ZaldaVan.Server
             // the same encoding.
             byte[] senddata = System.Text.Encoding.Unicode.GetBytes(data);
             _ns.Write(senddata, 0, senddata.Length);
-            // Releases the worker's wait loop, but nothing sets the flag back to true, so later
-            // connections do not wait for a reply.
+            // Releases the worker's wait loop; the worker sets the flag again for each message.
             _sendWait = false;
         }
         public void EndServer()
@@ -173,6 +172,7 @@ namespace ZaldaVan.Server
                             if (LordadorServerReceived != null)
                             {
                                 //クライアント受信
+                                _sendWait = true;
                                 LordadorServerReceived(this, _hostName, data);
                                 // Blocks this connection until SendServer runs; if the handler
                                 // never calls it, the worker never moves on.
