@@ -614,10 +614,10 @@ namespace GalviRex
             get { return distributeDrive; }
             set
             {
-                // The value must end in a path separator such as "E:\", because the distribute
-                // folder name is appended without one.
+                // The value is a drive root such as "E:\" or a Linux mount point such as "/media/usb";
+                // the distribute folder is joined under it.
                 distributeDrive = value;
-                distributeDataFolder = distributeDrive + ConstLordadorDataDistributeFolder;
+                distributeDataFolder = Path.Combine(distributeDrive, ConstLordadorDataDistributeFolder);
                 distributeDisplayDataFolder = distributeDataFolder + Path.DirectorySeparatorChar + ConstDisplayDataFolder;
                 distributeDisplayDataLordadorContentFolder = distributeDisplayDataFolder + Path.DirectorySeparatorChar + ConstLordadorContentsFolder;
                 distributeDisplayDataProgramFolder = distributeDisplayDataFolder + Path.DirectorySeparatorChar + ConstProgramsFolder;
@@ -1694,12 +1694,11 @@ namespace GalviRex
         /// </summary>
         private void ReadDistributeDisplayData(DriveInfo driveInfo)
         {
-            // DriveInfo.Name already ends in a backslash (for example "E:\"), so no separator is
-            // added before the distribute folder name. This is the same rule the DistributeDrive
-            // setter depends on.
+            // DriveInfo.Name ends in a backslash on Windows ("E:\") and in no separator on Linux, so
+            // the distribute folder is joined with Path.Combine, as in the DistributeDrive setter.
             distributeDrive = driveInfo.Name;
 
-            distributeDataFolder = distributeDrive + ConstLordadorDataDistributeFolder;
+            distributeDataFolder = Path.Combine(distributeDrive, ConstLordadorDataDistributeFolder);
 
             distributeDisplayDataFolder = distributeDataFolder + Path.DirectorySeparatorChar + ConstDisplayDataFolder;
             distributeDisplayDataLordadorContentFolder = distributeDisplayDataFolder + Path.DirectorySeparatorChar + ConstLordadorContentsFolder;

@@ -298,7 +298,6 @@ namespace LordadorEditLordadorContentLib.EditForm
             this.lordadorObjectListContent.Size = new System.Drawing.Size(992, 517);
             this.lordadorObjectListContent.TabIndex = 14;
             this.lordadorObjectListContent.Visible = false;
-            this.lordadorObjectListContent.SelectClick += new IxreZo.LordadorObjectListSelectClick(this.lordadorObjectListContent_SelectClick);
             // 
             // FormEditLordadorContent
             // 

@@ -1069,12 +1069,11 @@ namespace LordadorEditLordadorContentLib.EditForm
                     {
                         dgv[ConstType, i].Value = content.GetTypeName(content.TypeNo);
                         dgv[ConstName, i].Value = content.Link;
-                        lordador_Data.ContentTimeToString(content);
                         // A negative time is shown as an empty cell. Both branches advance the row
                         // index.
                         if (0 <= content.Time)
                         {
-                            dgv[ConstTime, i++].Value = content.Time;
+                            dgv[ConstTime, i++].Value = lordador_Data.ContentTimeToString(content);
                         }
                         else
                         {

@@ -33,7 +33,7 @@ namespace SelviVio
         {
             lordador_Data = editLordador_data;
             // A repeat Create keeps the existing form, so the new data only reaches the form after
-            // ClosePanel or FormRemove.
+            // it closes, ClosePanel or FormRemove.
             if (formEditPanel == null)
             {
                 formEditPanel = new FormEditPanel(lordador_Data);
@@ -79,6 +79,8 @@ namespace SelviVio
 
         void formEditPanel_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // A closed form is disposed, so the next Create builds a new one.
+            this.formEditPanel = null;
             if (Closed != null)
             {
                 // Raised for every closing, including the one ClosePanel starts after a display

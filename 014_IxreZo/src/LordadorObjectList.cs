@@ -22,55 +22,6 @@ using GalviRex.Mode;
 namespace IxreZo
 {
 	/// <summary>
-	/// デリゲート：新規作成ボタンイベント
-	/// </summary>
-	[Description("新規作成がクリックされたときに発生します。")]
-	[Category("LordadorObjectList")]
-	public delegate void LordadorObjectListNewClick(object sender);
-
-	/// <summary>
-	/// 編集ボタンイベントのデリゲート
-	/// </summary>
-	[Category("LordadorObjectList")]
-	[Description("編集がクリックされたときに発生します。")]
-	public delegate void LordadorObjectListEditClick(object sender,object value);
-
-	/// <summary>
-	/// 削除ボタンイベントのデリゲート
-	/// </summary>
-	[Description("削除がクリックされたときに発生します。")]
-	[Category("LordadorObjectList")]
-	public delegate void LordadorObjectListRemoveClick(object sender,object value);
-
-	/// <summary>
-	/// 選択ボタンイベントのデリゲート
-	/// </summary>
-	[Description("選択がクリックされたときに発生します。")]
-	[Category("LordadorObjectList")]
-	public delegate void LordadorObjectListSelectClick(object sender,object value);
-
-	/// <summary>
-	/// キャンセルボタンイベントのデリゲート
-	/// </summary>
-	[Description("キャンセルがクリックされたときに発生します。")]
-	[Category("LordadorObjectList")]
-	public delegate void LordadorObjectListCancelClick(object sender);
-
-	/// <summary>
-	/// 表示ボタンイベントのデリゲート
-	/// </summary>
-	[Description("表示制御がクリックされたときに発生します。")]
-	[Category("LordadorObjectList")]
-	public delegate void LordadorObjectListDisplayClick(object sender,object value);
-
-	/// <summary>
-	/// 外部記憶装置ボタンイベントのデリゲート
-	/// </summary>
-	[Category("LordadorObjectList")]
-	[Description("外部記憶装置がクリックされたときに発生します。")]
-	public delegate void LordadorObjectListDistribute(object sender,DriveInfo value,object value2);
-
-	/// <summary>
 	/// コントロールを定義
 	/// </summary>
 	[ToolboxBitmap(typeof(LordadorObjectList),"LordadorObjectList.bmp")]
@@ -89,7 +40,17 @@ namespace IxreZo
 			/// <summary>
 			/// 選択リストモードで表示
 			/// </summary>
-			Select
+			Select,
+
+			/// <summary>
+			/// New の別名（編集パネルが使う）
+			/// </summary>
+			Edit = New,
+
+			/// <summary>
+			/// Select の別名（一つを選ぶ）
+			/// </summary>
+			One = Select
 		};
 
 		// 表示モード

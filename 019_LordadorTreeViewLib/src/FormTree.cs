@@ -5,6 +5,14 @@ using GalviRex;
 using GalviRex.Data;
 using GalviRex.Generic;
 using System.Drawing;
+// C# does not find nested namespaces through "using GalviRex.Data;", so the data namespaces the
+// code names (WeekScheduleData.WeekSchedule ...) are aliased here.
+using WeekScheduleData = GalviRex.Data.WeekScheduleData;
+using ProgramSchedulesData = GalviRex.Data.ProgramSchedulesData;
+using ProgramsData = GalviRex.Data.ProgramsData;
+using LordadorContentsData = GalviRex.Data.LordadorContentsData;
+using LayoutsData = GalviRex.Data.LayoutsData;
+using ContentsData = GalviRex.Data.ContentsData;
 
 namespace LordadorTreeViewLib
 {

@@ -109,6 +109,15 @@ namespace SelviVio.PanelForm
 					toolMain_Setting.Visible = true;
 					break;
 			}
+
+			//
+			//　リストのイベント（一度だけ）
+			//
+			lordadorObjectList.NewClick += new LordadorObjectListNewClick(this.lordadorObjectList_NewClick);
+			lordadorObjectList.EditClick += new LordadorObjectListEditClick(this.lordadorObjectList_EditClick);
+			lordadorObjectList.RemoveClick += new LordadorObjectListRemoveClick(this.lordadorObjectList_RemoveClick);
+			lordadorObjectList.DisplayClick += new LordadorObjectListDisplayClick(this.lordadorObjectList_DisplayClick);
+			lordadorObjectList.Distribute += new LordadorObjectListDistribute(lordadorObjectList_Distribute);
 		}
 
 		/// <summary>
@@ -204,17 +213,13 @@ namespace SelviVio.PanelForm
 		private List<string> selectedName = new List<string>();
 
 		/// <summary>
-		/// Each call adds another set of list handlers. The list starts on Content, and the
-		/// SetButton call in Load then refreshes it to the current type.
+		/// The list handlers are added once, in the constructor, so a repeated ShowForm does not
+		/// run a list job twice. The list starts on Content, and the SetButton call in Load then
+		/// refreshes it to the current type.
 		/// </summary>
 		private void InitiallizeList()
 		{
 			lordadorObjectList.ShowDataGridView(LordadorObjectList.ListMode.Edit, false, lordador_Data, Lordador_Data.LordadorObjectType.Content, Point.Empty);
-			lordadorObjectList.NewClick += new LordadorObjectListNewClick(this.lordadorObjectList_NewClick);
-			lordadorObjectList.EditClick += new LordadorObjectListEditClick(this.lordadorObjectList_EditClick);
-			lordadorObjectList.RemoveClick += new LordadorObjectListRemoveClick(this.lordadorObjectList_RemoveClick);
-			lordadorObjectList.DisplayClick += new LordadorObjectListDisplayClick(this.lordadorObjectList_DisplayClick);
-			lordadorObjectList.Distribute += new LordadorObjectListDistribute(lordadorObjectList_Distribute);
 		}
 
 		private void lordadorObjectList_NewClick(object sender)
@@ -795,7 +800,7 @@ namespace SelviVio.PanelForm
 				ddl.StatusChanged += new eventDisplayDataListStatusChanged(distributeDisplayDataList_StatusChanged);
 				// Status changes from building the display data are relayed to the dialog while it
 				// is being built.
-				ddl.CreateDisplayData(lordadorObjectType, SelectedName, DisplayDataList.ControlMode.Distribute);
+				ddl.CreateDisplayData(lordadorObjectType, SelectedName, DisplayDataList.ControlMode.Distribution);
 			}
 			catch (UnauthorizedAccessException unAuthTrap)
 			{
