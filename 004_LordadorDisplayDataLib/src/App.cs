@@ -21,6 +21,11 @@ namespace LordadorDisplayDataLib
     {
       Display,
       Distribution,
+      Distribute = Distribution,
+      // Both read data for display: distributed data already sit in Display.Data, and Create
+      // leaves an existing file as it is.
+      ControlModeNotDistribute = Display,
+      ControlModeDistribute = Display,
     }
     
     // 番組表の表示状態
@@ -31,12 +36,18 @@ namespace LordadorDisplayDataLib
       DisplayContinue,
       DisplayWait,
       DisplayStop,
+      NextCycle = NotContentChange,
+      InteruptCycle = DisplayChange,
+      NextRuled = DisplayContinue,
+      DisappearRuled = DisplayWait,
+      None = DisplayStop,
     }
    
     // 共通データ・制御クラス  
     private Lordador_Data lordador_Data;
 
     private DisplayWeekSchedule _displayWeekSchedule;
+    private DisplayWeekScheduleItem _displayWeekScheduleItem;
     private DisplayProgramSchedule _displayProgramSchedule;
     private DisplayProgramScheduleItem _displayProgramScheduleItem;
     private DisplayProgram _displayProgram;
@@ -73,6 +84,25 @@ namespace LordadorDisplayDataLib
     
     private LordadorAccount lordadorContentAccount;
     private LordadorAccount programAccount;
+    private DisplayProgramItem _accountItem;
+    private string _accountProgramName;
+
+    // 表示する項目が替わる時、課金対象の項目の表示終了と表示開始を記録する
+    private void Account( DisplayProgramItem displayProgramItem )
+    {
+      if( _accountItem != null )
+      {
+        lordadorContentAccount.EndDisplay( _accountItem.Name );
+        programAccount.EndDisplay( _accountProgramName );
+      }
+      _accountItem = ( displayProgramItem != null && displayProgramItem.Account ) ? displayProgramItem : null;
+      if( _accountItem != null )
+      {
+        _accountProgramName = _displayProgram.Name;
+        lordadorContentAccount.StartDisplay( _accountItem.Name );
+        programAccount.StartDisplay( _accountProgramName );
+      }
+    }
 
     // 初期状態を作成する
     public void DisplayInitialize()
@@ -86,6 +116,14 @@ namespace LordadorDisplayDataLib
       // display time check is false.
       ChangeMode _changeMode = ChangeMode.DisplayContinue;
       
+      // 週間予定表の場合、曜日が替われば表示し直し、その日の番組表が無ければ待つ
+      if( _displayWeekSchedule != null )
+      {
+        DisplayWeekScheduleItem displayWeekScheduleItem = _displayWeekSchedule.GetDisplayWeekSchedleItem();
+        if( displayWeekScheduleItem != _displayWeekScheduleItem ) return ChangeMode.DisplayChange;
+        if( displayWeekScheduleItem == null ) return ChangeMode.DisplayWait;
+      }
+
       // 番組表が設定されている場合
       if( _displayProgramSchedule != null )
       {
@@ -112,6 +150,7 @@ namespace LordadorDisplayDataLib
               {
                 _displayProgramItem = _displayProgram.GetItem();
                 _current_displayLordadorContent = _displayProgramItem.GetDisplayLordadorContent();
+                Account( _displayProgramItem );
 
                 Console.WriteLine("番組表内");
                 Console.WriteLine( "番組表:" + _displayProgramSchedule.Name + " " + _displayProgramScheduleItem.StartEndTime());
@@ -129,6 +168,9 @@ namespace LordadorDisplayDataLib
               break;
           }
         }
+        // A week schedule waits for the next day instead of stopping after the day's last slot.
+        if( _changeMode == ChangeMode.DisplayStop && _displayWeekSchedule != null ) _changeMode = ChangeMode.DisplayWait;
+        if( _changeMode == ChangeMode.DisplayWait || _changeMode == ChangeMode.DisplayStop ) Account( null );
         // While a schedule is set, the program-level check below never runs, even when the
         // schedule came from a week schedule.
         return _changeMode;
@@ -215,6 +257,7 @@ namespace LordadorDisplayDataLib
         // 週間予定表の場合
         case Lordador_Data.LordadorObjectType.WeekSchedule:
           DisplayWeekScheduleItem displayWeekScheduleItem = _displayWeekSchedule.GetDisplayWeekSchedleItem();
+          _displayWeekScheduleItem = displayWeekScheduleItem;
           if( displayWeekScheduleItem != null )
           {
             // Setting the schedule here makes later DisplayChange calls take the schedule branch
@@ -223,8 +266,9 @@ namespace LordadorDisplayDataLib
             Console.WriteLine( "週間予定表:" + _displayWeekSchedule.Name );
             if( _displayProgramSchedule != null )
             {
-              // Unlike the ProgramSchedule case, the slot is stored and its content loaded even
-              // when it equals the previous slot.
+              // Unlike the ProgramSchedule case, a slot on display is stored and its content loaded
+              // even when it equals the previous slot. A waiting slot is not kept, so that
+              // DisplayChange sees it begin.
               _displayProgramScheduleItem = _displayProgramSchedule.GetDisplayProgramScheduleItem();
               if( _displayProgramScheduleItem != null )
               { 
@@ -240,12 +284,14 @@ namespace LordadorDisplayDataLib
                     Console.WriteLine("LordadorContent:" + _current_displayLordadorContent.Name);
                   }
                 }
+                else _displayProgramScheduleItem = null;
               }
             }
           }
           break;
       }
       
+      Account( _current_displayLordadorContent != null ? _displayProgramItem : null );
       return _current_displayLordadorContent;
     }
     
@@ -381,6 +427,12 @@ namespace LordadorDisplayDataLib
           _displayProgramSchedule = new DisplayProgramSchedule( lordador_Data );
           _displayProgramSchedule.ReadDisplayData( _name );
           break;
+
+        // 週間予定表の場合
+        case Lordador_Data.LordadorObjectType.WeekSchedule:
+          _displayWeekSchedule = new DisplayWeekSchedule( lordador_Data );
+          _displayWeekSchedule.ReadDisplayData( _name );
+          break;
       }
     }
     
@@ -388,7 +440,8 @@ namespace LordadorDisplayDataLib
     public void Dispose()
     {
       // Only the references are dropped. Subscribers to StatusChanged and the two accounts are
-      // kept.
+      // kept. The item on display ends its account.
+      Account( null );
       _displayLordadorContent = null;
       _displayProgram = null;
       _displayProgramSchedule = null;

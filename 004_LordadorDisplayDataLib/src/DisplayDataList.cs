@@ -5,8 +5,4 @@ using GalviRex.Static;
 
 namespace LordadorDisplayDataLib
 {
-    /// <summary>
-    /// Status callback; the string carries the name being processed.
-    /// </summary>
-    public delegate void eventDisplayDataListStatusChanged(object sender, string status);
 }

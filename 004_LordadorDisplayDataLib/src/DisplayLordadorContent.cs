@@ -165,7 +165,7 @@ namespace LordadorDisplayDataLib
         private void Create(string folder, string name, ControlMode mode)
         {
             // Returns early when the file already exists, so the local copy list stays empty.
-            if (File.Exists(folder + "\\" + name + ".xml"))
+            if (File.Exists(folder + Path.DirectorySeparatorChar + name + ".xml"))
             {
                 return;
             }
@@ -267,7 +267,7 @@ namespace LordadorDisplayDataLib
             {
                 // Files with the same name from different folders land on the same destination
                 // path, and the last one copied wins.
-                string dstFile = localFolder + "\\" + Path.GetFileName(orgFilePath);
+                string dstFile = localFolder + Path.DirectorySeparatorChar + Path.GetFileName(orgFilePath);
                 FileInfo fi = new FileInfo(orgFilePath);
                 // Overwrites any existing file. A missing source file throws and stops the
                 // remaining copies.

@@ -1,11 +1,13 @@
 using GalviRex;
-using GalviRex.Data.LordadorData;
 using GalviRex.Generic;
 
 namespace LordadorDisplayDataLib
 {
     /// <summary>
-    /// Status callback; the string carries the name being processed.
+    /// 表示データのファイル種別 (LordadorAttribute の file_type)
     /// </summary>
-    public delegate void eventDisplayProgramStatusChanged(object sender, string status);
+    public enum DisplayItemClass
+    {
+        DisplayProgram = 20,
+    }
 }

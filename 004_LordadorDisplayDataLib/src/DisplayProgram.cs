@@ -25,6 +25,7 @@ namespace LordadorDisplayDataLib
         private const string ConstTagNode = "node";
         private const string ConstTagName = "name";
         private const string ConstTagTime = "time";
+        private const string ConstTagAccount = "account";
         public event eventDisplayProgramStatusChanged StatusChanged;
 
         private Lordador_Data lordador_Data;
@@ -189,6 +190,10 @@ namespace LordadorDisplayDataLib
                     if (Int32.TryParse(timeNode.InnerText, out time) == true)
                     {
                         DisplayProgramItem item = new DisplayProgramItem(lordador_Data, name1, time);
+                        XmlNode accountNode = node.SelectSingleNode(ConstTagAccount);
+                        bool account = false;
+                        if (accountNode != null) bool.TryParse(accountNode.InnerText, out account);
+                        item.Account = account;
                         _displayProgramItemList.Add(item);
                     }
                 }
@@ -206,7 +211,7 @@ namespace LordadorDisplayDataLib
         {
             // An existing file is never rebuilt, and its child contents are not created again
             // either. Changes in the source data reach the display only after the file is removed.
-            if (File.Exists(folder + "\\" + name + ".xml")) return;
+            if (File.Exists(folder + Path.DirectorySeparatorChar + name + ".xml")) return;
 
             List<string> displayControlMemoList = new List<string>();
             LordadorAttribute lordadorData = new LordadorAttribute(folder, name, (int)DisplayItemClass.DisplayProgram);
@@ -505,7 +510,7 @@ namespace LordadorDisplayDataLib
         {
             // As with programs, an existing schedule file stops both regeneration and the cascade
             // to its programs.
-            if (File.Exists(folder + "\\" + name + ".xml")) return;
+            if (File.Exists(folder + Path.DirectorySeparatorChar + name + ".xml")) return;
 
             List<string> displayControlMemoList = new List<string>();
             LordadorAttribute lordadorData = new LordadorAttribute(folder, name, (int)DisplayItemClass.DisplayProgram);
@@ -627,6 +632,7 @@ namespace LordadorDisplayDataLib
         private string _name;
         private int _time;
         private int _timer;
+        private bool _account;
         private DisplayLordadorContent _displayLordadorContent;
 
         /// <summary>
@@ -635,6 +641,14 @@ namespace LordadorDisplayDataLib
         public string Name
         {
             get { return _name; }
+        }
+        /// <summary>
+        /// 課金対象
+        /// </summary>
+        public bool Account
+        {
+            get { return _account; }
+            set { _account = value; }
         }
         /// <summary>
         /// コンテンツの表示時間を消費する

@@ -63,7 +63,6 @@ namespace LordadorDisplayDataLib
                 if (start <= nowTime)
                 {
                     _timeMode = TimeMode.Display;
-                    _displayProgram.CheckDisplayTime();
                 }
             }
 

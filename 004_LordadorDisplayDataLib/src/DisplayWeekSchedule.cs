@@ -130,7 +130,7 @@ namespace LordadorDisplayDataLib
         private void Read(string folder, string name)
         {
             // The file name comes from LordadorAttribute, while Create's existence check builds
-            // folder + "\\" + name + ".xml" itself; both must point at the same file for the early
+            // folder + separator + name + ".xml" itself; both must point at the same file for the early
             // return to work.
             LordadorAttribute attribute = new LordadorAttribute(folder, name, 20);
             string filename = attribute.FileName;
@@ -179,9 +179,7 @@ namespace LordadorDisplayDataLib
                             day = DayOfWeek.Friday;
                             break;
 
-                        // The Saturday case matches the exact string "Sataurday". Data written as
-                        // "Saturday" falls through to the default and is treated as Sunday.
-                        case "Sataurday":
+                        case "Saturday":
                             day = DayOfWeek.Saturday;
                             break;
 
@@ -204,7 +202,7 @@ namespace LordadorDisplayDataLib
         {
             // If the output file already exists, nothing is regenerated, and the program schedules
             // it names are not created either.
-            if (File.Exists(folder + "\\" + name + ".xml"))
+            if (File.Exists(folder + Path.DirectorySeparatorChar + name + ".xml"))
             {
                 return;
             }

@@ -286,8 +286,4 @@ namespace BeldeRa.ViewerKernel
             viewerList.Clear();
         }
     }
-
-    public delegate void eventViewerStop(object sender);
-	public delegate void eventViewerManualChange(object sender);
-	public delegate void eventViewerException(object sender, string message);
 }

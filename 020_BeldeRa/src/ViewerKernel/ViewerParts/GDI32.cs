@@ -37,4 +37,10 @@ namespace BeldeRa.ViewerKernel.ViewerParts
 		{
 		}
 	}
+
+	// ラスタ演算コード
+	public enum TernaryRasterOperations
+	{
+		SRCCOPY = GDI32.SRCCOPY,
+	}
 }

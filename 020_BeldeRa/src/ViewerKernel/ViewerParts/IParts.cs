@@ -11,11 +11,4 @@ namespace BeldeRa.ViewerKernel.ViewerParts
         void ViewerVisible(Boolean Mode);
         void Remove();
     }
-
-    /// <summary>
-    /// Shared event signatures for the parts' time up, manual change and error events.
-    /// </summary>
-    public delegate void eventPartsTimeUp(object sender);
-    public delegate void eventPartsManualChange(object sender);
-    public delegate void eventPartsException(object sender, string message);
 }

@@ -63,7 +63,7 @@ namespace BeldeRa.ViewerKernel.ViewerParts
             {
                 if (content.LocalPath != string.Empty)
                 {
-                    filename = Application.StartupPath + "\\" + content.LocalPath + "\\" + filename;
+                    filename = Application.StartupPath + System.IO.Path.DirectorySeparatorChar + content.LocalPath + System.IO.Path.DirectorySeparatorChar + filename;
                 }
             }
 

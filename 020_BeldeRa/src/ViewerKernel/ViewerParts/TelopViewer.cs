@@ -162,7 +162,8 @@ namespace BeldeRa.ViewerKernel.ViewerParts
                     timerTelop.Enabled = Mode;            
                 }
             }
-            // Every show or hide starts the text again from the right edge.
+            // Every show or hide starts the text again from the right edge, and counts its passes anew.
+            displayElapsedTimes = 0;
             xDst = 0;
             Telop(xDst);
         }
@@ -255,8 +256,6 @@ namespace BeldeRa.ViewerKernel.ViewerParts
                 brushFore, ownerPanel.Width, 0, sf);
             sf.Dispose();
             sf = null;
-            font.Dispose();
-            font = null;
             brushBack.Dispose();
             brushBack = null;
             brushFore.Dispose();
@@ -269,6 +268,8 @@ namespace BeldeRa.ViewerKernel.ViewerParts
             heightDst = bitmap.Height;
                          
             xLimit = ownerPanel.Width + label.PreferredWidth;
+            font.Dispose();
+            font = null;
 
             if(timerTelop == null)
             {
