@@ -12,4 +12,4 @@ xvfb=$!
 trap 'kill $xvfb' EXIT
 sleep 1
 cd tests/Lordador.Tests/bin/Debug/net48
-mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe Lordador.Tests.dll -parallel none
+mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe Lordador.Tests.dll -parallel none -noshadow

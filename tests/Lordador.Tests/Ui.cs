@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace Lordador.Tests
@@ -28,9 +29,33 @@ namespace Lordador.Tests
 			timer.Start();
 		}
 
+		/// <summary>
+		/// Lets the program run (timers, events) until the condition holds or the time is up.
+		/// </summary>
+		public static bool Until(Func<bool> condition, int seconds)
+		{
+			DateTime end = DateTime.Now.AddSeconds(seconds);
+			while (!condition())
+			{
+				if (DateTime.Now > end) return false;
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
+			return true;
+		}
+
 		public static T Find<T>(Control owner, string name) where T : Control
 		{
 			return (T)owner.Controls.Find(name, true)[0];
+		}
+
+		public static IEnumerable<Control> All(Control owner)
+		{
+			foreach (Control child in owner.Controls)
+			{
+				yield return child;
+				foreach (Control grandChild in All(child)) yield return grandChild;
+			}
 		}
 
 		public static void Click(Control owner, string name)

@@ -1,0 +1,198 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GalviRex;
+using GalviRex.Data.ContentsData;
+using GalviRex.Data.LordadorContentsData;
+using GalviRex.Data.ProgramSchedulesData;
+using GalviRex.Data.ProgramsData;
+using GalviRex.Data.WeekScheduleData;
+using GalviRex.Generic;
+using GalviRex.Mode;
+using Xunit;
+
+namespace Lordador.Tests
+{
+	public class PlayerTests
+	{
+		private readonly Lordador_Data data = TestData.Start(LordadorMode.LordadorExecuteMode.MediaPlayer, LordadorMode.LordadorExecuteLevel.Trial);
+		private readonly string imageA, imageB;
+
+		public PlayerTests()
+		{
+			imageA = Image("a.png");
+			imageB = Image("b.png");
+		}
+
+		private string Image(string name)
+		{
+			string file = Path.Combine(data.DataPath, name);
+			new Bitmap(4, 4).Save(file, ImageFormat.Png);
+			return file;
+		}
+
+		private static void Make<T>(DataCollections<T> collections, string name, params T[] items) where T : class
+		{
+			collections.Create(name, Lordador_Data.FileType_User);
+			foreach (T item in items) collections.Inquire(name).Add(item);
+			collections.Save(name);
+		}
+
+		/// <summary>
+		/// A one-area Lordador content showing one image for the given seconds.
+		/// </summary>
+		private void MakeImageScreen(string name, string image, int seconds)
+		{
+			Make(data.ContentData, name, new Content("Image", name, image, null, seconds, ""));
+			Make(data.LordadorContentData, name, new LordadorContent { LayoutName = "All Screen", No = 1, ContentsName = name });
+		}
+
+		private static string ShownImage(Form form)
+		{
+			PictureBox shown = Ui.All(form).OfType<PictureBox>().FirstOrDefault(p => p.Visible);
+			return (shown == null) ? null : shown.ImageLocation;
+		}
+
+		private FormLordador Open()
+		{
+			FormLordador form = new FormLordador(data);
+			form.Show();
+			return form;
+		}
+
+		[Fact]
+		public void TheWindowOpensWithItsTitleAndCloseEndsIt()
+		{
+			FormLordador form = Open();
+			Assert.Equal("Lordador 2008 Media Player" + data.GetExexuteTitle(), form.Text);
+			Assert.Equal(Screen.PrimaryScreen.Bounds, form.Bounds);
+			form.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Close").PerformClick();
+			Assert.True(form.IsDisposed);
+		}
+
+		[Fact]
+		public void ALordadorContentShowsEachContentForItsTimeBesideItsTelop()
+		{
+			Make(data.ContentData, "Images", new Content("Image", "A", imageA, null, 1, ""), new Content("Image", "B", imageB, null, 1, ""));
+			Make(data.ContentData, "Telop", new Content("Telop", "T", "Welcome", new TelopAttributeClass(), 0, ""));
+			Make(data.LordadorContentData, "LC",
+				new LordadorContent { LayoutName = "All Screen with Telop", No = 1, ContentsName = "Images" },
+				new LordadorContent { LayoutName = "All Screen with Telop", No = 2, ContentsName = "Telop" });
+			FormLordador form = Open();
+
+			form.Play(Lordador_Data.LordadorObjectType.LordadorContent, "LC", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			Assert.True(Ui.Until(() => ShownImage(form) == imageA, 10));
+			Assert.Equal(Lordador_Data.LordadorDisplayStatusMode.Display, data.LordadorDisplayStatus);
+			Assert.Equal("LC", data.LordadorDisplayObjectName);
+			Assert.True(Ui.Until(() => ShownImage(form) == imageB, 5));
+			Assert.True(Ui.Until(() => ShownImage(form) == imageA, 5));
+
+			form.Stop();
+			Assert.True(Ui.Until(() => ShownImage(form) == null, 5));
+			Assert.Equal(Lordador_Data.LordadorDisplayStatusMode.Disappear, data.LordadorDisplayStatus);
+			form.Close();
+		}
+
+		[Fact]
+		public void AProgramSwitchesAfterEachItemsTimeAndLoops()
+		{
+			MakeImageScreen("First", imageA, 30);
+			MakeImageScreen("Second", imageB, 30);
+			Make(data.ProgramData, "P", new Program("First", 2), new Program("Second", 2));
+			FormLordador form = Open();
+
+			form.Play(Lordador_Data.LordadorObjectType.Program, "P", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			Assert.True(Ui.Until(() => ShownImage(form) == imageA, 10));
+			Assert.True(Ui.Until(() => ShownImage(form) == imageB, 6));
+			Assert.True(Ui.Until(() => ShownImage(form) == imageA, 6));
+			form.Close();
+		}
+
+		private static int Now()
+		{
+			return DateTime.Now.Hour * 60 + DateTime.Now.Minute;
+		}
+
+		[Fact]
+		public void AScheduleIsHiddenBetweenSlotsAndStopsAfterTheLast()
+		{
+			MakeImageScreen("Screen", imageA, 30);
+			Make(data.ProgramData, "P", new Program("Screen", 30));
+			Make(data.ProgramScheduleData, "Between", new ProgramSchedule(Now() - 3, 1, "P"), new ProgramSchedule(Now() + 3, 1, "P"));
+			Make(data.ProgramScheduleData, "Over", new ProgramSchedule(Now() - 3, 1, "P"));
+			Make(data.ProgramScheduleData, "Now", new ProgramSchedule(Now(), 2, "P"));
+			FormLordador form = Open();
+
+			form.Play(Lordador_Data.LordadorObjectType.ProgramSchedule, "Now", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			Assert.True(Ui.Until(() => ShownImage(form) == imageA, 10));
+
+			form.Play(Lordador_Data.LordadorObjectType.ProgramSchedule, "Between", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			Assert.True(Ui.Until(() => data.LordadorDisplayObjectName == "Between", 10));
+			Assert.False(Ui.Until(() => ShownImage(form) != null || data.LordadorDisplayStatus != Lordador_Data.LordadorDisplayStatusMode.Display, 3));
+
+			form.Play(Lordador_Data.LordadorObjectType.ProgramSchedule, "Over", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			Assert.True(Ui.Until(() => data.LordadorDisplayStatus == Lordador_Data.LordadorDisplayStatusMode.Disappear, 10));
+			form.Close();
+		}
+
+		[Fact]
+		public void AWeekSchedulePlaysTodaysProgramSchedule()
+		{
+			MakeImageScreen("Today", imageA, 30);
+			MakeImageScreen("Other", imageB, 30);
+			Make(data.ProgramData, "Today", new Program("Today", 30));
+			Make(data.ProgramData, "Other", new Program("Other", 30));
+			Make(data.ProgramScheduleData, "Today", new ProgramSchedule(0, 24 * 60, "Today"));
+			Make(data.ProgramScheduleData, "Other", new ProgramSchedule(0, 24 * 60, "Other"));
+			Make(data.WeekScheduleData, "Week", Enum.GetValues(typeof(DayOfWeek)).Cast<DayOfWeek>()
+				.Select(day => new WeekSchedule(day == DateTime.Now.DayOfWeek ? "Today" : "Other", day)).ToArray());
+			FormLordador form = Open();
+
+			form.Play(Lordador_Data.LordadorObjectType.WeekSchedule, "Week", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			Assert.True(Ui.Until(() => ShownImage(form) == imageA, 10));
+			form.Close();
+		}
+
+		[Fact]
+		public void TheLastObjectShownPlaysAgainAtTheNextStart()
+		{
+			MakeImageScreen("LC", imageA, 30);
+			FormLordador form = Open();
+			form.Play(Lordador_Data.LordadorObjectType.LordadorContent, "LC", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			Assert.True(Ui.Until(() => ShownImage(form) == imageA, 10));
+			form.Close();
+
+			// The trace log is named by the second of the start.
+			System.Threading.Thread.Sleep(1100);
+			Lordador_Data again = new Lordador_Data(data.DataPath, LordadorMode.LordadorExecuteMode.MediaPlayer, LordadorMode.LordadorExecuteLevel.Trial, false, false);
+			Assert.Equal(Lordador_Data.LordadorObjectType.LordadorContent, again.LastDisplayObjectType);
+			FormLordador restarted = new FormLordador(again);
+			restarted.Show();
+			Assert.True(Ui.Until(() => ShownImage(restarted) == imageA, 10));
+			restarted.Close();
+		}
+
+		[Fact]
+		public void AnAccountedItemLeavesStartAndEndLines()
+		{
+			MakeImageScreen("Paid", imageA, 30);
+			Program item = new Program("Paid", 30);
+			item.Account = true;
+			Make(data.ProgramData, "P", item);
+			FormLordador form = Open();
+			form.Play(Lordador_Data.LordadorObjectType.Program, "P", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			Assert.True(Ui.Until(() => ShownImage(form) == imageA, 10));
+			form.Stop();
+			Assert.True(Ui.Until(() => data.LordadorDisplayStatus == Lordador_Data.LordadorDisplayStatusMode.Disappear, 5));
+			form.Close();
+
+			string[] lines = Directory.GetFiles(Path.Combine(data.DataPath, "Account.Data"), "*.csv", SearchOption.AllDirectories)
+				.SelectMany(File.ReadAllLines).ToArray();
+			Assert.Contains(lines, l => l.StartsWith("Start,"));
+			Assert.Contains(lines, l => l.StartsWith("End,"));
+		}
+	}
+}
