@@ -23,37 +23,8 @@ namespace Lordador.Tests
 
 		public PlayerTests()
 		{
-			imageA = Image("a.png");
-			imageB = Image("b.png");
-		}
-
-		private string Image(string name)
-		{
-			string file = Path.Combine(data.DataPath, name);
-			new Bitmap(4, 4).Save(file, ImageFormat.Png);
-			return file;
-		}
-
-		private static void Make<T>(DataCollections<T> collections, string name, params T[] items) where T : class
-		{
-			collections.Create(name, Lordador_Data.FileType_User);
-			foreach (T item in items) collections.Inquire(name).Add(item);
-			collections.Save(name);
-		}
-
-		/// <summary>
-		/// A one-area Lordador content showing one image for the given seconds.
-		/// </summary>
-		private void MakeImageScreen(string name, string image, int seconds)
-		{
-			Make(data.ContentData, name, new Content("Image", name, image, null, seconds, ""));
-			Make(data.LordadorContentData, name, new LordadorContent { LayoutName = "All Screen", No = 1, ContentsName = name });
-		}
-
-		private static string ShownImage(Form form)
-		{
-			PictureBox shown = Ui.All(form).OfType<PictureBox>().FirstOrDefault(p => p.Visible);
-			return (shown == null) ? null : shown.ImageLocation;
+			imageA = TestData.ImageFile(data, "a.png");
+			imageB = TestData.ImageFile(data, "b.png");
 		}
 
 		private FormLordador Open()
@@ -76,22 +47,22 @@ namespace Lordador.Tests
 		[Fact]
 		public void ALordadorContentShowsEachContentForItsTimeBesideItsTelop()
 		{
-			Make(data.ContentData, "Images", new Content("Image", "A", imageA, null, 1, ""), new Content("Image", "B", imageB, null, 1, ""));
-			Make(data.ContentData, "Telop", new Content("Telop", "T", "Welcome", new TelopAttributeClass(), 0, ""));
-			Make(data.LordadorContentData, "LC",
+			TestData.Make(data.ContentData, "Images", new Content("Image", "A", imageA, null, 1, ""), new Content("Image", "B", imageB, null, 1, ""));
+			TestData.Make(data.ContentData, "Telop", new Content("Telop", "T", "Welcome", new TelopAttributeClass(), 0, ""));
+			TestData.Make(data.LordadorContentData, "LC",
 				new LordadorContent { LayoutName = "All Screen with Telop", No = 1, ContentsName = "Images" },
 				new LordadorContent { LayoutName = "All Screen with Telop", No = 2, ContentsName = "Telop" });
 			FormLordador form = Open();
 
 			form.Play(Lordador_Data.LordadorObjectType.LordadorContent, "LC", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
-			Assert.True(Ui.Until(() => ShownImage(form) == imageA, 10));
+			Assert.True(Ui.Until(() => Ui.ShownImage(form) == imageA, 10));
 			Assert.Equal(Lordador_Data.LordadorDisplayStatusMode.Display, data.LordadorDisplayStatus);
 			Assert.Equal("LC", data.LordadorDisplayObjectName);
-			Assert.True(Ui.Until(() => ShownImage(form) == imageB, 5));
-			Assert.True(Ui.Until(() => ShownImage(form) == imageA, 5));
+			Assert.True(Ui.Until(() => Ui.ShownImage(form) == imageB, 5));
+			Assert.True(Ui.Until(() => Ui.ShownImage(form) == imageA, 5));
 
 			form.Stop();
-			Assert.True(Ui.Until(() => ShownImage(form) == null, 5));
+			Assert.True(Ui.Until(() => Ui.ShownImage(form) == null, 5));
 			Assert.Equal(Lordador_Data.LordadorDisplayStatusMode.Disappear, data.LordadorDisplayStatus);
 			form.Close();
 		}
@@ -99,15 +70,15 @@ namespace Lordador.Tests
 		[Fact]
 		public void AProgramSwitchesAfterEachItemsTimeAndLoops()
 		{
-			MakeImageScreen("First", imageA, 30);
-			MakeImageScreen("Second", imageB, 30);
-			Make(data.ProgramData, "P", new Program("First", 2), new Program("Second", 2));
+			TestData.MakeImageScreen(data, "First", imageA, 30);
+			TestData.MakeImageScreen(data, "Second", imageB, 30);
+			TestData.Make(data.ProgramData, "P", new Program("First", 2), new Program("Second", 2));
 			FormLordador form = Open();
 
 			form.Play(Lordador_Data.LordadorObjectType.Program, "P", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
-			Assert.True(Ui.Until(() => ShownImage(form) == imageA, 10));
-			Assert.True(Ui.Until(() => ShownImage(form) == imageB, 6));
-			Assert.True(Ui.Until(() => ShownImage(form) == imageA, 6));
+			Assert.True(Ui.Until(() => Ui.ShownImage(form) == imageA, 10));
+			Assert.True(Ui.Until(() => Ui.ShownImage(form) == imageB, 6));
+			Assert.True(Ui.Until(() => Ui.ShownImage(form) == imageA, 6));
 			form.Close();
 		}
 
@@ -119,19 +90,19 @@ namespace Lordador.Tests
 		[Fact]
 		public void AScheduleIsHiddenBetweenSlotsAndStopsAfterTheLast()
 		{
-			MakeImageScreen("Screen", imageA, 30);
-			Make(data.ProgramData, "P", new Program("Screen", 30));
-			Make(data.ProgramScheduleData, "Between", new ProgramSchedule(Now() - 3, 1, "P"), new ProgramSchedule(Now() + 3, 1, "P"));
-			Make(data.ProgramScheduleData, "Over", new ProgramSchedule(Now() - 3, 1, "P"));
-			Make(data.ProgramScheduleData, "Now", new ProgramSchedule(Now(), 2, "P"));
+			TestData.MakeImageScreen(data, "Screen", imageA, 30);
+			TestData.Make(data.ProgramData, "P", new Program("Screen", 30));
+			TestData.Make(data.ProgramScheduleData, "Between", new ProgramSchedule(Now() - 3, 1, "P"), new ProgramSchedule(Now() + 3, 1, "P"));
+			TestData.Make(data.ProgramScheduleData, "Over", new ProgramSchedule(Now() - 3, 1, "P"));
+			TestData.Make(data.ProgramScheduleData, "Now", new ProgramSchedule(Now(), 2, "P"));
 			FormLordador form = Open();
 
 			form.Play(Lordador_Data.LordadorObjectType.ProgramSchedule, "Now", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
-			Assert.True(Ui.Until(() => ShownImage(form) == imageA, 10));
+			Assert.True(Ui.Until(() => Ui.ShownImage(form) == imageA, 10));
 
 			form.Play(Lordador_Data.LordadorObjectType.ProgramSchedule, "Between", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
 			Assert.True(Ui.Until(() => data.LordadorDisplayObjectName == "Between", 10));
-			Assert.False(Ui.Until(() => ShownImage(form) != null || data.LordadorDisplayStatus != Lordador_Data.LordadorDisplayStatusMode.Display, 3));
+			Assert.False(Ui.Until(() => Ui.ShownImage(form) != null || data.LordadorDisplayStatus != Lordador_Data.LordadorDisplayStatusMode.Display, 3));
 
 			form.Play(Lordador_Data.LordadorObjectType.ProgramSchedule, "Over", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
 			Assert.True(Ui.Until(() => data.LordadorDisplayStatus == Lordador_Data.LordadorDisplayStatusMode.Disappear, 10));
@@ -141,28 +112,28 @@ namespace Lordador.Tests
 		[Fact]
 		public void AWeekSchedulePlaysTodaysProgramSchedule()
 		{
-			MakeImageScreen("Today", imageA, 30);
-			MakeImageScreen("Other", imageB, 30);
-			Make(data.ProgramData, "Today", new Program("Today", 30));
-			Make(data.ProgramData, "Other", new Program("Other", 30));
-			Make(data.ProgramScheduleData, "Today", new ProgramSchedule(0, 24 * 60, "Today"));
-			Make(data.ProgramScheduleData, "Other", new ProgramSchedule(0, 24 * 60, "Other"));
-			Make(data.WeekScheduleData, "Week", Enum.GetValues(typeof(DayOfWeek)).Cast<DayOfWeek>()
+			TestData.MakeImageScreen(data, "Today", imageA, 30);
+			TestData.MakeImageScreen(data, "Other", imageB, 30);
+			TestData.Make(data.ProgramData, "Today", new Program("Today", 30));
+			TestData.Make(data.ProgramData, "Other", new Program("Other", 30));
+			TestData.Make(data.ProgramScheduleData, "Today", new ProgramSchedule(0, 24 * 60, "Today"));
+			TestData.Make(data.ProgramScheduleData, "Other", new ProgramSchedule(0, 24 * 60, "Other"));
+			TestData.Make(data.WeekScheduleData, "Week", Enum.GetValues(typeof(DayOfWeek)).Cast<DayOfWeek>()
 				.Select(day => new WeekSchedule(day == DateTime.Now.DayOfWeek ? "Today" : "Other", day)).ToArray());
 			FormLordador form = Open();
 
 			form.Play(Lordador_Data.LordadorObjectType.WeekSchedule, "Week", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
-			Assert.True(Ui.Until(() => ShownImage(form) == imageA, 10));
+			Assert.True(Ui.Until(() => Ui.ShownImage(form) == imageA, 10));
 			form.Close();
 		}
 
 		[Fact]
 		public void TheLastObjectShownPlaysAgainAtTheNextStart()
 		{
-			MakeImageScreen("LC", imageA, 30);
+			TestData.MakeImageScreen(data, "LC", imageA, 30);
 			FormLordador form = Open();
 			form.Play(Lordador_Data.LordadorObjectType.LordadorContent, "LC", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
-			Assert.True(Ui.Until(() => ShownImage(form) == imageA, 10));
+			Assert.True(Ui.Until(() => Ui.ShownImage(form) == imageA, 10));
 			form.Close();
 
 			// The trace log is named by the second of the start.
@@ -171,20 +142,20 @@ namespace Lordador.Tests
 			Assert.Equal(Lordador_Data.LordadorObjectType.LordadorContent, again.LastDisplayObjectType);
 			FormLordador restarted = new FormLordador(again);
 			restarted.Show();
-			Assert.True(Ui.Until(() => ShownImage(restarted) == imageA, 10));
+			Assert.True(Ui.Until(() => Ui.ShownImage(restarted) == imageA, 10));
 			restarted.Close();
 		}
 
 		[Fact]
 		public void AnAccountedItemLeavesStartAndEndLines()
 		{
-			MakeImageScreen("Paid", imageA, 30);
+			TestData.MakeImageScreen(data, "Paid", imageA, 30);
 			Program item = new Program("Paid", 30);
 			item.Account = true;
-			Make(data.ProgramData, "P", item);
+			TestData.Make(data.ProgramData, "P", item);
 			FormLordador form = Open();
 			form.Play(Lordador_Data.LordadorObjectType.Program, "P", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
-			Assert.True(Ui.Until(() => ShownImage(form) == imageA, 10));
+			Assert.True(Ui.Until(() => Ui.ShownImage(form) == imageA, 10));
 			form.Stop();
 			Assert.True(Ui.Until(() => data.LordadorDisplayStatus == Lordador_Data.LordadorDisplayStatusMode.Disappear, 5));
 			form.Close();

@@ -58,6 +58,19 @@ namespace Lordador.Tests
 			}
 		}
 
+		/// <summary>
+		/// The image file a visible picture of the window shows, or null.
+		/// </summary>
+		public static string ShownImage(Control form)
+		{
+			foreach (Control control in All(form))
+			{
+				PictureBox picture = control as PictureBox;
+				if (picture != null && picture.Visible) return picture.ImageLocation;
+			}
+			return null;
+		}
+
 		public static void Click(Control owner, string name)
 		{
 			Find<Button>(owner, name).PerformClick();
