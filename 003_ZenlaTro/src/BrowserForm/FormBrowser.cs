@@ -11,6 +11,16 @@ using System.Drawing.Printing;
 namespace ZenlaTro.BrowserForm
 {
     /// <summary>
+    /// プッシュ時イベント
+    /// </summary>
+    public delegate void eventFormBrowserPush(object sender, string title, string url, Bitmap bitmap);
+
+    /// <summary>
+    /// コピー時イベント
+    /// </summary>
+    public delegate void eventFormBrowserCopy(object sender, string title, string url);
+
+    /// <summary>
     /// FormBrowser
     /// </summary>
     public class FormBrowser : Form
@@ -699,7 +709,7 @@ namespace ZenlaTro.BrowserForm
         private void toolSub_Cmb_KeyUp(object sender, KeyEventArgs e)
         {
             // Enter on an address equal to the current page does nothing, so it does not reload.
-            if (e.KeyData == Keys.Return && exWeb.Url.ToString() != toolSub_Cmb.Text)
+            if (e.KeyData == Keys.Return && Convert.ToString(exWeb.Url) != toolSub_Cmb.Text)
             {
                 exWeb.Navigate(toolSub_Cmb.Text);
             }

@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using GarsaTor.LordadorStackImage;
+using static GarsaTor.LordadorStackImage;
 using GalviRex.Common;
 using GalviRex.Data.ContentsData;
 using GalviRex.Generic;
@@ -321,7 +321,7 @@ namespace QuaraVo.EditForm {
 		}
 		void toolMain_WebBrowser_Click(object sender, EventArgs e) {
 			if(this.toolMain_WebBrowser.Checked) {
-				this.lordadorBrowser.ShowForm(this, this.lordador_Data, ZenlaTro.BrowserForm.FormBrowser.BrowserMode.ForcedReset);
+				this.lordadorBrowser.ShowForm(this, this.lordador_Data, ZenlaTro.BrowserForm.FormBrowser.BrowserMode.Push);
 			} else {
 				this.lordadorBrowser.Hide();
 			}
@@ -1180,14 +1180,18 @@ namespace QuaraVo.EditForm {
 					// Web, Image and Etc times are shown as H:mm:ss, for example 3725 becomes
 					// "1:02:05". Text that is neither a time nor an integer shows the type's
 					// default time. The formatted text is written back into Value, so later passes
-					// go through the DateTime branch.
+					// go through the DateTime branch. Value is written only when it changes: each
+					// write repaints the cell and formats it again.
 					if(contentList[e.RowIndex].TypeNo == (int)Content.ContentType.Web ||
 					   contentList[e.RowIndex].TypeNo == (int)Content.ContentType.Image ||
 					   contentList[e.RowIndex].TypeNo == (int)Content.ContentType.Etc) {
 					   string dataString = dgv[e.ColumnIndex, e.RowIndex].Value.ToString();
 					   DateTime t;
 					   if(DateTime.TryParse(dataString, out t)) {
-				           dgv[e.ColumnIndex, e.RowIndex].Value = t.ToLongTimeString();
+				           string timeString = t.ToString("H:mm:ss", DateTimeFormatInfo.InvariantInfo);
+				           if(timeString != dataString) {
+				               dgv[e.ColumnIndex, e.RowIndex].Value = timeString;
+				           }
 				           return;
 					   }
 					   int intValue;
@@ -1203,7 +1207,9 @@ namespace QuaraVo.EditForm {
 					} else {
 						// Telop rows show the stored number as it is.
 						Content content = contentList[e.RowIndex];
-						dgv[e.ColumnIndex, e.RowIndex].Value = content.Time;
+						if(!content.Time.Equals(dgv[e.ColumnIndex, e.RowIndex].Value)) {
+							dgv[e.ColumnIndex, e.RowIndex].Value = content.Time;
+						}
 					}
 				}
 			}

@@ -138,7 +138,7 @@ namespace QuaraVo.SettingForm {
 
         private void toolMainSetting_Browser_Click(object sender, EventArgs e) {
             // Results come back through the Copy and Push events, not through a return value.
-            lordadorBrowser.ShowForm(this, lordador_Data, ZenlaTro.BrowserForm.FormBrowser.BrowserMode.GetMode);
+            lordadorBrowser.ShowForm(this, lordador_Data, ZenlaTro.BrowserForm.FormBrowser.BrowserMode.CopyPush);
         }
 
         /// <summary>
