@@ -83,7 +83,8 @@ namespace WelriZo
             labelStartMinute.Text = _startMinute.ToString();
             labelEndHour.Text = _endHour.ToString();
             labelEndMinute.Text = _endMinute.ToString();
-            upd.Location = labelStartHour.Location;
+            // The spinner starts on the start hour, with that label's range and value.
+            labelStartHour_Click(labelStartHour, EventArgs.Empty);
 
         }
 

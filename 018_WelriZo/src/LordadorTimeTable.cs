@@ -60,7 +60,12 @@ namespace WelriZo
             List60,
             List30,
             List15,
-            List5
+            List5,
+            // The program schedule editor's zoom steps, in the same order (60 minutes a row down to 5).
+            Spread = List60,
+            Justice = List30,
+            Frank = List15,
+            Minimum = List5
         }
         
         #endregion
@@ -223,8 +228,8 @@ namespace WelriZo
         {
             // 61 puts the entry one pixel right of the label column, inside the grid line.
             Point location = new Point(61, ToDot(item.StartTime));
-            // The initial height is one slot (60 pixels).
-            Size size = new Size(picBase.Width - timeWidth, ItemInitialHeight());
+            // The height follows the item's duration at the current scale.
+            Size size = new Size(picBase.Width - timeWidth, ToDot(item.EndTime - item.StartTime));
 
             PictureBox pb = item.CreatePicture(picBase, location, size, dotPerMinute, timeListMode);
 

@@ -158,11 +158,17 @@ namespace WelriZo
 
         private void toolStripMenuItem_Detail_Click(object sender, EventArgs e)
         {
-            FormDetail formDetail = new FormDetail(lordador_Data, 0, timeWidth, 5);
+            FormDetail formDetail = new FormDetail(lordador_Data, contextMenuObject.StartTime, contextMenuObject.EndTime, 5);
             
-            // The dialog is modal and disposed once closed. It neither changes items nor raises
-            // ItemChanged.
-            formDetail.ShowDialog(this);
+            // The dialog is modal and disposed once closed. Save sets the item's start and end,
+            // redraws it and raises ItemChanged.
+            if (formDetail.ShowDialog(this) == DialogResult.OK)
+            {
+                contextMenuObject.StartTime = formDetail.StartTime;
+                contextMenuObject.EndTime = formDetail.EndTime;
+                contextMenuObject.ChangePic(dotPerMinute);
+                item_Changed(contextMenuObject);
+            }
             formDetail.Dispose();
             formDetail = null;
         }

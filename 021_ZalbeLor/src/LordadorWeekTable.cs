@@ -420,20 +420,4 @@ namespace ZalbeLor
 
         #endregion event handler   
     }
-
-    #region delegate
-
-    /// <summary>
-    /// 一週間表デリゲート
-    /// </summary>
-    /// <param name="sender">sender</param>
-    public delegate void eventLordadorWeekTableChanged( object sender );
-
-    /// <summary>
-    /// 一週間表のアイテムマウスダウンデリゲート
-    /// </summary>
-    /// <param name="sender">sender</param>
-    public delegate void eventLordadorWeekTableItemMouseDown( object sender );
-
-    #endregion delegate
 }

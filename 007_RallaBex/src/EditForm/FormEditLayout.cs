@@ -213,8 +213,8 @@ namespace RallaBex.EditForm
 
             foreach (ViewInArea ViewInArea in areaList)
             {
-                // Only the preview size is passed to each area. The virtual size each area was
-                // built with is not updated here.
+                // Each area takes the chosen virtual screen as well as the preview size.
+                ViewInArea.VirtualSize  = virtualSize;
                 ViewInArea.DisplaySizeChange(displaySize);
             }
         }
@@ -540,11 +540,12 @@ namespace RallaBex.EditForm
                 areaSelectIndex             = -1;
             }
 
-            cmbArea.SelectedIndex                   = areaSelectIndex;
             // Index 2 is the default virtual screen, so the list must hold at least three entries.
             // Setting it raises the handler that sizes the preview and rescales every area loaded
             // above.
             toolSub_cmbVirtualScreen.SelectedIndex  = 2;
+            // Selected after the rescale, so the spinners show the selected area.
+            cmbArea.SelectedIndex                   = areaSelectIndex;
         }
         #endregion
 

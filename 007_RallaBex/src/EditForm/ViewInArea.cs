@@ -111,6 +111,15 @@ namespace RallaBex.EditForm
             }
         }
 
+        /// <summary> 仮想画面サイズ </summary>
+        public Size VirtualSize
+        {
+            set
+            {
+                this.virtualSize = value;
+            }
+        }
+
         /// <summary>エリアの表示サイズ変更処理</summary>
         /// <param name="DisplaySize">サイズ</param>
         public void DisplaySizeChange(Size DisplaySize)
@@ -328,8 +337,8 @@ namespace RallaBex.EditForm
                         // other modes that shift Left or Top.
                         this.areaBox.Left += e.X - this.mousePoint.X;
                         this.areaBox.Top += e.Y - this.mousePoint.Y;
-                        this.AreaMoving(this);
                         this.RefreshAreaLocation();
+                        this.AreaMoving(this);
                         break;
                     case MouseMode.TopLeft:
                         tmpSize.Width += (e.X - this.mousePoint.X) * -1;
@@ -349,9 +358,9 @@ namespace RallaBex.EditForm
                             this.areaBox.Height += (e.Y - this.mousePoint.Y) * -1;
                         }
 
+                        this.RefreshAreaLocation();
                         this.AreaMoving(this);
                         this.AreaResize(this);
-                        this.RefreshAreaLocation();
                         break;
                     case MouseMode.Left:
                         tmpSize.Width += (e.X - this.mousePoint.X) * -1;
@@ -363,9 +372,9 @@ namespace RallaBex.EditForm
                             this.areaBox.Width += (e.X - this.mousePoint.X) * -1;
                         }
 
+                        this.RefreshAreaLocation();
                         this.AreaMoving(this);
                         this.AreaResize(this);
-                        this.RefreshAreaLocation();
                         break;
                     case MouseMode.BottomLeft:
                         tmpSize.Width += (e.X - this.mousePoint.X) * -1;
@@ -390,8 +399,8 @@ namespace RallaBex.EditForm
 
                         // Only the bottom and right edges move here, so the location does not
                         // change and AreaMoving is not raised.
-                        this.AreaResize(this);
                         this.RefreshAreaLocation();
+                        this.AreaResize(this);
                         break;
                     case MouseMode.Bottom:
                         tmpSize.Height += e.Y - this.mousePoint.Y;
@@ -404,8 +413,8 @@ namespace RallaBex.EditForm
                             this.mousePoint = e.Location;
                         }
 
-                        this.AreaResize(this);
                         this.RefreshAreaLocation();
+                        this.AreaResize(this);
                         break;
                     case MouseMode.BottomRight:
                         tmpSize.Width += e.X - this.mousePoint.X;
@@ -425,8 +434,8 @@ namespace RallaBex.EditForm
                             this.mousePoint.Y = e.Location.Y;
                         }
 
-                        this.AreaResize(this);
                         this.RefreshAreaLocation();
+                        this.AreaResize(this);
                         break;
                     case MouseMode.Right:
                         tmpSize.Width += e.X - this.mousePoint.X;
@@ -437,8 +446,8 @@ namespace RallaBex.EditForm
                             this.mousePoint = e.Location;
                         }
 
-                        this.AreaResize(this);
                         this.RefreshAreaLocation();
+                        this.AreaResize(this);
                         break;
                     case MouseMode.TopRight:
                         tmpSize.Width += e.X - this.mousePoint.X;
@@ -456,9 +465,9 @@ namespace RallaBex.EditForm
                             this.areaBox.Height += (e.Y - this.mousePoint.Y) * -1;
                         }
 
+                        this.RefreshAreaLocation();
                         this.AreaMoving(this);
                         this.AreaResize(this);
-                        this.RefreshAreaLocation();
                         break;
                     case MouseMode.Top:
                         tmpSize.Height += (e.Y - this.mousePoint.Y) * -1;
@@ -469,9 +478,9 @@ namespace RallaBex.EditForm
                             this.areaBox.Height += (e.Y - this.mousePoint.Y) * -1;
                         }
 
+                        this.RefreshAreaLocation();
                         this.AreaMoving(this);
                         this.AreaResize(this);
-                        this.RefreshAreaLocation();
                         break;
                 }
 

@@ -5,7 +5,7 @@ using System.Globalization;
 using System.Windows.Forms;
 
 using GalviRex;
-using GalviRex.Common.IndexFile;
+using static GalviRex.Common.IndexFile;
 using GalviRex.Data.LordadorContentsData;
 using GalviRex.Data.ProgramsData;
 using GalviRex.Generic;
@@ -274,9 +274,9 @@ namespace GalleTec.EditForm
 				string Data = dgvDst[e.ColumnIndex, e.RowIndex].Value.ToString();
 
 				DateTime Time;
-				if (DateTime.TryParse(Data, out Time))  //H:mm:ss が入ってる時
+				if (DateTime.TryParseExact(Data, new string[] { @"H':'m':'s", @"m':'s" }, DateTimeFormatInfo.InvariantInfo, DateTimeStyles.None, out Time))  //H:mm:ss が入ってる時
 				{
-					dgvDst[e.ColumnIndex, e.RowIndex].Value = Time.ToLongTimeString();
+					dgvDst[e.ColumnIndex, e.RowIndex].Value = Time.ToString(@"H':'mm':'ss");
 				}
 				else //s が入ってる時
 				{
@@ -362,6 +362,8 @@ namespace GalleTec.EditForm
 		{
 			if (dgvDst.Columns[e.ColumnIndex].Name.Equals(ConstDstTime) && dgvDst[ConstDstTime, e.RowIndex].Value != null)
 			{
+				// Mono keeps a cell read-only while its column is, so the column is opened too.
+				dgvDst.Columns[e.ColumnIndex].ReadOnly = false;
 				dgvDst[e.ColumnIndex, e.RowIndex].ReadOnly = false;
 			}
 		}

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using GalviRex;
-using GalviRex.Common.IndexFile;
+using static GalviRex.Common.IndexFile;
 using GalviRex.Data.ProgramSchedulesData;
 using GalviRex.Data.ProgramsData;
 using GalviRex.Generic;

@@ -6,8 +6,7 @@ using ZalbeLor;
 
 using GalviRex;
 using GalviRex.Common;
-using GalviRex.Common.IndexFile;
-using GalviRex.Common.ProgramLogFile;
+using static GalviRex.Common.IndexFile;
 using GalviRex.Generic;
 using GalviRex.Data.WeekScheduleData;
 
