@@ -7,7 +7,8 @@ dotnet build tests/Lordador.Tests/Lordador.Tests.csproj -v q -nologo
 runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
 # The tests run in a network namespace whose one interface is loopback, so this computer's name
 # resolves to 127.0.0.1 and the network tests stay on this machine. The program's user settings
-# go to folders of this run.
+# go to folders of this run; its sounds go to the null sound device of stubs/alsa.
+export ALSA_CONFIG_PATH=$PWD/stubs/alsa/asound.conf
 cd tests/Lordador.Tests/bin/Debug/net48
 unshare -rn bash -c '
 set -e
