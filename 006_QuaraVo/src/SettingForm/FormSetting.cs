@@ -117,10 +117,12 @@ namespace QuaraVo.SettingForm {
             }
             // Minimum and Maximum must be set before Value. NumericUpDown throws
             // ArgumentOutOfRangeException for a value outside its range, so a stored Time outside
-            // the configured limits fails here.
+            // the configured limits fails here. The time is read first: raising Minimum moves
+            // Value, whose handler writes it into editContent.Time.
+            int time = editContent.Time;
             updTime.Minimum = lordador_Data.ViewSettings.WebDisplayMinTime;
             updTime.Maximum = lordador_Data.ViewSettings.WebDisplayMaxTime;
-            updTime.Value = (int)editContent.Time;
+            updTime.Value = time;
 
             // The read-only box keeps the link as it was on entry for comparison. Only
             // textBoxNewLink feeds editContent.Link.
@@ -206,9 +208,10 @@ namespace QuaraVo.SettingForm {
             ChangeBitmapColor(toolMainSetting_ForeColor, bitmapForeColor, rtbTelop.ForeColor);
             rtbTelop.BackColor = editContent.TelopAttribute.BackColor;
             ChangeBitmapColor(toolMainSetting_BackColor, bitmapBackColor, rtbTelop.BackColor);
+            int times = editContent.Time;
             updTimes.Minimum = lordador_Data.ViewSettings.TelopDisplayMinTimes;
             updTimes.Maximum = lordador_Data.ViewSettings.TelopDisplayMaxTimes;
-            updTimes.Value = (int)editContent.Time;
+            updTimes.Value = times;
 
             Notify(false);
         }
@@ -270,9 +273,10 @@ namespace QuaraVo.SettingForm {
             if (editContent.Time == -1) {
                 editContent.Time = lordador_Data.ViewSettings.ImageDisplayDefaultTime;
             }
+            int time = editContent.Time;
             updTime_Image.Minimum = lordador_Data.ViewSettings.ImageDisplayMinTime;
             updTime_Image.Maximum = lordador_Data.ViewSettings.ImageDisplayMaxTime;
-            updTime_Image.Value = (int)editContent.Time;
+            updTime_Image.Value = time;
 
             textBoxName.Text = editContent.Title;
             textBoxLocation.Text = editContent.Link;
