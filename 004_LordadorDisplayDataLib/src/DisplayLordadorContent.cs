@@ -201,6 +201,10 @@ namespace LordadorDisplayDataLib
                             contentsContent = contentData.Inquire(lordadorContents.ContentsName);
                             if (mode == ControlMode.Distribution)
                             {
+                                // The links are changed on a copy read from the file, not on the
+                                // contents held for editing and display.
+                                contentsContent = new ContentCollections<Content>(Path.GetDirectoryName(contentData.InquireAttribute(lordadorContents.ContentsName).FileName), lordadorContents.ContentsName);
+                                contentsContent.Read();
                                 foreach (Content content in contentsContent.ContentList)
                                 {
                                     if (content.Local == true)

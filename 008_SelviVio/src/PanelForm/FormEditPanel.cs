@@ -289,6 +289,8 @@ namespace SelviVio.PanelForm
 			Location = f;
 
 			InitiallizeList();
+			// Load lists the asked type only on the first show; a panel shown again lists it here.
+			SetButton(lordadorObjectType);
 
 			// TopMost keeps the panel above the player's window.
 			this.TopMost = true;
@@ -718,9 +720,9 @@ namespace SelviVio.PanelForm
 		FormDistribute formDistribute;
 
 		/// <summary>
-		/// This only creates the display data folders. Existing folders and their files are left as
-		/// they are. It returns false only on UnauthorizedAccessException, and other IO exceptions
-		/// reach the caller.
+		/// Creates the display data folders and empties them, as the viewer does, so that the object
+		/// is built anew; the MediaPlayer keeps its distributed data. It returns false only on
+		/// UnauthorizedAccessException, and other IO exceptions reach the caller.
 		/// </summary>
 		private bool ClearDisplayDataFolder()
 		{
@@ -736,6 +738,7 @@ namespace SelviVio.PanelForm
 				Directory.CreateDirectory(lordador_Data.DisplayDataProgramScheduleFolder);
 				Directory.CreateDirectory(lordador_Data.DisplayDataWeekScheduleFolder);
 				Directory.CreateDirectory(lordador_Data.DisplayDataScheduleFolder);
+				if (lordador_Data.ExecuteMode != GalviRex.Mode.LordadorMode.LordadorExecuteMode.ExecuteModeKyoiku) lordador_Data.DeleteDisplayData();
 			}
 			catch (UnauthorizedAccessException unAuthTrap)
 			{
