@@ -6,13 +6,11 @@ using System.Windows.Forms;
 namespace GalviRex.SystemSettings.FormSystemSettings
 {
 	/// <summary>
-	/// Edits the values a LordadorMediaPlayerSettings holds. OK copies them back into it (the caller saves);
-	/// Cancel leaves it as it was.
+	/// Edits the values a LordadorMediaPlayerSettings holds.
 	/// </summary>
-	public class FormMediaPlayerSettings : Form
+	public class FormMediaPlayerSettings : FormSettings
 	{
 		private LordadorMediaPlayerSettings mediaPlayerSettings;
-		private TableLayoutPanel table;
 
 		private CheckBox checkInitialSchedule, checkPunctual, checkFade, checkMultiMediaTimer, checkUsualUpdate,
 			checkTouchPanel, checkCATopLeft, checkCABottomLeft, checkCATopRight, checkCABottomRight,
@@ -23,23 +21,10 @@ namespace GalviRex.SystemSettings.FormSystemSettings
 		private TextBox textHostName;
 
 		public FormMediaPlayerSettings(Form owner, Lordador_Data baseClass, LordadorMediaPlayerSettings lordadorMediaPlayerSettings)
+			: base(owner, baseClass, "MediaPlayer Settings", new Size(460, 600))
 		{
 			this.mediaPlayerSettings = lordadorMediaPlayerSettings;
 			LordadorMediaPlayerSettings s = lordadorMediaPlayerSettings;
-
-			this.Text = "MediaPlayer Settings";
-			this.BackColor = baseClass.LordadorColor.FaceColor;
-			this.FormBorderStyle = FormBorderStyle.FixedDialog;
-			this.ControlBox = false;
-			this.ShowIcon = false;
-			this.ShowInTaskbar = false;
-			this.StartPosition = FormStartPosition.CenterScreen;
-			this.ClientSize = new Size(460, 600);
-
-			table = new TableLayoutPanel();
-			table.ColumnCount = 2;
-			table.AutoScroll = true;
-			table.Dock = DockStyle.Fill;
 
 			checkInitialSchedule = AddCheck("InitialSchedule", s.InitialSchedule);
 			checkPunctual = AddCheck("Punctual", s.Punctual);
@@ -68,69 +53,12 @@ namespace GalviRex.SystemSettings.FormSystemSettings
 
 			checkConnectsControlCenter = AddCheck("ConnectsControlCenter", s.ConnectsControlCenter);
 			updPortNo = AddNumber("PortNo", s.PortNo, 0, 65535);
-			textHostName = new TextBox();
-			textHostName.Width = 200;
-			textHostName.Text = s.HostName;
-			AddRow("HostName", textHostName);
+			textHostName = AddText("HostName", s.HostName);
 			checkMobileLordadorEnable = AddCheck("MobileLordadorEnable", s.MobileLordadorEnable);
 			updMobileLordadorPortNo = AddNumber("MobileLordadorPortNo", s.MobileLordadorPortNo, 0, 65535);
-
-			Button buttonOK = new Button();
-			buttonOK.Text = baseClass.RmString("strMsgBoxOK");
-			buttonOK.DialogResult = DialogResult.OK;
-			buttonOK.Click += new EventHandler(buttonOK_Click);
-			Button buttonCancel = new Button();
-			buttonCancel.Text = baseClass.RmString("strMsgBoxCancel");
-			buttonCancel.DialogResult = DialogResult.Cancel;
-			FlowLayoutPanel buttons = new FlowLayoutPanel();
-			buttons.FlowDirection = FlowDirection.RightToLeft;
-			buttons.Dock = DockStyle.Bottom;
-			buttons.Height = 40;
-			buttons.Controls.Add(buttonCancel);
-			buttons.Controls.Add(buttonOK);
-			this.AcceptButton = buttonOK;
-			this.CancelButton = buttonCancel;
-
-			this.Controls.Add(table);
-			this.Controls.Add(buttons);
-
-			// A null owner is allowed. The dialog is then simply not owned.
-			if (owner != null)
-			{
-				owner.AddOwnedForm(this);
-			}
 		}
 
-		private void AddRow(string name, Control control)
-		{
-			Label label = new Label();
-			label.Text = name;
-			label.AutoSize = true;
-			label.Anchor = AnchorStyles.Left;
-			control.Anchor = AnchorStyles.Left;
-			table.Controls.Add(label);
-			table.Controls.Add(control);
-		}
-
-		private CheckBox AddCheck(string name, bool value)
-		{
-			CheckBox check = new CheckBox();
-			check.Checked = value;
-			AddRow(name, check);
-			return check;
-		}
-
-		private NumericUpDown AddNumber(string name, int value, int min, int max)
-		{
-			NumericUpDown upd = new NumericUpDown();
-			upd.Minimum = min;
-			upd.Maximum = max;
-			upd.Value = value;
-			AddRow(name, upd);
-			return upd;
-		}
-
-		private void buttonOK_Click(object sender, EventArgs e)
+		protected override void CopyBack()
 		{
 			LordadorMediaPlayerSettings s = mediaPlayerSettings;
 			s.InitialSchedule = checkInitialSchedule.Checked;
