@@ -50,16 +50,16 @@ namespace Lordador
 		}
 
 		/// <summary>
-		/// Plays an object: display data are built from the objects when fileName is empty, read
-		/// from Display.Data otherwise.
+		/// Plays an object. Its display data are built where Display.Data lacks them (the viewer's
+		/// Create empties it, but for the MediaPlayer's distributed data) and then read.
 		/// </summary>
-		public void Play(Lordador_Data.LordadorObjectType objectType, string name, string fileName, Lordador_Data.LordadorCommunicationStatusMode status)
+		public void Play(Lordador_Data.LordadorObjectType objectType, string name, Lordador_Data.LordadorCommunicationStatusMode status)
 		{
 			playObjectType = objectType;
 			playStatus = status;
 			// The viewer drops its display classes after a final stop; Create makes them again.
 			if (!lordadorViewer.ExecuteDisplay) lordadorViewer.Create(this, lordador_Data);
-			lordadorViewer.LordadorPlay(objectType, name, fileName);
+			lordadorViewer.LordadorPlay(objectType, name, string.Empty);
 		}
 
 		public void Stop()
@@ -74,10 +74,7 @@ namespace Lordador
 			lordadorSound.PlayStatupSound();
 			if (lordador_Data.LastDisplayObjectType != Lordador_Data.LordadorObjectType.Unknow)
 			{
-				// Only the MediaPlayer keeps its display data over a start; the others build them again.
-				Play(lordador_Data.LastDisplayObjectType, lordador_Data.LastDisplayObjectName,
-					(lordador_Data.ExecuteMode == LordadorMode.LordadorExecuteMode.MediaPlayer) ? lordador_Data.LastDisplayObjectName : string.Empty,
-					Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+				Play(lordador_Data.LastDisplayObjectType, lordador_Data.LastDisplayObjectName, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
 			}
 			if (lordador_Data.Mode.LordadorNetWork) lordadorNetwork = new LordadorNetwork(this, lordador_Data);
 			if (lordador_Data.MediaPlayerSettings.ViewEditPanel) ShowEditPanel();
@@ -111,7 +108,7 @@ namespace Lordador
 			FormRemoteControler formRemoteControler = new FormRemoteControler(content, lordador_Data.DistributeMode);
 			formRemoteControler.Display += delegate(object sender, Lordador_Data.LordadorObjectType objectType, string name)
 			{
-				if (player == null) Play(objectType, name, name, Lordador_Data.LordadorCommunicationStatusMode.LordadorRemoteControler);
+				if (player == null) Play(objectType, name, Lordador_Data.LordadorCommunicationStatusMode.LordadorRemoteControler);
 				else lordadorNetwork.Send(player, LordadorNet.LordadorNetCommand.DisplayCommand, objectType, name, null);
 			};
 			formRemoteControler.Disappear += delegate
@@ -157,7 +154,7 @@ namespace Lordador
 
 		private void lordadorEditPanel_Display(object sender, Lordador_Data.LordadorObjectType objectType, string name)
 		{
-			Play(objectType, name, string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			Play(objectType, name, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
 		}
 
 		private void lordadorViewer_ViewerPlay(object sender, string name)

@@ -88,7 +88,7 @@ namespace Lordador
 				case LordadorNet.LordadorNetCommand.DisplayCommand:
 					Lordador_Data.LordadorObjectType objectType = lordador_Data.GetObjectType(net.GetDisplayControlData.ReceiveObjectType);
 					string objectName = net.GetDisplayControlData.ReceiveName;
-					form.Invoke((MethodInvoker)delegate { form.Play(objectType, objectName, objectName, Lordador_Data.LordadorCommunicationStatusMode.ControlCenter); });
+					form.Invoke((MethodInvoker)delegate { form.Play(objectType, objectName, Lordador_Data.LordadorCommunicationStatusMode.ControlCenter); });
 					net.MakeSendHeader(LordadorNet.LordadorNetCommand.Accept);
 					break;
 				case LordadorNet.LordadorNetCommand.DisappearCommand:

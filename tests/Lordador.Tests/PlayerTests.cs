@@ -54,7 +54,7 @@ namespace Lordador.Tests
 				new LordadorContent { LayoutName = "All Screen with Telop", No = 2, ContentsName = "Telop" });
 			FormLordador form = Open();
 
-			form.Play(Lordador_Data.LordadorObjectType.LordadorContent, "LC", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			form.Play(Lordador_Data.LordadorObjectType.LordadorContent, "LC", Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
 			Assert.True(Ui.Until(() => Ui.ShownImage(form) == imageA, 10));
 			Assert.Equal(Lordador_Data.LordadorDisplayStatusMode.Display, data.LordadorDisplayStatus);
 			Assert.Equal("LC", data.LordadorDisplayObjectName);
@@ -75,7 +75,7 @@ namespace Lordador.Tests
 			TestData.Make(data.ProgramData, "P", new Program("First", 2), new Program("Second", 2));
 			FormLordador form = Open();
 
-			form.Play(Lordador_Data.LordadorObjectType.Program, "P", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			form.Play(Lordador_Data.LordadorObjectType.Program, "P", Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
 			Assert.True(Ui.Until(() => Ui.ShownImage(form) == imageA, 10));
 			Assert.True(Ui.Until(() => Ui.ShownImage(form) == imageB, 6));
 			Assert.True(Ui.Until(() => Ui.ShownImage(form) == imageA, 6));
@@ -97,14 +97,14 @@ namespace Lordador.Tests
 			TestData.Make(data.ProgramScheduleData, "Now", new ProgramSchedule(Now(), 2, "P"));
 			FormLordador form = Open();
 
-			form.Play(Lordador_Data.LordadorObjectType.ProgramSchedule, "Now", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			form.Play(Lordador_Data.LordadorObjectType.ProgramSchedule, "Now", Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
 			Assert.True(Ui.Until(() => Ui.ShownImage(form) == imageA, 10));
 
-			form.Play(Lordador_Data.LordadorObjectType.ProgramSchedule, "Between", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			form.Play(Lordador_Data.LordadorObjectType.ProgramSchedule, "Between", Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
 			Assert.True(Ui.Until(() => data.LordadorDisplayObjectName == "Between", 10));
 			Assert.False(Ui.Until(() => Ui.ShownImage(form) != null || data.LordadorDisplayStatus != Lordador_Data.LordadorDisplayStatusMode.Display, 3));
 
-			form.Play(Lordador_Data.LordadorObjectType.ProgramSchedule, "Over", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			form.Play(Lordador_Data.LordadorObjectType.ProgramSchedule, "Over", Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
 			Assert.True(Ui.Until(() => data.LordadorDisplayStatus == Lordador_Data.LordadorDisplayStatusMode.Disappear, 10));
 			form.Close();
 		}
@@ -122,7 +122,7 @@ namespace Lordador.Tests
 				.Select(day => new WeekSchedule(day == DateTime.Now.DayOfWeek ? "Today" : "Other", day)).ToArray());
 			FormLordador form = Open();
 
-			form.Play(Lordador_Data.LordadorObjectType.WeekSchedule, "Week", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			form.Play(Lordador_Data.LordadorObjectType.WeekSchedule, "Week", Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
 			Assert.True(Ui.Until(() => Ui.ShownImage(form) == imageA, 10));
 			form.Close();
 		}
@@ -132,7 +132,7 @@ namespace Lordador.Tests
 		{
 			TestData.MakeImageScreen(data, "LC", imageA, 30);
 			FormLordador form = Open();
-			form.Play(Lordador_Data.LordadorObjectType.LordadorContent, "LC", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			form.Play(Lordador_Data.LordadorObjectType.LordadorContent, "LC", Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
 			Assert.True(Ui.Until(() => Ui.ShownImage(form) == imageA, 10));
 			form.Close();
 
@@ -154,7 +154,7 @@ namespace Lordador.Tests
 			item.Account = true;
 			TestData.Make(data.ProgramData, "P", item);
 			FormLordador form = Open();
-			form.Play(Lordador_Data.LordadorObjectType.Program, "P", string.Empty, Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			form.Play(Lordador_Data.LordadorObjectType.Program, "P", Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
 			Assert.True(Ui.Until(() => Ui.ShownImage(form) == imageA, 10));
 			form.Stop();
 			Assert.True(Ui.Until(() => data.LordadorDisplayStatus == Lordador_Data.LordadorDisplayStatusMode.Disappear, 5));

@@ -28,9 +28,9 @@ namespace Lordador.Tests
 		/// <summary>
 		/// A player whose Display.Data holds the Lordador contents First and Second and the program P.
 		/// </summary>
-		private static Lordador_Data Player(LordadorMode.LordadorExecuteLevel level, out string imageB)
+		private static Lordador_Data Player(LordadorMode.LordadorExecuteMode mode, LordadorMode.LordadorExecuteLevel level, out string imageB)
 		{
-			Lordador_Data data = TestData.Start(LordadorMode.LordadorExecuteMode.MediaPlayer, level);
+			Lordador_Data data = TestData.Start(mode, level);
 			TestData.MakeImageScreen(data, "First", TestData.ImageFile(data, "a.png"), 30);
 			imageB = TestData.ImageFile(data, "b.png");
 			TestData.MakeImageScreen(data, "Second", imageB, 30);
@@ -45,7 +45,7 @@ namespace Lordador.Tests
 		public void TheRemoteControlPagesPlaysStopsAndRemembersItsPlace()
 		{
 			string imageB;
-			Lordador_Data data = Player(LordadorMode.LordadorExecuteLevel.Trial, out imageB);
+			Lordador_Data data = Player(LordadorMode.LordadorExecuteMode.MediaPlayer, LordadorMode.LordadorExecuteLevel.Trial, out imageB);
 			FormLordador form = new FormLordador(data);
 			form.Show();
 
@@ -85,10 +85,34 @@ namespace Lordador.Tests
 		}
 
 		[Fact]
+		public void AModuleThatBuildsItsDisplayDataPlaysFromTheRemoteControlAfterAStop()
+		{
+			string imageB;
+			Lordador_Data data = Player(LordadorMode.LordadorExecuteMode.ControlCenter, LordadorMode.LordadorExecuteLevel.Trial, out imageB);
+			FormLordador form = new FormLordador(data);
+			form.Show();
+			form.Play(Lordador_Data.LordadorObjectType.Program, "P", Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			Assert.True(Ui.Until(() => Ui.ShownImage(form) != null, 10));
+			form.Stop();
+			Assert.True(Ui.Until(() => Ui.ShownImage(form) == null, 5));
+
+			Ui.WhenOpen<FormRemoteControler>(remote =>
+			{
+				// The start emptied Display.Data; playing P built P and First again.
+				Ui.Click(remote, "buttonChange");
+				ClickRow(Ui.Find<DataGridView>(remote, "dgv"), 0);
+				Ui.Click(remote, "buttonDisplay");
+			});
+			MenuItem(form, "Display Control").PerformClick();
+			Assert.True(Ui.Until(() => Ui.ShownImage(form) != null && Ui.ShownImage(form).EndsWith("a.png"), 10));
+			form.Close();
+		}
+
+		[Fact]
 		public void AtStandardAPlayerRegistersAndTheControlCenterCommandsIt()
 		{
 			string imageB;
-			Lordador_Data player = Player(LordadorMode.LordadorExecuteLevel.Standard, out imageB);
+			Lordador_Data player = Player(LordadorMode.LordadorExecuteMode.MediaPlayer, LordadorMode.LordadorExecuteLevel.Standard, out imageB);
 			player.MediaPlayerSettings.ConnectsControlCenter = true;
 			player.MediaPlayerSettings.HostName = "localhost";
 			Lordador_Data center = TestData.Start(LordadorMode.LordadorExecuteMode.ControlCenter, LordadorMode.LordadorExecuteLevel.Standard);
