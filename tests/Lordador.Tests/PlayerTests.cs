@@ -68,6 +68,21 @@ namespace Lordador.Tests
 		}
 
 		[Fact]
+		public void AWebContentIsShownInItsBrowserForItsTime()
+		{
+			TestData.Make(data.ContentData, "Mixed", new Content("Web", "W", "http://localhost/", null, 1, ""), new Content("Image", "A", imageA, null, 1, ""));
+			TestData.Make(data.LordadorContentData, "LC", new LordadorContent { LayoutName = "All Screen", No = 1, ContentsName = "Mixed" });
+			FormLordador form = Open();
+
+			form.Play(Lordador_Data.LordadorObjectType.LordadorContent, "LC", Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			Func<bool> webShown = () => Ui.All(form).OfType<WebBrowser>().Any(w => w.Visible);
+			Assert.True(Ui.Until(webShown, 10));
+			Assert.True(Ui.Until(() => Ui.ShownImage(form) == imageA && !webShown(), 5));
+			Assert.True(Ui.Until(webShown, 5));
+			form.Close();
+		}
+
+		[Fact]
 		public void AProgramSwitchesAfterEachItemsTimeAndLoops()
 		{
 			TestData.MakeImageScreen(data, "First", imageA, 30);
