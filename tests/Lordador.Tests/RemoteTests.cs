@@ -126,8 +126,22 @@ namespace Lordador.Tests
 			Assert.True(Ui.Until(() => network.Players.Contains(player.MyComputerNameIs), 10));
 			System.Threading.Thread.Sleep(1000);
 
-			network.Send(player.MyComputerNameIs, LordadorNet.LordadorNetCommand.DisplayCommand, Lordador_Data.LordadorObjectType.LordadorContent, "Second", null);
+			// The remote-control entry offers the player; its list comes from the player, and Play is sent there.
+			centerForm.ContextMenuStrip.Show(centerForm, System.Drawing.Point.Empty);
+			ToolStripMenuItem remoteControl = (ToolStripMenuItem)MenuItem(centerForm, "Display Control");
+			centerForm.ContextMenuStrip.Close();
+			int rows = 0;
+			Ui.WhenOpen<FormRemoteControler>(remote =>
+			{
+				DataGridView grid = Ui.Find<DataGridView>(remote, "dgv");
+				rows = grid.Rows.Count;
+				Ui.Click(remote, "buttonChange");
+				ClickRow(grid, 1);
+				Ui.Click(remote, "buttonDisplay");
+			});
+			remoteControl.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == player.MyComputerNameIs).PerformClick();
 			Assert.True(Ui.Until(() => Ui.ShownImage(playerForm) == imageB, 10));
+			Assert.Equal(3, rows);
 
 			string status = null;
 			network.Send(player.MyComputerNameIs, LordadorNet.LordadorNetCommand.InquireStatus, Lordador_Data.LordadorObjectType.Unknow, string.Empty,
