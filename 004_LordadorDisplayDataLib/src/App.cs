@@ -21,7 +21,6 @@ namespace LordadorDisplayDataLib
     {
       Display,
       Distribution,
-      Distribute = Distribution,
       // Both read data for display: distributed data already sit in Display.Data, and Create
       // leaves an existing file as it is.
       ControlModeNotDistribute = Display,
@@ -120,8 +119,14 @@ namespace LordadorDisplayDataLib
       if( _displayWeekSchedule != null )
       {
         DisplayWeekScheduleItem displayWeekScheduleItem = _displayWeekSchedule.GetDisplayWeekSchedleItem();
-        if( displayWeekScheduleItem != _displayWeekScheduleItem ) return ChangeMode.DisplayChange;
-        if( displayWeekScheduleItem == null ) return ChangeMode.DisplayWait;
+        if( displayWeekScheduleItem != _displayWeekScheduleItem )
+        {
+          return ChangeMode.DisplayChange;
+        }
+        if( displayWeekScheduleItem == null )
+        {
+          return ChangeMode.DisplayWait;
+        }
       }
 
       // 番組表が設定されている場合
@@ -169,8 +174,14 @@ namespace LordadorDisplayDataLib
           }
         }
         // A week schedule waits for the next day instead of stopping after the day's last slot.
-        if( _changeMode == ChangeMode.DisplayStop && _displayWeekSchedule != null ) _changeMode = ChangeMode.DisplayWait;
-        if( _changeMode == ChangeMode.DisplayWait || _changeMode == ChangeMode.DisplayStop ) Account( null );
+        if( _changeMode == ChangeMode.DisplayStop && _displayWeekSchedule != null )
+        {
+          _changeMode = ChangeMode.DisplayWait;
+        }
+        if( _changeMode == ChangeMode.DisplayWait || _changeMode == ChangeMode.DisplayStop )
+        {
+          Account( null );
+        }
         // While a schedule is set, the program-level check below never runs, even when the
         // schedule came from a week schedule.
         return _changeMode;
@@ -284,7 +295,10 @@ namespace LordadorDisplayDataLib
                     Console.WriteLine("LordadorContent:" + _current_displayLordadorContent.Name);
                   }
                 }
-                else _displayProgramScheduleItem = null;
+                else
+                {
+                  _displayProgramScheduleItem = null;
+                }
               }
             }
           }
@@ -426,12 +440,6 @@ namespace LordadorDisplayDataLib
         case Lordador_Data.LordadorObjectType.ProgramSchedule:
           _displayProgramSchedule = new DisplayProgramSchedule( lordador_Data );
           _displayProgramSchedule.ReadDisplayData( _name );
-          break;
-
-        // 週間予定表の場合
-        case Lordador_Data.LordadorObjectType.WeekSchedule:
-          _displayWeekSchedule = new DisplayWeekSchedule( lordador_Data );
-          _displayWeekSchedule.ReadDisplayData( _name );
           break;
       }
     }

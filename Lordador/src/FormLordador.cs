@@ -88,8 +88,6 @@ namespace Lordador
 		{
 			lordadorViewer.LordadorStop();
 			if (lordadorNetwork != null) lordadorNetwork.End();
-			lordador_Data.MediaPlayerSettings.Save();
-			if (lordador_Data.ControlCenterSettings != null) lordador_Data.ControlCenterSettings.Save();
 			base.OnFormClosed(e);
 		}
 
