@@ -29,7 +29,7 @@ namespace GalviRex.SystemSettings
         {
             this.foler = Folder;
             this.filename = Filename;
-            // The file path is joined with a backslash, so Folder should not already end in one;
+            // The file path is joined with the directory separator, so Folder should not already end in one;
             // "C:\a" and "s.xml" give "C:\a\s.xml".
             this.path = Folder + System.IO.Path.DirectorySeparatorChar + filename;
 
