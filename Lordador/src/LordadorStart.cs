@@ -11,7 +11,7 @@ namespace Lordador
 	/// <summary>
 	/// The start: Lordador.exe [MediaPlayer|Ayumi|Takumi|ControlCenter]. The edition level is always Trial.
 	/// </summary>
-	static class LordadorStart
+	public static class LordadorStart
 	{
 		[STAThread]
 		static void Main(string[] args)

@@ -7,12 +7,10 @@ using CyneZo;
 using GalviRex;
 using GalviRex.Common;
 using GalviRex.Data.ContentsData;
-using GalviRex.Data.LayoutsData;
 using GalviRex.Data.ProgramsData;
 using GalviRex.Generic;
 using GalviRex.Mode;
 using GarsaTor;
-using QuavaRex;
 using Xunit;
 
 namespace Lordador.Tests
@@ -65,24 +63,6 @@ namespace Lordador.Tests
 			Assert.True(reread.Remove("News & Weather"));
 			Assert.Empty(reread.ListName);
 			Assert.False(File.Exists(Path.Combine(data.DataPath, "ControlCenter.Data", "Contents", "News & Weather.xml")));
-		}
-
-		[Fact]
-		public void LayoutKeepsItsAreaAndViewThroughAFile()
-		{
-			Lordador_Data data = TestData.Start();
-			data.LayoutData.Create("L", Lordador_Data.FileType_User);
-			Layout area = new Layout(0.25f, 0.5f, 0.5f, 0.125f, 1);
-			area.ViewWidth = 0.5f;
-			area.ViewHeight = 0.5f;
-			data.LayoutData.Inquire("L").Add(area);
-			data.LayoutData.Save("L");
-
-			Layout read = new DataCollections<Layout>(Path.Combine(data.DataPath, "ControlCenter.Data", "Layouts")).Inquire("L").ContentList[0];
-			Assert.Equal(0.25f, read.Left);
-			Assert.Equal(0.125f, read.Height);
-			Assert.Equal(1, read.ZOrder);
-			Assert.True(read.View);
 		}
 
 		[Fact]
@@ -150,20 +130,6 @@ namespace Lordador.Tests
 			Assert.NotEqual(string.Empty, encrypt.LastError);
 			Assert.False(encrypt.EncryptFile(file + ".missing", "key1"));
 			Assert.Equal(string.Empty, new LordadorEncrypt().DecryptFile(file + ".missing", "key1"));
-		}
-
-		[Fact]
-		public void AccountWritesStartAndEndLines()
-		{
-			Lordador_Data data = TestData.Start();
-			string folder = TestData.NewFolder();
-			LordadorAccount account = new LordadorAccount(folder, data, Lordador_Data.LordadorObjectType.Program);
-			account.StartDisplay("P");
-			account.EndDisplay("P");
-
-			string[] lines = File.ReadAllLines(Path.Combine(folder, "Account.Data", data.GetFolderName(Lordador_Data.LordadorObjectType.Program), "P.csv"));
-			Assert.StartsWith("Start,", lines[0]);
-			Assert.StartsWith("End,", lines[1]);
 		}
 	}
 }

@@ -8,7 +8,6 @@ using GalviRex;
 using GalviRex.Data.ContentsData;
 using GalviRex.Data.LayoutsData;
 using GalviRex.Data.LordadorContentsData;
-using GalviRex.Data.PlayersData;
 using GalviRex.Data.ProgramSchedulesData;
 using GalviRex.Data.ProgramsData;
 using GalviRex.Data.WeekScheduleData;
@@ -32,15 +31,7 @@ namespace Lordador.Tests
 
 		public PanelTests()
 		{
-			MakePlayer(data);
-		}
-
-		/// <summary>
-		/// This computer's player entry, which the start makes and the panel centres on.
-		/// </summary>
-		private static void MakePlayer(Lordador_Data data)
-		{
-			TestData.Make(data.PlayerData, data.MyComputerNameIs, new Player(1, 0, 0, 1200, 1000));
+			LordadorStart.CreatePlayer(data);
 		}
 
 		/// <summary>
@@ -145,7 +136,8 @@ namespace Lordador.Tests
 			TestData.Make(data.ProgramScheduleData, "PS1", new ProgramSchedule(0, 60, "P1"));
 			TestData.Make(data.WeekScheduleData, "W1", new WeekSchedule("PS1", DayOfWeek.Monday));
 			FormEditPanel form = OpenPanel(data, Lordador_Data.LordadorObjectType.Content);
-			Assert.Equal(new System.Drawing.Point(600 - form.Width / 2, 500 - form.Height / 2), form.Location);
+			System.Drawing.Rectangle screen = Screen.PrimaryScreen.Bounds;
+			Assert.Equal(new System.Drawing.Point(screen.Width / 2 - form.Width / 2, screen.Height / 2 - form.Height / 2), form.Location);
 			Assert.Equal(new[] { "C1" }, Rows(form, "lordadorObjectList"));
 
 			Press(form, "toolMain_Layout");
@@ -193,7 +185,6 @@ namespace Lordador.Tests
 			// Chosen twice from the display window's menu: the open panel is shown again, and New still opens one editor.
 			OpenPanel(data, Lordador_Data.LordadorObjectType.LordadorContent);
 			FormEditPanel form = OpenPanel(data, Lordador_Data.LordadorObjectType.LordadorContent);
-			Press(form, "toolMain_LordadorContent"); // the list shown again is Content's (see ShownAgainThePanelListsTheTypeItWasAskedFor)
 
 			int editors = 0;
 			Timer edit = Each<FormEditLordadorContent>(editor =>
@@ -374,7 +365,7 @@ namespace Lordador.Tests
 			Press(trial, "toolMain_Close");
 
 			Lordador_Data developer = TestData.Start(LordadorMode.LordadorExecuteMode.ControlCenter, LordadorMode.LordadorExecuteLevel.Developer);
-			MakePlayer(developer);
+			LordadorStart.CreatePlayer(developer);
 			FormEditPanel form = OpenPanel(developer, Lordador_Data.LordadorObjectType.Content);
 			Assert.True(Tool(form, "toolMain_Setting").Available);
 			bool opened = false;

@@ -97,19 +97,15 @@ namespace Lordador.Tests
 			form.Close();
 		}
 
-		private static int Now()
-		{
-			return DateTime.Now.Hour * 60 + DateTime.Now.Minute;
-		}
-
 		[Fact]
 		public void AScheduleIsHiddenBetweenSlotsAndStopsAfterTheLast()
 		{
 			TestData.MakeImageScreen(data, "Screen", imageA, 30);
 			TestData.Make(data.ProgramData, "P", new Program("Screen", 30));
-			TestData.Make(data.ProgramScheduleData, "Between", new ProgramSchedule(Now() - 3, 1, "P"), new ProgramSchedule(Now() + 3, 1, "P"));
-			TestData.Make(data.ProgramScheduleData, "Over", new ProgramSchedule(Now() - 3, 1, "P"));
-			TestData.Make(data.ProgramScheduleData, "Now", new ProgramSchedule(Now(), 2, "P"));
+			// At any time of day: a slot of no length at 00:00 has ended, one at 24:00 is still to come, and one of 24 hours is on.
+			TestData.Make(data.ProgramScheduleData, "Between", new ProgramSchedule(0, 0, "P"), new ProgramSchedule(24 * 60, 1, "P"));
+			TestData.Make(data.ProgramScheduleData, "Over", new ProgramSchedule(0, 0, "P"));
+			TestData.Make(data.ProgramScheduleData, "Now", new ProgramSchedule(0, 24 * 60, "P"));
 			FormLordador form = Open();
 
 			form.Play(Lordador_Data.LordadorObjectType.ProgramSchedule, "Now", Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
