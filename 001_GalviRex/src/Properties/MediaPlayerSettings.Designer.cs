@@ -275,7 +275,7 @@ namespace GalviRex.Properties
         /// </summary>
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public int OpenObjectType {
             get {
                 return ((int)(this["OpenObjectType"]));

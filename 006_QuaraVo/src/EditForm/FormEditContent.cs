@@ -814,7 +814,7 @@ namespace QuaraVo.EditForm {
 		
 		void SelectDetailSetting() {
 			// The type cell must not be null here. Callers check this before calling.
-			switch((Content.ContentType)this.dgv[ConstType,this.clickedRowIndex].Value) {
+			switch((Content.ContentType)this.contentList[this.clickedRowIndex].TypeNo) {
 				case Content.ContentType.Web:
 					this.ShowDetailWindow(this.contentList[this.clickedRowIndex]);
 					break;
@@ -1022,7 +1022,7 @@ namespace QuaraVo.EditForm {
 					this.dgv[ConstContent, e.RowIndex].ReadOnly = true;
 					this.clickedRowIndex = e.RowIndex;
 					this.dgv.Rows[this.clickedRowIndex].Selected = true;
-					switch((Content.ContentType)dgv[ConstType, e.RowIndex].Value) {
+					switch((Content.ContentType)this.contentList[e.RowIndex].TypeNo) {
 						case Content.ContentType.Web:
 							this.dgv.ContextMenuStrip = this.contextMenuWeb;
 							break;
@@ -1082,14 +1082,28 @@ namespace QuaraVo.EditForm {
 				// Content cells on typed rows switch to the raw link for editing. Empty rows stay
 				// read-only.
 				if(dgv[ConstType, e.RowIndex].Value != null) {
-					dgv[e.ColumnIndex, e.RowIndex].ReadOnly = false;
+					OpenCell(dgv, e.ColumnIndex, e.RowIndex);
 					dgv[e.ColumnIndex, e.RowIndex].Value = contentList[e.RowIndex].Link;
 				}
 			} else if(dgv.Columns[e.ColumnIndex].Name.Equals(ConstTime)) {
 				if(dgv[ConstType, e.RowIndex].Value != null) {
-					dgv[e.ColumnIndex, e.RowIndex].ReadOnly = false;
+					OpenCell(dgv, e.ColumnIndex, e.RowIndex);
 				}
 			}
+		}
+		
+		/// <summary>
+		/// Mono keeps a cell read-only while its column is. The column is opened the first time,
+		/// with its other cells kept read-only as .NET keeps them, then the cell is opened.
+		/// </summary>
+		void OpenCell(DataGridView dgv, int columnIndex, int rowIndex) {
+			if(dgv.Columns[columnIndex].ReadOnly) {
+				dgv.Columns[columnIndex].ReadOnly = false;
+				foreach(DataGridViewRow row in dgv.Rows) {
+					row.Cells[columnIndex].ReadOnly = true;
+				}
+			}
+			dgv[columnIndex, rowIndex].ReadOnly = false;
 		}
 		
 		void dgv_CellValidating(object sender, DataGridViewCellValidatingEventArgs e) {
@@ -1293,7 +1307,7 @@ namespace QuaraVo.EditForm {
 				if(0 <= hitInfo.RowIndex && hitInfo.ColumnIndex == 2) {
 					if(dgv[ConstType, hitInfo.RowIndex].Value != null) {
 						I_Stack stack = (I_Stack)e.Data.GetData(typeof(I_Stack));
-						switch((Content.ContentType)dgv[ConstType, hitInfo.RowIndex].Value) {
+						switch((Content.ContentType)this.contentList[hitInfo.RowIndex].TypeNo) {
 							case Content.ContentType.Telop:
 								break;
 							case Content.ContentType.Web:
