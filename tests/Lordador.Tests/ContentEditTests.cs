@@ -22,9 +22,9 @@ namespace Lordador.Tests
 	/// <summary>
 	/// The content editor as the edit panel opens it (LordadorEditContent.ShowForm), its detail
 	/// dialog, the stock rooms and the browser.
-	/// Under Mono the grid's Type drop-down and its editing of cells in read-only columns cannot be
-	/// driven, and DoDragDrop waits for a real mouse button: the tests raise the grid's own events
-	/// (CellValidating, CellMouseDown, DragOver, DragDrop) with what the grid would pass.
+	/// Cells are chosen and typed through the grid's own editing. DoDragDrop waits for a real mouse
+	/// button under Mono: the tests raise the grid's own events (CellMouseDown, DragOver, DragDrop)
+	/// with what the grid would pass.
 	/// </summary>
 	public class ContentEditTests
 	{
@@ -87,16 +87,25 @@ namespace Lordador.Tests
 		}
 
 		/// <summary>
-		/// A pick in the Type drop-down: the grid takes the value, the editor's handler the rest.
+		/// Enters the cell, which the grid opens for editing where it can (EditOnEnter). Mono binds
+		/// the grid when its first drop-down opens and moves the current cell away: entered again,
+		/// as a user clicks again.
 		/// </summary>
-		private static void ChooseType(FormEditContent form, DataGridView dgv, int row, int type)
+		private static Control Enter(DataGridView dgv, string column, int row)
 		{
-			DataGridViewComboBoxEditingControl combo = new DataGridViewComboBoxEditingControl();
-			combo.EditingControlRowIndex = row;
-			combo.Items.AddRange(new object[] { "Web", "Telop" });
-			combo.SelectedIndex = type;
-			dgv[1, row].Value = type;
-			Call(form, "dgvComboBox_SelectedIndexChanged", combo, EventArgs.Empty);
+			dgv.CurrentCell = dgv[column, row];
+			if (dgv.CurrentCell != dgv[column, row]) dgv.CurrentCell = dgv[column, row];
+			dgv.BeginEdit(true);
+			return dgv.EditingControl;
+		}
+
+		/// <summary>
+		/// A pick in the row's Type drop-down.
+		/// </summary>
+		private static void ChooseType(DataGridView dgv, int row, int type)
+		{
+			((ComboBox)Enter(dgv, "ContentType", row)).SelectedIndex = type;
+			Assert.True(dgv.EndEdit());
 		}
 
 		/// <summary>
@@ -104,12 +113,8 @@ namespace Lordador.Tests
 		/// </summary>
 		private static bool Type(DataGridView dgv, string column, int row, string text)
 		{
-			dgv.CurrentCell = dgv[column, row];
-			DataGridViewCellValidatingEventArgs e = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
-				BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { dgv.Columns[column].Index, row, text }, null);
-			Call(dgv, "OnCellValidating", e);
-			if (!e.Cancel) dgv[column, row].Value = text;
-			return !e.Cancel;
+			Enter(dgv, column, row).Text = text;
+			return dgv.EndEdit();
 		}
 
 		private static void Menu(DataGridView dgv, int row, string item)
@@ -161,7 +166,7 @@ namespace Lordador.Tests
 		}
 
 		[Fact]
-		public void ANewListOfAWebAndATelopRowIsCheckedSavedAndReopened()
+		public void ANewListOfATelopAndAWebRowIsCheckedSavedAndReopened()
 		{
 			Lordador_Data data = TestData.Start();
 			string tooLong = TimeSpan.FromSeconds(data.ViewSettings.WebDisplayMaxTime + 1).ToString(@"h\:mm\:ss");
@@ -176,29 +181,33 @@ namespace Lordador.Tests
 				TextBox name = Ui.Find<TextBox>(form, "textBoxName");
 				name.Text = "Lobby";
 				name.Modified = true;
-				ChooseType(form, dgv, 0, Web);
-				Assert.True(Type(dgv, Info, 0, "http://localhost/news"));
+				ChooseType(dgv, 0, Telop);
+				Assert.True(Type(dgv, Info, 0, "Welcome"));
 				When<FormMessageBox>(box => { boxes++; Ui.Click(box, "button_Ok"); });
-				refused[0] = !Type(dgv, Time, 0, tooLong);
-				Assert.True(Type(dgv, Time, 0, "0:10:00"));
-				ChooseType(form, dgv, 1, Telop);
-				Assert.True(Type(dgv, Info, 1, "Welcome"));
+				refused[0] = !Type(dgv, Time, 0, tooMany);
+				Assert.True(Type(dgv, Time, 0, "5"));
+				string detail = null;
+				When<FormSetting>(setting => detail = Ui.Find<RichTextBox>(setting, "rtbTelop").Text);
+				Menu(dgv, 0, "_DetailSetting");
+				Assert.Equal("Welcome", detail);
+				ChooseType(dgv, 1, Web);
+				Assert.True(Type(dgv, Info, 1, "http://localhost/news"));
 				When<FormMessageBox>(box => { boxes++; Ui.Click(box, "button_Ok"); });
-				refused[1] = !Type(dgv, Time, 1, tooMany);
-				Assert.True(Type(dgv, Time, 1, "5"));
+				refused[1] = !Type(dgv, Time, 1, tooLong);
+				Assert.True(Type(dgv, Time, 1, "0:10:00"));
 				Tool(form, "toolMain_Save");
 			});
 			Assert.Equal(new[] { true, true }, refused);
 			Assert.Equal(2, boxes);
 
 			Content[] saved = Saved(data, "Lobby");
-			Assert.Equal(new[] { "Web", "Telop" }, saved.Select(c => c.Type).ToArray());
-			Assert.Equal(new[] { 600, 5 }, saved.Select(c => c.Time).ToArray());
+			Assert.Equal(new[] { "Telop", "Web" }, saved.Select(c => c.Type).ToArray());
+			Assert.Equal(new[] { 5, 600 }, saved.Select(c => c.Time).ToArray());
 			Edit(data, "Lobby", (form, dgv) =>
 			{
 				Assert.Equal("Lobby", Ui.Find<TextBox>(form, "textBoxName").Text);
-				Assert.Equal(new object[] { Web, Telop, null }, new[] { dgv[1, 0].Value, dgv[1, 1].Value, dgv[1, 2].Value });
-				Assert.Equal(new[] { "http://localhost/news", "Welcome", null }, new[] { Shown(dgv, 0), Shown(dgv, 1), Shown(dgv, 2) });
+				Assert.Equal(new object[] { Telop, Web, null }, new[] { dgv[1, 0].Value, dgv[1, 1].Value, dgv[1, 2].Value });
+				Assert.Equal(new[] { "Welcome", "http://localhost/news", null }, new[] { Shown(dgv, 0), Shown(dgv, 1), Shown(dgv, 2) });
 				Tool(form, "toolMain_Close");
 			});
 		}

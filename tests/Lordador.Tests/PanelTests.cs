@@ -17,6 +17,7 @@ using GalviRex.SystemSettings;
 using IxreZo;
 using LordadorEditLordadorContentLib.EditForm;
 using LordadorTreeViewLib;
+using QuaraVo.EditForm;
 using SelviVio;
 using SelviVio.PanelForm;
 using Xunit;
@@ -135,10 +136,18 @@ namespace Lordador.Tests
 			TestData.Make(data.ProgramData, "P1", new Program("LC1", 30));
 			TestData.Make(data.ProgramScheduleData, "PS1", new ProgramSchedule(0, 60, "P1"));
 			TestData.Make(data.WeekScheduleData, "W1", new WeekSchedule("PS1", DayOfWeek.Monday));
-			FormEditPanel form = OpenPanel(data, Lordador_Data.LordadorObjectType.Content);
+			FormEditPanel form = OpenPanel(data, data.MediaPlayerSettings.OpenObjectType);
 			System.Drawing.Rectangle screen = Screen.PrimaryScreen.Bounds;
 			Assert.Equal(new System.Drawing.Point(screen.Width / 2 - form.Width / 2, screen.Height / 2 - form.Height / 2), form.Location);
 			Assert.Equal(new[] { "C1" }, Rows(form, "lordadorObjectList"));
+			bool editing = false;
+			Ui.WhenOpen<FormEditContent>(editor =>
+			{
+				editing = true;
+				editor.Close();
+			});
+			Press(form, "toolMain_New");
+			Assert.True(editing);
 
 			Press(form, "toolMain_Layout");
 			Assert.Equal(4, Rows(form, "lordadorObjectList").Length);
