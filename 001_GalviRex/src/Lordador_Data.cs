@@ -1694,19 +1694,9 @@ namespace GalviRex
         /// </summary>
         private void ReadDistributeDisplayData(DriveInfo driveInfo)
         {
-            // DriveInfo.Name ends in a backslash on Windows ("E:\") and in no separator on Linux, so
-            // the distribute folder is joined with Path.Combine, as in the DistributeDrive setter.
-            distributeDrive = driveInfo.Name;
-
-            distributeDataFolder = Path.Combine(distributeDrive, ConstLordadorDataDistributeFolder);
-
-            distributeDisplayDataFolder = distributeDataFolder + Path.DirectorySeparatorChar + ConstDisplayDataFolder;
-            distributeDisplayDataLordadorContentFolder = distributeDisplayDataFolder + Path.DirectorySeparatorChar + ConstLordadorContentsFolder;
-            distributeDisplayDataProgramFolder = distributeDisplayDataFolder + Path.DirectorySeparatorChar + ConstProgramsFolder;
-            distributeDisplayDataProgramScheduleFolder = distributeDisplayDataFolder + Path.DirectorySeparatorChar + ConstProgramSchedulesFolder;
-            distributeDisplayDataWeekScheduleFolder = distributeDisplayDataFolder + Path.DirectorySeparatorChar + ConstWeekSchedulesFolder;
-            distributeDisplayDataScheduleFolder = distributeDisplayDataFolder + Path.DirectorySeparatorChar + ConstSchedulesFolder;
-            distributeDisplayDataLocalFolder = distributeDisplayDataFolder + Path.DirectorySeparatorChar + ConstLocalDataFolder;
+            // DriveInfo.Name ends in a backslash on Windows ("E:\") and in no separator on Linux; the
+            // DistributeDrive setter joins the distribute folders under it.
+            DistributeDrive = driveInfo.Name;
 
             // Every source folder must exist before any deletion runs. Without this check, an
             // incomplete drive would wipe the local display data with nothing to replace it.
