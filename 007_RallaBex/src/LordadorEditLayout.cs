@@ -26,6 +26,7 @@ namespace RallaBex
             // ShowDialog blocks until the dialog closes. Passing form makes it the owner, so that
             // window stays disabled behind the dialog.
             formEditLayout.ShowDialog(form);
+            formEditLayout.Dispose();
 
              // Keeps no dialog between calls, so the next call builds a fresh one.
              formEditLayout = null;

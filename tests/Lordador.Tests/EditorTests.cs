@@ -221,6 +221,21 @@ namespace Lordador.Tests
 		}
 
 		[Fact]
+		public void LayoutEditorSavesAnEditedLayoutWhenTheStoredLayoutsAreAtTheLimit()
+		{
+			TestData.Make(data.LayoutData, "Mine", new Layout(0f, 0f, 0.5f, 0.5f, 0));
+			for (int i = data.LayoutData.ListName.Count; i < data.Mode.LayoutsMax; i++) TestData.Make(data.LayoutData, "L" + i, new Layout(0f, 0f, 1f, 1f, 0));
+			string asked = null;
+			Edit<FormEditLayout>(owner => new LordadorEditLayout().ShowForm(owner, Point.Empty, Screen.AllScreens[0].Bounds.Size, "Mine", data), form =>
+			{
+				Tool(form, "toolSub_Add").PerformClick();
+				asked = Answer(() => Tool(form, "toolMain_Save").PerformClick(), "button_Yes");
+			});
+			Assert.Equal("Mine " + data.RmString("strSameName") + "\r\n" + data.RmString("strDoYouPreserveIt"), asked);
+			Assert.Equal(2, Saved(data.LayoutData, "Mine").Count);
+		}
+
+		[Fact]
 		public void ProgramEditorTakesDroppedLordadorContentsRefusesABadTimeWithItsMessageAndSaves()
 		{
 			TestData.Make(data.LordadorContentData, "Morning", new LordadorContent { LayoutName = "All Screen", No = 1, ContentsName = "M" });

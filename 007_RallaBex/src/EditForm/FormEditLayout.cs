@@ -411,9 +411,8 @@ namespace RallaBex.EditForm
             String Message                      = String.Empty;
             dataCollections                     = lordador_Data.LayoutData;
 
-            // The limit is checked before the name lookup, so it applies when overwriting an
-            // existing name too.
-            if (lordador_Data.Mode.LayoutsMax <= dataCollections.ListName.Count)
+            // The limit applies only to a new name; overwriting an existing name adds no entry.
+            if (lordador_Data.Mode.LayoutsMax <= dataCollections.ListName.Count && dataCollections.Inquire(editName) == null)
             {
                 Message                         = lordador_Data.RmString("strUpperBounds");
                 Message                         = Message + "\r\n" + lordador_Data.RmString("strPreserveCannotBeDone");
@@ -621,6 +620,7 @@ namespace RallaBex.EditForm
             if (viewInAreaEvent == true) return;
 
             // Update Control Refresh
+            viewInAreaEvent             = true;
             Layout Lc                   = UpdViewInArea.AreaLayout;
             updLeft.Value               = (int)(Lc.Left * virtualSize.Width);
             updTop.Value                = (int)(Lc.Top * virtualSize.Height);
@@ -644,6 +644,7 @@ namespace RallaBex.EditForm
                 updViewWidth.Value      = updWidth.Value;
                 updViewHeight.Value     = updHeight.Value;
             }
+            viewInAreaEvent             = false;
         }
 
         private void ViewSize(float WidthRatio, float HeightRatio)

@@ -130,6 +130,11 @@ namespace RallaBex.EditForm
             this.displaySize = DisplaySize;
             this.areaBox.Location = new Point((int)(this.layout.Left * DisplaySize.Width), (int)(this.layout.Top * this.displaySize.Height));
             this.areaBox.Size = new Size((int)(this.layout.Width * DisplaySize.Width), (int)(this.layout.Height * this.displaySize.Height));
+            if (this.viewBox != null)
+            {
+                this.viewBox.Location = new Point((int)(this.layout.ViewLeft * displaySize.Width), (int)(this.layout.ViewTop * displaySize.Height));
+                this.viewBox.Size = new Size((int)(this.layout.ViewWidth * displaySize.Width), (int)(this.layout.ViewHeight * displaySize.Height));
+            }
             // AreaMoving and AreaResize are raised directly, so both must have a subscriber before
             // the display size changes or any drag starts.
             this.AreaMoving(this);
@@ -143,6 +148,7 @@ namespace RallaBex.EditForm
             // After this call, areaBox is null, so ToFront, DisplaySizeChange, AreaLocationChange
             // and AreaSizeChange must not be called on this instance.
             this.areaBox.Hide();
+            this.areaBox.Dispose();
             this.areaBox = null;
         }
 
@@ -397,9 +403,9 @@ namespace RallaBex.EditForm
                             this.mousePoint.Y = e.Location.Y;
                         }
 
-                        // Only the bottom and right edges move here, so the location does not
-                        // change and AreaMoving is not raised.
+                        // The left edge moves here, so the location changes as well.
                         this.RefreshAreaLocation();
+                        this.AreaMoving(this);
                         this.AreaResize(this);
                         break;
                     case MouseMode.Bottom:
