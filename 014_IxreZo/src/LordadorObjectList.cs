@@ -66,7 +66,7 @@ namespace IxreZo
 		private Color backColor=Color.White;
 
 		// 複数選択
-		private bool multiSelectionEnable;
+		private bool multiSelectionEnable=true;
 
 		// 行コレクション
 		private System.Windows.Forms.DataGridViewSelectedRowCollection rowCollection;
@@ -730,8 +730,8 @@ namespace IxreZo
 			this.dgv.AllowUserToResizeRows=false;
 			// 各列ヘッダーに Visual Styles を適用するかを判定する値を指定する
 			this.dgv.EnableHeadersVisualStyles=false;
-			// 複数行の選択を可能にする
-			this.dgv.MultiSelect=true;
+			// Several rows can be selected unless MultiSelectionEnable was set false.
+			this.dgv.MultiSelect=multiSelectionEnable;
 			// ユーザによるセルの編集を不可にする
 			this.dgv.ReadOnly=true;
 			// 縦横のスクロールバーを表示する
@@ -809,9 +809,9 @@ namespace IxreZo
 						// 外部記憶装置のサブメニューを追加
 						this.toolMain_Distribute.DropDown.Items.Add(
 							lordador_Data.RmString("strRemovable")+" "+di.Name);
-						// Enabled as soon as one ready removable drive is found. In New mode,
-						// SelectionChanged later sets it again from the selection count.
-						this.toolMain_Distribute.Enabled=true;
+						// Enabled for a ready removable drive only with exactly one selected name,
+						// as SelectionChanged enables it in New mode.
+						this.toolMain_Distribute.Enabled=(this.selectName.Count==1)?true:false;
 					}
 				}
 

@@ -261,6 +261,25 @@ namespace Lordador.Tests
 		}
 
 		[Fact]
+		public void AListSetToSingleSelectionKeepsOneRowPicked()
+		{
+			using (Form form = new Form())
+			{
+				LordadorObjectList list = new LordadorObjectList();
+				list.Name = "list";
+				form.Controls.Add(list);
+				form.Show();
+				list.MultiSelectionEnable = false;
+				list.ShowDataGridView(LordadorObjectList.ListMode.New, false, data, Lordador_Data.LordadorObjectType.Layout, System.Drawing.Point.Empty);
+				// A click on the first row, then Ctrl+A, which selects every row of a list of several rows.
+				DataGridView grid = Grid(form, "list");
+				grid.CurrentCell = grid.Rows[0].Cells[1];
+				typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.A | Keys.Control) });
+				Assert.Equal(1, grid.SelectedRows.Count);
+			}
+		}
+
+		[Fact]
 		public void ShownAgainThePanelListsTheTypeItWasAskedFor()
 		{
 			TestData.Make(data.ContentData, "C1", new Content("Telop", "T", "Hello", new TelopAttributeClass(), 1, ""));
