@@ -379,7 +379,10 @@ namespace AlraVan {
 			rrRgn = CreateRoundRectRgn(r.Left, r.Top, r.Width, r.Height, 50, 50);  //第5, 6引数は角丸の楕円の幅と高さ
 			// Reading Handle creates the window handle here, before SetWindowRgn needs it.
 			hdl = this.Handle;   // this.HandleでクラスメンバーFormのHandleを取得
-			SetWindowRgn(hdl, rrRgn, 1);  // フォームに角丸Rgnを設定（枠線なし）
+			// Once set, the region belongs to the window, so FormClosed does not delete it.
+			if(0!=SetWindowRgn(hdl, rrRgn, 1)) {  // フォームに角丸Rgnを設定（枠線なし）
+				rrRgn = IntPtr.Zero;
+			}
 
 			//　画像
 			imageList.Images.Add("Stop", Resources.Stop);
