@@ -100,7 +100,8 @@ namespace GarsaTor
 				// 色々調べてるんだけどどうにも解決しないので
 				// とりあえずビットマップデータをファイル保存に退避させたものをスタックさせちゃう
 
-				if (stackFileMode)
+				// An entry pushed with a folder (stack mode) is kept in a temp file there.
+				if (stackFolder != string.Empty)
 				{
 					// 退避先ファイル
 					stackFilename = GetTempFilename();
@@ -155,6 +156,8 @@ namespace GarsaTor
 			// new one added, leaving 257.
 			if (I_StackMax < i_StackList.Count)
 			{
+				Bitmap oldest = i_StackList[i_StackList.Count - 1].GetBitmapData();
+				if (oldest != null) oldest.Dispose();
 				i_StackList.RemoveAt(i_StackList.Count - 1);
 			}
 

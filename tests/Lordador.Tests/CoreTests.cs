@@ -96,7 +96,7 @@ namespace Lordador.Tests
 		}
 
 		[Fact]
-		public void StackImagesArePushedListedNewestFirstAndPopped()
+		public void StackImagesArePushedListedNewestFirstPoppedAndKeptInFilesInStackMode()
 		{
 			Lordador_Data data = TestData.Start();
 			int changes = 0;
@@ -110,6 +110,13 @@ namespace Lordador.Tests
 			Assert.Single(data.WebStock.I_StackList);
 			Assert.Empty(data.ImageStock.I_StackList);
 			Assert.True(changes >= 2);
+
+			// In stack mode a pushed image is kept in a file of the stack folder.
+			string folder = TestData.NewFolder();
+			LordadorStackImage stack = new LordadorStackImage(folder, true, LordadorStackImage.LordadorStackImageType.Image);
+			stack.Push("a.png", new Bitmap(8, 6));
+			Assert.Single(Directory.GetFiles(Path.Combine(folder, "I_Stack")));
+			using (Bitmap kept = stack.I_StackList[0].GetBitmapData()) Assert.Equal(new Size(8, 6), kept.Size);
 		}
 
 		[Fact]
