@@ -326,10 +326,10 @@ namespace WelriZo
 
                                 pb.Top += e.Y - mouseDown.Y;
 
+                                // A move keeps the duration in minutes.
+                                int duration = _endTime - _startTime;
                                 _startTime = (int)(pb.Top / _dot);
-                                // Duration is re-derived from the pixel height, so repeated moves
-                                // can drop a minute to rounding.
-                                _endTime = _startTime + (int)(pb.Height / _dot);
+                                _endTime = _startTime + duration;
                                 _timeOffset = _endTime - _startTime;
                                 Graphics g = _pic.CreateGraphics();
                                 DisplayString(g);

@@ -543,6 +543,7 @@ namespace WelriZo
 
             font.Dispose();
             sb.Dispose();
+            g.Dispose();
 
             picBase.Image = bitmap;
         }
