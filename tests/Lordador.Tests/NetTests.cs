@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using Xunit;
 using ZaldaVan;
@@ -53,40 +56,130 @@ namespace Lordador.Tests
 			Assert.Equal(LordadorNet.LordadorNetCommand.ExitCommand, Parse(net).GetCommand);
 		}
 
-		[Fact]
-		public void TwoCommandsInARowEachGetTheirReply()
+		/// <summary>
+		/// A server on the port that lists each command it reads and, once the gate is open, answers Accept.
+		/// </summary>
+		private static LordadorNet AcceptServer(int port, List<LordadorNet.LordadorNetCommand> received, WaitHandle gate)
 		{
 			LordadorNet serverNet = new LordadorNet("localhost");
-			LordadorServer server = serverNet.ServerCreate("localhost", 5591);
-			List<LordadorNet.LordadorNetCommand> received = new List<LordadorNet.LordadorNetCommand>();
+			LordadorServer server = serverNet.ServerCreate("localhost", port);
 			server.LordadorServerReceived += delegate(object sender, string name, string data)
 			{
 				lock (received) received.Add(serverNet.AnalysisReceiveData(data));
+				gate.WaitOne(5000);
 				serverNet.MakeSendHeader(LordadorNet.LordadorNetCommand.Accept);
 				server.SendServer(serverNet.GetSendData());
 			};
 			server.StartServer("test");
 			Thread.Sleep(1000);
+			return serverNet;
+		}
 
-			List<LordadorNet.LordadorNetCommand> replies = new List<LordadorNet.LordadorNetCommand>();
-			LordadorNet clientNet = new LordadorNet("cc");
-			LordadorClient client = clientNet.ClientCreate("localhost", 5591);
+		/// <summary>
+		/// A client of the port that lists the command of each reply.
+		/// </summary>
+		private static LordadorClient Client(int port, List<LordadorNet.LordadorNetCommand> replies)
+		{
+			LordadorClient client = new LordadorNet("cc").ClientCreate("localhost", port);
 			client.LordadorClientReceived += delegate(object sender, string name, string data)
 			{
 				lock (replies) replies.Add(new LordadorNet("cc").AnalysisReceiveData(data));
 			};
+			return client;
+		}
+
+		private static string Frame(LordadorNet.LordadorNetCommand command)
+		{
+			LordadorNet net = new LordadorNet("cc");
+			net.MakeSendHeader(command);
+			return net.GetSendData();
+		}
+
+		/// <summary>
+		/// Writes the frame in two parts with a pause between them, as a network may deliver it.
+		/// </summary>
+		private static void WriteInTwo(NetworkStream stream, string frame)
+		{
+			byte[] bytes = Encoding.Unicode.GetBytes(frame);
+			stream.Write(bytes, 0, 40);
+			Thread.Sleep(200);
+			stream.Write(bytes, 40, bytes.Length - 40);
+		}
+
+		[Fact]
+		public void TwoCommandsInARowEachGetTheirReply()
+		{
+			List<LordadorNet.LordadorNetCommand> received = new List<LordadorNet.LordadorNetCommand>();
+			LordadorNet serverNet = AcceptServer(5591, received, new ManualResetEvent(true));
+			List<LordadorNet.LordadorNetCommand> replies = new List<LordadorNet.LordadorNetCommand>();
+			LordadorClient client = Client(5591, replies);
 			foreach (LordadorNet.LordadorNetCommand command in new[] { LordadorNet.LordadorNetCommand.DisappearCommand, LordadorNet.LordadorNetCommand.InquireStatus })
 			{
 				int before = replies.Count;
-				clientNet.MakeSendHeader(command);
-				client.SendData("test", clientNet.GetSendData());
+				client.SendData("test", Frame(command));
 				for (int wait = 0; wait < 50 && replies.Count == before; wait++) Thread.Sleep(100);
 			}
+			// Sent at once, one after the other, each command still goes out and gets its reply.
+			client.SendData("test", Frame(LordadorNet.LordadorNetCommand.ExitCommand));
+			client.SendData("test", Frame(LordadorNet.LordadorNetCommand.InquireName));
+			Ui.Until(() => replies.Count == 4, 10);
 			Thread.Sleep(300);
 			serverNet.EndLordadorNet();
 
-			Assert.Equal(new[] { LordadorNet.LordadorNetCommand.DisappearCommand, LordadorNet.LordadorNetCommand.InquireStatus }, received.ToArray());
-			Assert.Equal(new[] { LordadorNet.LordadorNetCommand.Accept, LordadorNet.LordadorNetCommand.Accept }, replies.ToArray());
+			Assert.Equal(new[] { LordadorNet.LordadorNetCommand.DisappearCommand, LordadorNet.LordadorNetCommand.InquireStatus,
+				LordadorNet.LordadorNetCommand.ExitCommand, LordadorNet.LordadorNetCommand.InquireName }, received.ToArray());
+			Assert.Equal(new[] { LordadorNet.LordadorNetCommand.Accept, LordadorNet.LordadorNetCommand.Accept,
+				LordadorNet.LordadorNetCommand.Accept, LordadorNet.LordadorNetCommand.Accept }, replies.ToArray());
+		}
+
+		[Fact]
+		public void AMessageInTwoPartsIsReadWhole()
+		{
+			List<LordadorNet.LordadorNetCommand> received = new List<LordadorNet.LordadorNetCommand>();
+			LordadorNet serverNet = AcceptServer(5592, received, new ManualResetEvent(true));
+			using (TcpClient peer = new TcpClient("localhost", 5592))
+			{
+				WriteInTwo(peer.GetStream(), Frame(LordadorNet.LordadorNetCommand.InquireStatus));
+				Ui.Until(() => received.Count > 0, 5);
+			}
+			serverNet.EndLordadorNet();
+			Assert.Equal(new[] { LordadorNet.LordadorNetCommand.InquireStatus }, received.ToArray());
+
+			TcpListener listener = new TcpListener(IPAddress.Loopback, 5593);
+			listener.Start();
+			List<LordadorNet.LordadorNetCommand> replies = new List<LordadorNet.LordadorNetCommand>();
+			Client(5593, replies).SendData("test", Frame(LordadorNet.LordadorNetCommand.InquireStatus));
+			Assert.True(Ui.Until(() => listener.Pending(), 5));
+			using (TcpClient peer = listener.AcceptTcpClient())
+			{
+				peer.GetStream().Read(new byte[4096], 0, 4096);
+				WriteInTwo(peer.GetStream(), Frame(LordadorNet.LordadorNetCommand.Accept));
+				Ui.Until(() => replies.Count > 0, 5);
+			}
+			listener.Stop();
+			Assert.Equal(new[] { LordadorNet.LordadorNetCommand.Accept }, replies.ToArray());
+		}
+
+		[Fact]
+		public void AClientThatResetsLeavesTheServerServing()
+		{
+			List<LordadorNet.LordadorNetCommand> received = new List<LordadorNet.LordadorNetCommand>();
+			ManualResetEvent gate = new ManualResetEvent(false);
+			LordadorNet serverNet = AcceptServer(5594, received, gate);
+			TcpClient peer = new TcpClient("localhost", 5594);
+			byte[] frame = Encoding.Unicode.GetBytes(Frame(LordadorNet.LordadorNetCommand.InquireStatus));
+			peer.GetStream().Write(frame, 0, frame.Length);
+			Ui.Until(() => received.Count > 0, 5);
+			// The peer gives up before the reply: its connection is reset.
+			peer.LingerState = new LingerOption(true, 0);
+			peer.Close();
+			gate.Set();
+
+			List<LordadorNet.LordadorNetCommand> replies = new List<LordadorNet.LordadorNetCommand>();
+			Client(5594, replies).SendData("test", Frame(LordadorNet.LordadorNetCommand.DisappearCommand));
+			Ui.Until(() => replies.Count > 0, 5);
+			serverNet.EndLordadorNet();
+			Assert.Equal(new[] { LordadorNet.LordadorNetCommand.Accept }, replies.ToArray());
 		}
 	}
 }

@@ -10,7 +10,7 @@ namespace ZaldaVan.Client
 {
     /// <summary>
     /// Each SendData call opens a new TCP connection on its own thread, sends once, waits briefly
-    /// for one reply and then closes.
+    /// for one reply and then closes. A call waits for the previous call's thread to end first.
     /// </summary>
     public class LordadorClient
     {
@@ -41,6 +41,11 @@ namespace ZaldaVan.Client
         public void SendData(string clientName, string data)
         {
             Console.WriteLine("LordadorClient(" + _clientName + "): SendData = " + data);
+            // The worker's fields are shared, so a worker still running ends before the next starts.
+            if (_threadClient != null)
+            {
+                _threadClient.Join();
+            }
             _sendData = data;
             _sendRequest = true;
 
@@ -111,8 +116,8 @@ namespace ZaldaVan.Client
                             byte[] receiveBytes = new byte[1024];
                             int receiveSize;
                             bool success = true;
-                            // Polls for up to 100 × 10 ms, about one second, for the first reply
-                            // bytes. After that no reply is read and no Received event is raised.
+                            // Polls for up to 100 × 10 ms, about one second, for the reply up to its
+                            // end marker. After that no more is read.
                             for (int i = 0; i < 100; i++)
                             {
                                 //受信データがあるか、調べる
@@ -132,11 +137,12 @@ namespace ZaldaVan.Client
                                         // would then corrupt it.
                                         sb.Append(System.Text.Encoding.Unicode.GetString(receiveBytes, 0, receiveSize));
                                     } while (this._ns.DataAvailable);
-                                    // Reading stops as soon as DataAvailable turns false, so a
-                                    // reply that arrives in several TCP segments with a gap
-                                    // between them may be cut short. The "<EOF>" check below then
-                                    // drops it.
-                                    break;
+                                    // A reply can arrive in several TCP segments with a gap
+                                    // between them, so polling goes on until its "<EOF>" is in.
+                                    if (!success || sb.ToString().IndexOf(LordadorNet.ConstEOF) > -1)
+                                    {
+                                        break;
+                                    }
                                 }
                                 Thread.Sleep(10);
                             }

@@ -99,8 +99,8 @@ namespace ZaldaVan.Server
         }
 
         /// <summary>
-        /// Runs until the accept loop ends or any exception occurs; after that the server accepts
-        /// nothing more until started again.
+        /// Runs until the accept loop ends or accepting fails; after that the server accepts nothing
+        /// more until started again.
         /// </summary>
         private void WorkerThread()
         {
@@ -119,75 +119,92 @@ namespace ZaldaVan.Server
                 while (_mainLoop)
                 {
                     TcpClient client = _listener.AcceptTcpClient();
-                    if (LordadorServerConnected != null)
+                    try
                     {
-                        // Reports the server-side local address of the connection, not the remote
-                        // client's address.
-                        IPEndPoint endpoint = (IPEndPoint)client.Client.LocalEndPoint;
-                        //クライアント接続
-                        LordadorServerConnected(this, endpoint.Address.ToString());
-                    }
-                    // ストリーム取得
-                    _ns = client.GetStream();
-                    StringBuilder receivedatabuf = new StringBuilder();
-                    // An even size keeps each read on a whole-number count of bytes more often,
-                    // but a UTF-16 character split across reads can still decode incorrectly.
-                    byte[] receivedata = new byte[1026];
-                    int receiveByte;
-                    bool receiveCheck = true;
-
-                    int i = 0;
-                    // Polls up to 100 times at 10 ms each, about one second, for the first bytes;
-                    // if none arrive, the message stays empty and is reported as invalid.
-                    while (i < 100)
-                    {
-                        if (_ns.DataAvailable)
+                        if (LordadorServerConnected != null)
                         {
-                            // データ受信
-                            do
+                            // Reports the server-side local address of the connection, not the remote
+                            // client's address.
+                            IPEndPoint endpoint = (IPEndPoint)client.Client.LocalEndPoint;
+                            //クライアント接続
+                            LordadorServerConnected(this, endpoint.Address.ToString());
+                        }
+                        // ストリーム取得
+                        _ns = client.GetStream();
+                        StringBuilder receivedatabuf = new StringBuilder();
+                        // An even size keeps each read on a whole-number count of bytes more often,
+                        // but a UTF-16 character split across reads can still decode incorrectly.
+                        byte[] receivedata = new byte[1026];
+                        int receiveByte;
+                        bool receiveCheck = true;
+
+                        int i = 0;
+                        // Polls up to 100 times at 10 ms each, about one second, for the message up to
+                        // its end marker; a message still without it is reported as invalid.
+                        while (i < 100)
+                        {
+                            if (_ns.DataAvailable)
                             {
-                                receiveByte = _ns.Read(receivedata, 0, receivedata.Length);
-                                if (receiveByte == 0)
+                                // データ受信
+                                do
                                 {
-                                    // 切断されていればぬける
-                                    receiveCheck = false;
+                                    receiveByte = _ns.Read(receivedata, 0, receivedata.Length);
+                                    if (receiveByte == 0)
+                                    {
+                                        // 切断されていればぬける
+                                        receiveCheck = false;
+                                        break;
+                                    }
+                                    receivedatabuf.Append(System.Text.Encoding.Unicode.GetString(receivedata, 0, receiveByte));
+                                } while (_ns.DataAvailable);
+                                // A message can arrive in several TCP segments with a gap between
+                                // them, so polling goes on until its end marker is in.
+                                if (!receiveCheck || receivedatabuf.ToString().IndexOf("<EOF>") > -1)
+                                {
                                     break;
                                 }
-                                receivedatabuf.Append(System.Text.Encoding.Unicode.GetString(receivedata, 0, receiveByte));
-                            } while (_ns.DataAvailable);
-                            break;
+                            }
+                            i++;
+
+                            Thread.Sleep(10);
                         }
-                        i++;
 
-                        Thread.Sleep(10);
-                    }
-
-                    if (receiveCheck)
-                    {
-                        string data = receivedatabuf.ToString();
-                        // A message counts as complete only if it contains the end marker; the
-                        // marker is passed on to the handler.
-                        if (data.IndexOf("<EOF>") > -1)
+                        if (receiveCheck)
                         {
-                            if (LordadorServerReceived != null)
+                            string data = receivedatabuf.ToString();
+                            // A message counts as complete only if it contains the end marker; the
+                            // marker is passed on to the handler.
+                            if (data.IndexOf("<EOF>") > -1)
                             {
-                                //クライアント受信
-                                _sendWait = true;
-                                LordadorServerReceived(this, _hostName, data);
-                                // Blocks this connection until SendServer runs; if the handler
-                                // never calls it, the worker never moves on.
-                                while (_sendWait)
+                                if (LordadorServerReceived != null)
                                 {
-                                    Thread.Sleep(10);
+                                    //クライアント受信
+                                    _sendWait = true;
+                                    LordadorServerReceived(this, _hostName, data);
+                                    // Blocks this connection until SendServer runs; if the handler
+                                    // never calls it, the worker never moves on.
+                                    while (_sendWait)
+                                    {
+                                        Thread.Sleep(10);
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                if (LordadorServerError != null)
+                                {
+                                    LordadorServerError(this, _hostName, "Data Invalid.");
                                 }
                             }
                         }
-                        else
+                    }
+                    catch (Exception e)
+                    {
+                        // A failure while serving one client ends only that connection.
+                        Console.WriteLine("LordadorServer : Exception " + e.Message);
+                        if (LordadorServerError != null)
                         {
-                            if (LordadorServerError != null)
-                            {
-                                LordadorServerError(this, _hostName, "Data Invalid.");
-                            }
+                            LordadorServerError(this, _hostName, e.Message);
                         }
                     }
                     client.Close();
