@@ -7,7 +7,10 @@ using CyneZo;
 using GalviRex;
 using GalviRex.Common;
 using GalviRex.Data.ContentsData;
+using GalviRex.Data.LordadorContentsData;
+using GalviRex.Data.ProgramSchedulesData;
 using GalviRex.Data.ProgramsData;
+using GalviRex.Data.WeekScheduleData;
 using GalviRex.Generic;
 using GalviRex.Mode;
 using GarsaTor;
@@ -63,6 +66,28 @@ namespace Lordador.Tests
 			Assert.True(reread.Remove("News & Weather"));
 			Assert.Empty(reread.ListName);
 			Assert.False(File.Exists(Path.Combine(data.DataPath, "ControlCenter.Data", "Contents", "News & Weather.xml")));
+		}
+
+		[Fact]
+		public void NamesWithMarkupCharactersAreSavedAndReadBack()
+		{
+			Lordador_Data data = TestData.Start();
+			const string name = "News & <Weather>";
+			TestData.Make(data.ProgramData, "P", new Program(name, 15));
+			TestData.Make(data.ProgramScheduleData, "S", new ProgramSchedule(0, 60, name));
+			TestData.Make(data.WeekScheduleData, "W", new WeekSchedule(name, DayOfWeek.Monday));
+			TestData.Make(data.LordadorContentData, "L", new LordadorContent(name, 1, name));
+
+			Assert.Equal(name, Reread(data.ProgramData, "P").Name);
+			Assert.Equal(name, Reread(data.ProgramScheduleData, "S").Name);
+			Assert.Equal(name, Reread(data.WeekScheduleData, "W").Name);
+			LordadorContent area = Reread(data.LordadorContentData, "L");
+			Assert.Equal(new[] { name, name }, new[] { area.LayoutName, area.ContentsName });
+		}
+
+		private static T Reread<T>(DataCollections<T> collections, string name) where T : class
+		{
+			return new DataCollections<T>(Path.GetDirectoryName(collections.InquireAttribute(name).FileName)).Inquire(name).ContentList.Single();
 		}
 
 		[Fact]

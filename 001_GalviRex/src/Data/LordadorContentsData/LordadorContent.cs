@@ -1,3 +1,4 @@
+using System.Security;
 using System.Xml;
 using GalviRex.Interface;
 
@@ -81,12 +82,12 @@ namespace GalviRex.Data.LordadorContentsData
         /// <returns>àe</returns>
         public string GetNodeString()
 		{
-			// Names are appended without escaping, so a layout or contents name holding '<' or '&'
-			// yields a fragment that SetNode's XML parser cannot read back.
+			// Names are escaped, so a layout or contents name holding '<' or '&' reads back as
+			// written.
 			string targetString = string.Empty;
 
 			targetString += "<" + ConstTagLayoutName + ">";
-			targetString += _layoutName;
+			targetString += SecurityElement.Escape(_layoutName);
 			targetString += "</" + ConstTagLayoutName + ">";
 
 			targetString += "<" + ConstTagNo + ">";
@@ -94,7 +95,7 @@ namespace GalviRex.Data.LordadorContentsData
 			targetString += "</" + ConstTagNo + ">";
 
 			targetString += "<" + ConstTagContentsName + ">";
-			targetString += _contentsName;
+			targetString += SecurityElement.Escape(_contentsName);
 			targetString += "</" + ConstTagContentsName + ">";
 
 			targetString += "<" + ConstTagAccount + ">";

@@ -1,4 +1,5 @@
 using System;
+using System.Security;
 using System.Xml;
 using System.Xml.Serialization;
 using GalviRex.Interface;
@@ -34,11 +35,10 @@ namespace GalviRex.Data.ProgramSchedulesData
 		public string GetNodeString()
 		{
 			string nodeString = string.Empty;
-			// Values are concatenated without escaping, so a name containing markup characters
-			// yields malformed XML.
+			// The name is escaped, so a name containing markup characters reads back as written.
 			nodeString = nodeString + "<" + ConstTagStart + ">" + _start.ToString() + "</" + ConstTagStart + ">";
 			nodeString = nodeString + "<" + ConstTagTime + ">" + _time.ToString() + "</" + ConstTagTime + ">";
-			nodeString = nodeString + "<" + ConstTagName + ">" + _name + "</" + ConstTagName + ">";
+			nodeString = nodeString + "<" + ConstTagName + ">" + SecurityElement.Escape(_name) + "</" + ConstTagName + ">";
 			return (nodeString);
 		}
 		public void SetNode(XmlNode Node)

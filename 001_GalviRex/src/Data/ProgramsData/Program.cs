@@ -1,3 +1,4 @@
+using System.Security;
 using System.Xml;
 
 namespace GalviRex.Data.ProgramsData
@@ -67,9 +68,9 @@ namespace GalviRex.Data.ProgramsData
         {
             string Result = string.Empty;
 
-            // The name is appended without escaping, so a name containing markup characters
-            // produces a fragment that no longer parses as the same three elements.
-            Result += "<" + ConstTagName + ">" + this._name + "</" + ConstTagName + ">";
+            // The name is escaped, so a name containing markup characters still parses as the
+            // same three elements.
+            Result += "<" + ConstTagName + ">" + SecurityElement.Escape(this._name) + "</" + ConstTagName + ">";
             Result += "<" + ConstTagTime + ">" + this._time.ToString() + "</" + ConstTagTime + ">";
             // bool.ToString gives "True" or "False", which bool.TryParse in SetNode reads back
             // case-insensitively, so the flag survives a round trip.

@@ -1,4 +1,5 @@
 using System;
+using System.Security;
 
 using GalviRex.Interface;
 
@@ -63,11 +64,11 @@ namespace GalviRex.Data.WeekScheduleData
         /// </summary>
         public string GetNodeString()
         {
-            // Builds only the inner child elements with no wrapping element, and the name is not
-            // XML-escaped, so a name containing < or & makes the fragment invalid.
+            // Builds only the inner child elements with no wrapping element; the name is
+            // XML-escaped, so a name containing < or & reads back as written.
             string result = string.Empty;
 
-            result += "<" + ConstTagName + ">" + _name + "</" + ConstTagName + ">";
+            result += "<" + ConstTagName + ">" + SecurityElement.Escape(_name) + "</" + ConstTagName + ">";
             result += "<" + ConstTagDayOfWeek + ">" + StringDayOfWeek + "</" + ConstTagDayOfWeek + ">";
 
             return result;
