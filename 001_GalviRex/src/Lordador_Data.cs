@@ -1060,14 +1060,14 @@ namespace GalviRex
                         XmlNode nodes = lordadorRoot.SelectSingleNode(ConstTagNode);
                         if (nodes != null)
                         {
-                            // An empty object_type or name element keeps the reset defaults.
-                            // Unrecognized type text maps to Unknow through GetObjectType.
+                            // A missing or empty object_type or name element keeps the reset
+                            // defaults. Unrecognized type text maps to Unknow through GetObjectType.
                             XmlNode objectTypeXml = nodes.SelectSingleNode(ConstTagObjectType);
-                            if (objectTypeXml.InnerText != string.Empty)
+                            if (objectTypeXml != null && objectTypeXml.InnerText != string.Empty)
                                 this._lastDisplayObjectType = GetObjectType(objectTypeXml.InnerText);
 
                             XmlNode nameXml = nodes.SelectSingleNode(ConstTagName);
-                            if (nameXml.InnerText != string.Empty)
+                            if (nameXml != null && nameXml.InnerText != string.Empty)
                                 this._lastDisplayObjectName = nameXml.InnerText;
                         }
                     }
@@ -1531,7 +1531,7 @@ namespace GalviRex
                     foldername = ConstProgramsFolder;
                     break;
                 case LordadorObjectType.ProgramSchedule :
-                    foldername = ConstProgramsFolder;
+                    foldername = ConstProgramSchedulesFolder;
                     break;
                 case LordadorObjectType.WeekSchedule:
                     foldername = ConstWeekSchedulesFolder;

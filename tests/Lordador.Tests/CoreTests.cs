@@ -91,6 +91,16 @@ namespace Lordador.Tests
 		}
 
 		[Fact]
+		public void ALastDisplayFileLeftAsItsSkeletonStartsWithNothingToPlay()
+		{
+			string folder = TestData.NewFolder();
+			string display = Directory.CreateDirectory(Path.Combine(folder, "ControlCenter.Data", "Display.Data")).FullName;
+			File.WriteAllText(Path.Combine(display, Lordador_Data.ConstLastDisplayDataFileName), "<lordador_root><create /><node /></lordador_root>");
+			Lordador_Data data = new Lordador_Data(folder, LordadorMode.LordadorExecuteMode.ControlCenter, LordadorMode.LordadorExecuteLevel.Trial, false, false);
+			Assert.Equal(Lordador_Data.LordadorObjectType.Unknow, data.LastDisplayObjectType);
+		}
+
+		[Fact]
 		public void SystemFilesAreProtectedBelowDeveloper()
 		{
 			Lordador_Data data = TestData.Start(LordadorMode.LordadorExecuteMode.ControlCenter, LordadorMode.LordadorExecuteLevel.Standard);

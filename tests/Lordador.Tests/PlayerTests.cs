@@ -176,5 +176,12 @@ namespace Lordador.Tests
 			Assert.Contains(lines, l => l.StartsWith("Start,"));
 			Assert.Contains(lines, l => l.StartsWith("End,"));
 		}
+
+		[Fact]
+		public void AProgramScheduleIsAccountedInItsOwnFolder()
+		{
+			new QuavaRex.LordadorAccount(data.DataPath, data, Lordador_Data.LordadorObjectType.ProgramSchedule).StartDisplay("S");
+			Assert.True(File.Exists(Path.Combine(data.DataPath, "Account.Data", Lordador_Data.ConstProgramSchedulesFolder, "S.csv")));
+		}
 	}
 }
