@@ -81,8 +81,10 @@ namespace ZenlaTro
         {
             if (formBrowser != null)
             {
-                formBrowser.Close();
-                formBrowser.Dispose();
+                // Closing runs formBrowser_FormClosed, which clears the field.
+                FormBrowser form = formBrowser;
+                form.Close();
+                form.Dispose();
                 formBrowser = null;
             }
         }

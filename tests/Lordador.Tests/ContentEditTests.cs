@@ -382,5 +382,18 @@ namespace Lordador.Tests
 			Assert.Equal("http://localhost/today", pushed.Name);
 			Assert.NotNull(pushed.GetBitmapData());
 		}
+
+		[Fact]
+		public void TheBrowserWithBothButtonsKeepsItsAddressBoxWhenResizedAndCloses()
+		{
+			ZenlaTro.LordadorBrowser component = new ZenlaTro.LordadorBrowser();
+			component.ShowForm(null, TestData.Start(), FormBrowser.BrowserMode.CopyPush);
+			FormBrowser browser = Application.OpenForms.OfType<FormBrowser>().Single();
+			Assert.True(Ui.Until(() => browser.Visible, 5));
+			browser.Width = 1000;
+			Assert.Equal(ToolStripItemPlacement.Main, Ui.Find<ToolStrip>(browser, "toolSub").Items["toolSub_Cmb"].Placement);
+			component.Close();
+			Assert.True(browser.IsDisposed);
+		}
 	}
 }

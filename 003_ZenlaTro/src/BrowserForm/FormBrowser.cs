@@ -585,9 +585,10 @@ namespace ZenlaTro.BrowserForm
         /// <param name="e">EventArgs</param>
         private void toolSub_Resize(object sender, EventArgs e)
         {
-            // Resizing reserves one button width plus 5. A 1311-pixel strip with a 36-pixel button
-            // gives 1270.
-            toolSub_Cmb.Width = toolSub.Width - (toolSub_Push.Width + 5);
+            // Resizing reserves each shown button's width plus 5, or 5 with none, as the constructor
+            // does for the mode. A 1311-pixel strip with one 36-pixel button gives 1270.
+            int buttons = (toolSub_Copy.Available ? 1 : 0) + (toolSub_Push.Available ? 1 : 0);
+            toolSub_Cmb.Width = toolSub.Width - ((buttons == 0) ? 5 : (toolSub_Push.Width + 5) * buttons);
         }
 
         /// <summary>
@@ -598,9 +599,9 @@ namespace ZenlaTro.BrowserForm
         private void exWeb_Navigating(object sender, WebBrowserNavigatingEventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            // Url here is still the page being left. exWeb_DocumentCompleted overwrites currentUrl
-            // with the loaded page's address.
-            currentUrl = exWeb.Url.ToString();
+            // Url here is still the page being left (null, giving empty, before the first page).
+            // exWeb_DocumentCompleted overwrites currentUrl with the loaded page's address.
+            currentUrl = Convert.ToString(exWeb.Url);
             toolSub_ProgressBar.Visible = true;
 
         }
@@ -657,6 +658,9 @@ namespace ZenlaTro.BrowserForm
                 }
             }
 
+            // An address already in the list is selected by this assignment, so the flag is up
+            // here too.
+            notAdd = true;
             toolSub_Cmb.Text = url;
             // Copy and Push hand over these two values, so they always describe the last completed
             // page.
