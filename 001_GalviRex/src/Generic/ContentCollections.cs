@@ -173,10 +173,10 @@ namespace GalviRex.Generic
                         // ここからジェネリック化の無理やり
                         // 汚いけど、ジェネリクスメソッド使用時にコンストラクタが引数なしであることを保証できないので仕方なく。
                         // ジェネリクスを使用してもコンストラクタの引数を指定するインターフェースを取得できないためやむなく。
-                        T d = contentList[0];
+                        T d = item;
                         Type t = d.GetType();
-                        // The method is looked up on the runtime type of the first element, then
-                        // invoked on each item.
+                        // The method is looked up on the runtime type of each item, then invoked
+                        // on it.
                         MethodInfo mi = t.GetMethod(ConstGetNodeString);
 
                         // メソッドが存在しない場合

@@ -21,10 +21,15 @@ namespace GalviRex.Static
 			StreamReader sRead = new StreamReader(ReadPath);
 			XmlTextReader reader = new XmlTextReader(sRead);
 			reader.XmlResolver = null;
-			xmlDoc.Load(reader);
-			// Closing the reader also closes the underlying stream; an exception during Load
-			// leaves the file open.
-			reader.Close();
+			try
+			{
+				xmlDoc.Load(reader);
+			}
+			finally
+			{
+				// Closing the reader also closes the underlying stream, also when Load throws.
+				reader.Close();
+			}
 			return (xmlDoc);
 		}
 		// ********************************************************

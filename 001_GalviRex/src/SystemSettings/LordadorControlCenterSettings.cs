@@ -85,6 +85,7 @@ namespace GalviRex.SystemSettings
 			{
 				result = true;
 			}
+			form.Dispose();
 			return result;
 		}
 		public void Save()

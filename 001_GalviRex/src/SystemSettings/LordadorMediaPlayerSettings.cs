@@ -488,6 +488,7 @@ namespace GalviRex.SystemSettings
 			{
 				returnResult = true;
 			}
+			formMediaPlayerSettings.Dispose();
 
 			return returnResult;
 		}
