@@ -252,9 +252,9 @@ namespace LordadorDisplayDataLib
                   _displayProgram = _displayProgramScheduleItem.GetDisplayProgram();
                 
                 Console.WriteLine( "番組表:" + _displayProgramSchedule.Name + " " + _displayProgramScheduleItem.StartEndTime());
-                  if( _displayProgram != null )
+                  _displayProgramItem = _displayProgram != null ? _displayProgram.GetItem() : null;
+                  if( _displayProgramItem != null )
                   {
-                    _displayProgramItem = _displayProgram.GetItem();
                     _current_displayLordadorContent = _displayProgramItem.GetDisplayLordadorContent();
                 
                 Console.WriteLine("番組:" + _displayProgram.Name);
@@ -287,9 +287,9 @@ namespace LordadorDisplayDataLib
                 {
                   _displayProgram = _displayProgramScheduleItem.GetDisplayProgram();
                   Console.WriteLine( "番組表:" + _displayProgramSchedule.Name + " " + _displayProgramScheduleItem.StartEndTime());
-                  if( _displayProgram != null )
+                  _displayProgramItem = _displayProgram != null ? _displayProgram.GetItem() : null;
+                  if( _displayProgramItem != null )
                   {
-                    _displayProgramItem = _displayProgram.GetItem();
                     _current_displayLordadorContent = _displayProgramItem.GetDisplayLordadorContent();
                     Console.WriteLine("番組:" + _displayProgram.Name);
                     Console.WriteLine("LordadorContent:" + _current_displayLordadorContent.Name);
@@ -440,6 +440,12 @@ namespace LordadorDisplayDataLib
         case Lordador_Data.LordadorObjectType.ProgramSchedule:
           _displayProgramSchedule = new DisplayProgramSchedule( lordador_Data );
           _displayProgramSchedule.ReadDisplayData( _name );
+          break;
+
+        // 週間予定表の場合
+        case Lordador_Data.LordadorObjectType.WeekSchedule:
+          _displayWeekSchedule = new DisplayWeekSchedule( lordador_Data );
+          _displayWeekSchedule.ReadDisplayData( _name );
           break;
       }
     }

@@ -40,8 +40,8 @@ namespace LordadorDisplayDataLib
 
         private Lordador_Data lordador_Data;
         /// <summary>
-        /// Paths of local media files gathered during Create. This list is never cleared, so
-        /// calling CreateDisplayData again on the same instance copies earlier files again.
+        /// Paths of local media files gathered during Create. CreateDisplayData clears it first, so
+        /// each call copies only the files of its own Create.
         /// </summary>
         private List<string> copyLocalFilename = new List<string>();
 
@@ -84,6 +84,7 @@ namespace LordadorDisplayDataLib
 
             // Create fills copyLocalFilename, so it must run before LocalFileCopy. When the file
             // already exists, the list stays empty and no files are copied.
+            copyLocalFilename.Clear();
             Create(_folder, _name, mode);
             if (mode == ControlMode.Distribution)
             {
@@ -128,6 +129,8 @@ namespace LordadorDisplayDataLib
             XmlNode contentsNode = node.SelectSingleNode(ConstTagContents);
             XmlNodeList nodeList = contentsNode.SelectNodes(ConstTagNode);
 
+            // Reading again replaces the areas read before.
+            displayAreaDataList.Clear();
             foreach (XmlNode nd in nodeList)
             {
                 // Each node becomes one DisplayAreaData, made from one layout and its list of
@@ -191,15 +194,16 @@ namespace LordadorDisplayDataLib
                     if (lordadorContents.LayoutName != string.Empty)
                     {
                         ContentCollections<Layout> layoutContent = layoutData.Inquire(lordadorContents.LayoutName);
-                        // No is 1-based. No = 1 selects ContentList[0].
-                        Layout layout = layoutContent.ContentList[lordadorContents.No - 1];
+                        // No is 1-based. No = 1 selects ContentList[0]. A layout not found leaves
+                        // layout null, and AddNode then writes nothing for this entry.
+                        Layout layout = layoutContent != null ? layoutContent.ContentList[lordadorContents.No - 1] : null;
                         ContentCollections<Content> contentsContent = null;
                         // With no contents name, contentsContent stays null, and AddNode then
                         // writes nothing for this entry.
                         if (lordadorContents.ContentsName != string.Empty)
                         {
                             contentsContent = contentData.Inquire(lordadorContents.ContentsName);
-                            if (mode == ControlMode.Distribution)
+                            if (mode == ControlMode.Distribution && contentsContent != null)
                             {
                                 // The links are changed on a copy read from the file, not on the
                                 // contents held for editing and display.

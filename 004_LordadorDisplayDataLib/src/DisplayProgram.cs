@@ -166,9 +166,9 @@ namespace LordadorDisplayDataLib
             String filePath = lordadorData.FileName;
 
             // The list is replaced rather than cleared, so reading again discards all earlier
-            // items and their countdown state, and the index is not reset. If the new list is
-            // shorter, the old index can point past its end.
+            // items and their countdown state, and display starts again at the first item.
             _displayProgramItemList = new List<DisplayProgramItem>();
+            displayProgramItemIndex = 0;
 
             XmlDocument document = s.DocumentReadWrite.ReadDocument(filePath);
             XmlNode rootNode = document.SelectSingleNode(ConstTagRoot);
@@ -473,6 +473,8 @@ namespace LordadorDisplayDataLib
             XmlNode contentNode = rootNode.SelectSingleNode(ConstTagContents);
             XmlNodeList nodeList = contentNode.SelectNodes(ConstTagNode);
 
+            // Reading again replaces the items read before.
+            _displayProgramScheduleItemList.Clear();
             foreach (XmlNode node in nodeList)
             {
                 XmlNode nameNode = node.SelectSingleNode("name");
@@ -491,8 +493,6 @@ namespace LordadorDisplayDataLib
                         if (Int32.TryParse(timeNode.InnerText, out time) == true)
                         {
                             DisplayProgramScheduleItem item = new DisplayProgramScheduleItem(lordador_Data, name1, start, time);
-                            // Items are appended without clearing the list first, so calling
-                            // ReadDisplayData twice duplicates every schedule item.
                             _displayProgramScheduleItemList.Add(item);
                         }
                 }

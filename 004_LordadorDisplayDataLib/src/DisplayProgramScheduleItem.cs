@@ -49,9 +49,8 @@ namespace LordadorDisplayDataLib
 
             int start, end;
             DateTime dateTime = DateTime.Now;
-            // Minutes since midnight, e.g. 13:45 gives 825. The hour and minute come from separate
-            // DateTime.Now reads.
-            int nowTime = dateTime.Hour * 60 + DateTime.Now.Minute;
+            // Minutes since midnight, e.g. 13:45 gives 825.
+            int nowTime = dateTime.Hour * 60 + dateTime.Minute;
 
             // The end minute is exclusive: with start 600 and time 30, the item shows from 600 to
             // 629.

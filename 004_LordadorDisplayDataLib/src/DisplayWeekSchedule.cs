@@ -108,8 +108,7 @@ namespace LordadorDisplayDataLib
         public void ReadDisplayData(string name)
         {
             _name = name;
-            // Items are appended to the existing list and never cleared, so reading twice on one
-            // instance adds duplicate entries.
+            // Reading again replaces the items read before.
             _folder = lordador_Data.DisplayDataWeekScheduleFolder;
 
             Read(_folder, _name);
@@ -139,6 +138,7 @@ namespace LordadorDisplayDataLib
             XmlNode contentsNode = node.SelectSingleNode(ConstTagContents);
             XmlNodeList nodeList = contentsNode.SelectNodes(ConstTagNode);
 
+            _displayWeekScheduleItemList.Clear();
             foreach (XmlNode nd in nodeList)
             {
                 XmlNode nameNode = nd.SelectSingleNode("name");

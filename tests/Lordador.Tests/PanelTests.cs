@@ -344,7 +344,9 @@ namespace Lordador.Tests
 			Content local = new Content("Image", "A", image, null, 30, "");
 			local.Local = true;
 			TestData.Make(data.ContentData, "Pictures", local);
-			TestData.Make(data.LordadorContentData, "LC", new LordadorContent { LayoutName = "All Screen", No = 1, ContentsName = "Pictures" });
+			// An area whose contents list is gone is left out.
+			TestData.Make(data.LordadorContentData, "LC", new LordadorContent { LayoutName = "All Screen", No = 1, ContentsName = "Pictures" },
+				new LordadorContent { LayoutName = "All Screen with Telop", No = 2, ContentsName = "Gone" });
 			FormEditPanel form = OpenPanel(data, Lordador_Data.LordadorObjectType.LordadorContent);
 			Pick(form, "lordadorObjectList", "LC");
 

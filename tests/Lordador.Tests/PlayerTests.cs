@@ -12,6 +12,7 @@ using GalviRex.Data.ProgramsData;
 using GalviRex.Data.WeekScheduleData;
 using GalviRex.Generic;
 using GalviRex.Mode;
+using LordadorDisplayDataLib;
 using Xunit;
 
 namespace Lordador.Tests
@@ -136,6 +137,66 @@ namespace Lordador.Tests
 			form.Play(Lordador_Data.LordadorObjectType.WeekSchedule, "Week", Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
 			Assert.True(Ui.Until(() => Ui.ShownImage(form) == imageA, 10));
 			form.Close();
+		}
+
+		[Fact]
+		public void AnAreaWhoseLayoutIsMissingIsLeftOutAndTheOthersShow()
+		{
+			TestData.Make(data.ContentData, "Images", new Content("Image", "A", imageA, null, 30, ""));
+			TestData.Make(data.LordadorContentData, "LC",
+				new LordadorContent { LayoutName = "Gone", No = 1, ContentsName = "Images" },
+				new LordadorContent { LayoutName = "All Screen", No = 1, ContentsName = "Images" });
+			FormLordador form = Open();
+			form.Play(Lordador_Data.LordadorObjectType.LordadorContent, "LC", Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			Assert.True(Ui.Until(() => Ui.ShownImage(form) == imageA, 10));
+			form.Close();
+		}
+
+		[Fact]
+		public void ASlotWhoseProgramHasNoItemShowsNothing()
+		{
+			TestData.Make(data.ProgramData, "Empty");
+			TestData.Make(data.ProgramScheduleData, "S", new ProgramSchedule(0, 24 * 60, "Empty"));
+			TestData.Make(data.WeekScheduleData, "Week", Enum.GetValues(typeof(DayOfWeek)).Cast<DayOfWeek>().Select(day => new WeekSchedule("S", day)).ToArray());
+			FormLordador form = Open();
+			form.Play(Lordador_Data.LordadorObjectType.ProgramSchedule, "S", Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			Assert.True(Ui.Until(() => data.LordadorDisplayObjectName == "S", 10));
+			form.Play(Lordador_Data.LordadorObjectType.WeekSchedule, "Week", Lordador_Data.LordadorCommunicationStatusMode.MediaPlayerMenu);
+			Assert.True(Ui.Until(() => data.LordadorDisplayObjectName == "Week", 10));
+			Assert.Null(Ui.ShownImage(form));
+			form.Close();
+		}
+
+		[Fact]
+		public void DisplayDataReadAgainHoldWhatTheirFilesHold()
+		{
+			TestData.MakeImageScreen(data, "First", imageA, 30);
+			TestData.MakeImageScreen(data, "Second", imageB, 30);
+			TestData.Make(data.ProgramData, "P", new Program("First", 1), new Program("Second", 1));
+			TestData.Make(data.ProgramScheduleData, "S", new ProgramSchedule(0, 24 * 60, "P"));
+			TestData.Make(data.WeekScheduleData, "Week", Enum.GetValues(typeof(DayOfWeek)).Cast<DayOfWeek>().Select(day => new WeekSchedule("S", day)).ToArray());
+			new DisplayDataList(data).CreateDisplayData(Lordador_Data.LordadorObjectType.WeekSchedule, "Week", DisplayDataList.ControlMode.Display);
+
+			// Read by name, as LordadorViewer.LordadorPlay reads data made before.
+			DisplayDataList week = new DisplayDataList(data);
+			week.ReadDisplayData(Lordador_Data.LordadorObjectType.WeekSchedule, "Week");
+			Assert.Equal("First", week.GetDisplayLordadorContent().Name);
+
+			DisplayLordadorContent screen = new DisplayLordadorContent(data);
+			screen.ReadDisplayData("First");
+			screen.ReadDisplayData("First");
+			Assert.Single(screen.DisplayAreaDataList);
+
+			// A program on its second item, read again with one item.
+			DisplayProgram program = new DisplayProgram(data);
+			program.ReadDisplayData("P");
+			Assert.True(program.CheckDisplayTime());
+			ContentCollections<Program> items = data.ProgramData.Inquire("P");
+			items.Remove(items.ContentList[1]);
+			data.ProgramData.Save("P");
+			data.DeleteDisplayData();
+			program.CreateDisplayData("P", DisplayProgram.ControlMode.Display);
+			Assert.Equal("First", program.GetItem().Name);
 		}
 
 		[Fact]
