@@ -95,8 +95,8 @@ namespace QuaraVo
             // ends; the parent form is disabled meanwhile.
             formEditContent.ShowDialog(form);
 
-            // Drops the field's reference once the modal window has closed; nothing here calls
-            // Dispose on the closed form.
+            // Disposes the modal window once it has closed and drops the field's reference.
+            formEditContent.Dispose();
             formEditContent = null;
         }
 

@@ -273,6 +273,24 @@ namespace Lordador.Tests
 		}
 
 		[Fact]
+		public void AnExistingListAtTheListLimitSavesATimeOfMinutesAndSecondsEnteredTwice()
+		{
+			Lordador_Data data = TestData.Start();
+			TestData.Make(data.ContentData, "Hall", new Content("Web", "", "http://localhost/a", null, 60, ""));
+			for (int i = data.ContentData.ListName.Count; i < data.Mode.ContentsMax; i++) data.ContentData.Create("List" + i, Lordador_Data.FileType_User);
+			Edit(data, "Hall", (form, dgv) =>
+			{
+				Assert.True(Type(dgv, Time, 0, "0:30"));
+				dgv.Refresh(); // painted, the cell shows the time formatted
+				Enter(dgv, Time, 0);
+				Assert.True(dgv.EndEdit());
+				When<FormMessageBox>(box => Ui.Click(box, "button_Yes"));
+				Tool(form, "toolMain_Save");
+			});
+			Assert.Equal(30, Saved(data, "Hall")[0].Time);
+		}
+
+		[Fact]
 		public void RowsAreReorderedByDraggingFilledByAFileDropAndDeleted()
 		{
 			Lordador_Data data = TestData.Start();

@@ -196,9 +196,9 @@ namespace QuaraVo.EditForm {
 		private bool SaveData() {
 			string message = string.Empty;
 			dataCollections = lordador_Data.ContentData;
-			// Saving is refused once the number of named lists has reached ContentsMax. This check
-			// comes before the name lookup.
-			if(lordador_Data.Mode.ContentsMax <= dataCollections.ListName.Count ){
+			// Saving a new list is refused once the number of named lists has reached ContentsMax.
+			// An existing list adds none, so it can still be saved.
+			if(lordador_Data.Mode.ContentsMax <= dataCollections.ListName.Count && dataCollections.InquireAttribute(editName) == null){
 				message = lordador_Data.RmString("strUpperBounds") + "\r\n" + lordador_Data.RmString("strPreserveCannotBeDone");
 				lordador_Data.MsgBox(this, message, Lordador_Data.LordadorButton.OK, Lordador_Data.LordadorIcon.Error);
 				return false;
@@ -1052,7 +1052,7 @@ namespace QuaraVo.EditForm {
 			if(this.srcDragMousePoint != Point.Empty) {
 				if(e.Button == MouseButtons.Left) {
 					Rectangle srcDragRectangle = new Rectangle(this.srcDragMousePoint.X - SystemInformation.DragSize.Width/2, this.srcDragMousePoint.Y - SystemInformation.DragSize.Height/2, SystemInformation.DragSize.Width, SystemInformation.DragSize.Height);
-					if(srcDragRectangle.Contains(e.X, e.Y) && 0 <= e.RowIndex) {
+					if(!srcDragRectangle.Contains(e.X, e.Y) && 0 <= e.RowIndex) {
 						DataGridView dgv = (DataGridView)sender;
 						Console.WriteLine("Type = " + this.contentList[e.RowIndex].TypeNo);
 						// Only rows with content can be dragged. The source row is recorded for
@@ -1192,7 +1192,8 @@ namespace QuaraVo.EditForm {
 			} else if(dgv.Columns[e.ColumnIndex].Name.Equals(ConstTime)) {
 				if(dgv[e.ColumnIndex, e.RowIndex].Value != null) {
 					// Web, Image and Etc times are shown as H:mm:ss, for example 3725 becomes
-					// "1:02:05". Text that is neither a time nor an integer shows the type's
+					// "1:02:05"; a time is read as CheckTime reads it, so "10:00" is ten minutes.
+					// Text that is neither a time nor an integer shows the type's
 					// default time. The formatted text is written back into Value, so later passes
 					// go through the DateTime branch. Value is written only when it changes: each
 					// write repaints the cell and formats it again.
@@ -1201,7 +1202,7 @@ namespace QuaraVo.EditForm {
 					   contentList[e.RowIndex].TypeNo == (int)Content.ContentType.Etc) {
 					   string dataString = dgv[e.ColumnIndex, e.RowIndex].Value.ToString();
 					   DateTime t;
-					   if(DateTime.TryParse(dataString, out t)) {
+					   if(DateTime.TryParseExact(dataString, new string[] { "H':'m':'s", "m':'s" }, DateTimeFormatInfo.InvariantInfo, DateTimeStyles.None, out t)) {
 				           string timeString = t.ToString("H:mm:ss", DateTimeFormatInfo.InvariantInfo);
 				           if(timeString != dataString) {
 				               dgv[e.ColumnIndex, e.RowIndex].Value = timeString;
@@ -1263,9 +1264,11 @@ namespace QuaraVo.EditForm {
 		void dgvComboBox_SelectedIndexChanged(object sender, EventArgs e) {
 			DataGridViewComboBoxEditingControl cb = (DataGridViewComboBoxEditingControl)sender;
 			int rowIndex = cb.EditingControlRowIndex;
-			// A type change resets the time to the new type's default and shows it at once.
-			if(contentList[rowIndex].Type != contentList[rowIndex].GetTypeName(cb.SelectedIndex)) {
-				contentList[rowIndex].Type = contentList[rowIndex].GetTypeName(cb.SelectedIndex);
+			// A type change resets the time to the new type's default and shows it at once. The
+			// drop-down lists only the enabled types, so its position is read through typeTable.
+			int typeNo = cb.SelectedIndex < 0 ? -1 : (int)this.typeTable.Rows[cb.SelectedIndex]["Value"];
+			if(contentList[rowIndex].Type != contentList[rowIndex].GetTypeName(typeNo)) {
+				contentList[rowIndex].Type = contentList[rowIndex].GetTypeName(typeNo);
 				if(contentList[rowIndex].Type == contentList[rowIndex].GetTypeName(2)) {
 					contentList[rowIndex].Local = true;
 				} else {

@@ -84,7 +84,7 @@ namespace QuaraVo.SettingForm {
         }
 
         private void SetEtc() {
-            Size = new Size(this.Width, toolMainSetting.Height + panelImage.Height);
+            Size = new Size(this.Width, toolMainSetting.Height + panelEtc.Height);
 
             panelEtc.Visible = true;
             panelEtc.Dock = DockStyle.Fill;
