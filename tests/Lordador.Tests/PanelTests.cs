@@ -364,6 +364,26 @@ namespace Lordador.Tests
 		}
 
 		[Fact]
+		public void ADistributionThatFailsSaysWhyAndClosesTheDialog()
+		{
+			// A file where the drive's distribution folder belongs: the folder cannot be made.
+			string drive = TestData.NewFolder();
+			File.WriteAllText(Path.Combine(drive, Lordador_Data.ConstLordadorDataDistributeFolder), "");
+			TestData.MakeImageScreen(data, "LC", TestData.ImageFile(data, "a.png"), 30);
+			FormEditPanel form = OpenPanel(data, Lordador_Data.LordadorObjectType.LordadorContent);
+			Pick(form, "lordadorObjectList", "LC");
+
+			List<string> messages = new List<string>();
+			Timer answer = AnswerMessages(messages);
+			Distribute(form, drive, "LC");
+			answer.Stop();
+
+			Assert.False(Application.OpenForms.OfType<FormDistribute>().Any());
+			Assert.Single(messages);
+			Press(form, "toolMain_Close");
+		}
+
+		[Fact]
 		public void DistributingAProgramWritesEveryScreenAndLeavesTheContentsAsTheyWere()
 		{
 			string drive = TestData.NewFolder();

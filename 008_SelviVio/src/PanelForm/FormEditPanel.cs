@@ -684,6 +684,13 @@ namespace SelviVio.PanelForm
 			// the cursor reset.
 			this.formDistribute.ShowDialog();
 
+			// Cancel closes the dialog without RunWorkerCompleted, so it is disposed here.
+			if (this.formDistribute != null)
+			{
+				this.formDistribute.Dispose();
+				this.formDistribute = null;
+			}
+
 			//　終了するぽ
 			this.Cursor = Cursors.Default;
 		}
@@ -699,13 +706,18 @@ namespace SelviVio.PanelForm
 		private void backgroundWorkerCopy_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
 		{
 			// Exceptions other than UnauthorizedAccessException end the work here. They reach
-			// RunWorkerCompleted, which closes the dialog either way.
+			// RunWorkerCompleted, which shows their message and closes the dialog either way.
 			DistributeStart(_driveInfo, _selectedName);
 		}
 
 		private void backgroundWorkerCopy_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
 			this.Cursor = Cursors.Default;
+
+			if (e.Error != null)
+			{
+				lordador_Data.MsgBox(e.Error.Message, Lordador_Data.LordadorButton.Close, Lordador_Data.LordadorIcon.Hand);
+			}
 
 			// formDistribute is set to null here, so status updates arriving later are dropped by
 			// the check in the status handler.
