@@ -263,9 +263,10 @@ namespace LordadorEditLordadorContentLib.EditForm
                 {
                     pic.Hide();
                     // Each box holds exactly one child, the number label added when it was built,
-                    // and index 0 removes it.
-                    pic.Controls.RemoveAt(0);
+                    // and disposing index 0 removes it.
+                    pic.Controls[0].Dispose();
                     pictureBoxLayoutView.Controls.Remove(pic);
+                    pic.Dispose();
                 }
                 pictureBox = null;
             }
@@ -541,8 +542,8 @@ namespace LordadorEditLordadorContentLib.EditForm
         ///<param name="contentCollectionsContent">表示するコンテンツコレクション格納</param>
         private void CreateSelectContent(ContentCollections<LordadorContent> contentCollectionsContent)
         {
-            // Stored entries map to areas by position. The stored list must not be longer than the
-            // layout's area list. With no layout loaded, contentsName is left empty.
+            // Stored entries map to areas by position. Entries past the layout's last area are not
+            // shown. With no layout loaded, contentsName is left empty.
             contentsName.Clear();
 
             if (layoutCollections != null)
@@ -557,6 +558,7 @@ namespace LordadorEditLordadorContentLib.EditForm
                     int i = 0;
                     foreach (LordadorContent content in contentCollectionsContent.ContentList)
                     {
+                        if (i == contentsName.Count) break;
                         contentsName[i++] = content.ContentsName;
                     }
                 }

@@ -222,22 +222,35 @@ namespace Lordador.Tests
 			Assert.Equal(1, editors);
 			Assert.Equal(new[] { "Lobby" }, Rows(form, "lordadorObjectList"));
 
-			string layout = null, first = null, second = null;
-			int areas = 0;
+			string layout = null, first = null, second = null, typedFirst = null;
+			int areas = 0, typedAreas = 0;
+			Exception typing = null;
 			Ui.WhenOpen<FormEditLordadorContent>(editor =>
 			{
 				layout = Ui.Find<TextBox>(editor, "textBoxLayoutName").Text;
 				areas = Ui.Find<ComboBox>(editor, "comboBoxDisplayArea").Items.Count;
 				first = Ui.Find<TextBox>(editor, "textBoxContent1").Text;
 				second = Ui.Find<TextBox>(editor, "textBoxContent2").Text;
+				// A layout of one area typed over the stored one of two, and Enter.
+				TextBox layoutName = Ui.Find<TextBox>(editor, "textBoxLayoutName");
+				layoutName.Text = "All Screen";
+				try { typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(layoutName, new object[] { new KeyEventArgs(Keys.Return) }); }
+				catch (Exception e) { typing = e; }
+				typedAreas = Ui.Find<ComboBox>(editor, "comboBoxDisplayArea").Items.Count;
+				typedFirst = Ui.Find<TextBox>(editor, "textBoxContent1").Text;
 				Press(editor, "toolMain_Close");
 			});
 			Pick(form, "lordadorObjectList", "Lobby");
+			Timer answer = AnswerMessages(new List<string>());
 			Press(form, "toolMain_Edit");
+			answer.Stop();
 			Assert.Equal("All Screen with Telop", layout);
 			Assert.Equal(2, areas);
 			Assert.Equal("News", first);
 			Assert.Equal("Ticker", second);
+			Assert.Null(typing);
+			Assert.Equal(1, typedAreas);
+			Assert.Equal("News", typedFirst);
 			Press(form, "toolMain_Close");
 		}
 
