@@ -397,7 +397,9 @@ namespace GalleTec.EditForm
 
 		private void dgvSrc_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
 		{
-			if (e.Button == MouseButtons.Left) srcDragMousePoint = new Point(e.X, e.Y);
+			// Kept in grid coordinates, as the pointer may move on over another cell.
+			Rectangle cell = dgvSrc.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+			if (e.Button == MouseButtons.Left) srcDragMousePoint = new Point(cell.X + e.X, cell.Y + e.Y);
 			else srcDragMousePoint = Point.Empty;
 		}
 
@@ -408,8 +410,9 @@ namespace GalleTec.EditForm
 				// The drag begins only after the pointer leaves a system drag-size box centered on
 				// the press point, so plain clicks and small jitters still just select rows.
 				Rectangle dragRectangle = new Rectangle(srcDragMousePoint.X - SystemInformation.DragSize.Width / 2, srcDragMousePoint.Y - SystemInformation.DragSize.Height / 2, SystemInformation.DragSize.Width, SystemInformation.DragSize.Height);
+				Rectangle cell = dgvSrc.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
 
-				if (!dragRectangle.Contains(e.X, e.Y))
+				if (!dragRectangle.Contains(cell.X + e.X, cell.Y + e.Y))
 				{
 					DataGridView dataGridView = (DataGridView)sender;
 

@@ -307,13 +307,16 @@ namespace GalmeBex.EditForm {
 			e.PaintParts &= ~DataGridViewPaintParts.Focus;
 		}
 		private Point srcDragMousePoint = Point.Empty;
+		private int srcDragRowIndex = -1;
 		/// <summary>
-		/// A left press records where a drag may start. Any other button clears it, and Point.Empty
-		/// means no pending press.
+		/// A left press records where a drag may start, in grid coordinates, and the row pressed.
+		/// Any other button clears it, and Point.Empty means no pending press.
 		/// </summary>
 		private void dgvSrc_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e) {
 			if (e.Button == MouseButtons.Left) {
-				srcDragMousePoint = new Point(e.X, e.Y);
+				Rectangle cell = dgvSrc.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+				srcDragMousePoint = new Point(cell.X + e.X, cell.Y + e.Y);
+				srcDragRowIndex = e.RowIndex;
 			} else {
 				srcDragMousePoint = Point.Empty;
 			}
@@ -329,10 +332,13 @@ namespace GalmeBex.EditForm {
 				srcDragMousePoint.Y - SystemInformation.DragSize.Height / 2,
 				SystemInformation.DragSize.Width,
 				SystemInformation.DragSize.Height);
-				// Header cells report a negative row index. The row index is used directly on
-				// ListName, which filled the rows in the same order.
-				if (rctMove.Contains(e.X, e.Y) == false && e.RowIndex >= 0) {
-					String pName = srcDataCollections.ListName[e.RowIndex].Name;
+				// The pointer may be over another cell than the pressed one, so both points are
+				// compared in grid coordinates. Header cells report a negative row index. The
+				// pressed row index is used directly on ListName, which filled the rows in the same
+				// order.
+				Rectangle cell = dgvSrc.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+				if (rctMove.Contains(cell.X + e.X, cell.Y + e.Y) == false && srcDragRowIndex >= 0) {
+					String pName = srcDataCollections.ListName[srcDragRowIndex].Name;
 					DataGridView dgv = (DataGridView)sender;
 					dgv.DoDragDrop(pName, DragDropEffects.Copy);
 				}
