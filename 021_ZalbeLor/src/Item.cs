@@ -34,6 +34,25 @@ namespace ZalbeLor
             }
         }
 
+        // Colors set after CreatePicutre repaint at once, as Name does.
+        public Color FaceColor
+        {
+            set
+            {
+                _faceColor = value;
+                _pic.Refresh();
+            }
+        }
+
+        public Color LineColor
+        {
+            set
+            {
+                _lineColor = value;
+                _pic.Refresh();
+            }
+        }
+
         //曜日
         public System.DayOfWeek Week
         {

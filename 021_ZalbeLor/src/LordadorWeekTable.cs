@@ -100,6 +100,8 @@ namespace ZalbeLor
             set
             {
                 this.sundayColor = value;
+                // The row got its color in the constructor, so it is given the new one too.
+                this.itemList[ (int)DayOfWeek.Sunday ].FaceColor = value;
             }
          }
 
@@ -118,6 +120,7 @@ namespace ZalbeLor
             set
             {
                 this.mondayColor = value;
+                this.itemList[ (int)DayOfWeek.Monday ].FaceColor = value;
             }
         }
 
@@ -136,6 +139,7 @@ namespace ZalbeLor
             set
             {
                 this.tuesdayColor = value;
+                this.itemList[ (int)DayOfWeek.Tuesday ].FaceColor = value;
             }
         }
 
@@ -154,6 +158,7 @@ namespace ZalbeLor
             set
             {
                 this.wednesdayColor = value;
+                this.itemList[ (int)DayOfWeek.Wednesday ].FaceColor = value;
             }
         }
 
@@ -172,6 +177,7 @@ namespace ZalbeLor
             set
             {
                 this.thursdayColor = value;
+                this.itemList[ (int)DayOfWeek.Thursday ].FaceColor = value;
             }
         }
 
@@ -190,6 +196,7 @@ namespace ZalbeLor
             set
             {
                 this.fridayColor = value;
+                this.itemList[ (int)DayOfWeek.Friday ].FaceColor = value;
             }
         }
 
@@ -208,6 +215,7 @@ namespace ZalbeLor
             set
             {
                 this.saturdayColor = value;
+                this.itemList[ (int)DayOfWeek.Saturday ].FaceColor = value;
             }
         }
         /// <summary>
@@ -225,6 +233,10 @@ namespace ZalbeLor
             set
             {
                 this.lineColor = value;
+                foreach( Item weekItem in this.itemList )
+                {
+                    weekItem.LineColor = value;
+                }
             }
         }
 

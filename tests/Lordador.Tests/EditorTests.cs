@@ -371,5 +371,22 @@ namespace Lordador.Tests
 			});
 			Assert.Equal(new[] { "Holiday", "Weekday", "", "", "", "", "" }, shown);
 		}
+
+		[Fact]
+		public void TheWeekTablePaintsADayColorAndALineColorSetAfterItIsBuilt()
+		{
+			LordadorWeekTable table = new LordadorWeekTable();
+			table.SundayColor = Color.Navy;
+			table.LineColor = Color.Red;
+			Control sunday = Ui.Find<Panel>(table, "panel").Controls[0];
+			using (Bitmap shot = new Bitmap(sunday.Width, sunday.Height))
+			using (Graphics g = Graphics.FromImage(shot))
+			{
+				Raise(sunday, "OnPaint", new PaintEventArgs(g, sunday.ClientRectangle));
+				Assert.Equal(Color.Navy.ToArgb(), shot.GetPixel(sunday.Width - 10, sunday.Height / 2).ToArgb());
+				// The line between the day's name and its entry is 50 pixels in.
+				Assert.Equal(Color.Red.ToArgb(), shot.GetPixel(50, sunday.Height / 2).ToArgb());
+			}
+		}
 	}
 }
