@@ -189,10 +189,15 @@ namespace BeldeRa.ViewerKernel.ViewerParts
             bitmap.Dispose();
             bitmap = null;
 
+            // A bitmap still selected into a device context cannot be deleted, so the one the
+            // context came with is selected back first.
+            GDI32.SelectObject(hdcSrc, oldBitmap);
             GDI32.DeleteObject(hBitmap);
 
             gSrc.ReleaseHdc(hdcSrc);
             gDst.ReleaseHdc(hdcDst);
+            gSrc.Dispose();
+            gDst.Dispose();
         }
 
 
@@ -260,6 +265,8 @@ namespace BeldeRa.ViewerKernel.ViewerParts
             brushBack = null;
             brushFore.Dispose();
             brushFore = null;
+            graphics.Dispose();
+            graphics = null;
 
             xDst = 0;                      
             // Centres the strip vertically; it is negative if the text is still higher than the
