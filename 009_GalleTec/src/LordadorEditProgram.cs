@@ -39,6 +39,7 @@ namespace GalleTec
 			formEditProgram = new FormEditProgram(showLocation, showSize, editName, lordador_Data);
 			// Blocks until the edit window closes, with the given form as its owner.
 			formEditProgram.ShowDialog(form);
+			formEditProgram.Dispose();
 			formEditProgram = null;
 		}
 	}

@@ -37,9 +37,10 @@ namespace GalmeBex {
 			lordador_Data = Edit_Lordador_Data;
 
 			formEditProgramSchedule = new FormEditProgramSchedule(showLocation, showSize, editName, lordador_Data);
-			// Blocks until the dialog closes. The reference is dropped afterwards, so no form is
-			// held between calls.
+			// Blocks until the dialog closes. The dialog is disposed and the reference dropped
+			// afterwards, so no form is held between calls.
 			formEditProgramSchedule.ShowDialog(form);
+			formEditProgramSchedule.Dispose();
 			formEditProgramSchedule = null;
 		}
 		#endregion

@@ -171,6 +171,8 @@ namespace LordadorTreeViewLib
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+                CloseForm();
             if (disposing && components != null)
                 components.Dispose();
             base.Dispose(disposing);

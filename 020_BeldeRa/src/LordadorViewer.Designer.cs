@@ -61,6 +61,12 @@ namespace BeldeRa
 				components.Dispose();
 			}
 
+			// The interval timer is made by Create, outside the container.
+			if (disposing && timerInterval != null)
+			{
+				timerInterval.Dispose();
+			}
+
 			base.Dispose(disposing);
 		}
 

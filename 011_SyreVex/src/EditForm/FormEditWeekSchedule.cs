@@ -196,7 +196,7 @@ namespace SyreVex.EditForm
             //カーソル位置　タイプしやすい位置に設定
             Cursor.Position = toolMain.PointToScreen(new Point(toolMain_Close.Width / 2, toolMain_Close.Height / 2));
 
-            Cursor.Position = textBoxName.PointToScreen(textBoxName.Location);
+            Cursor.Position = textBoxName.Parent.PointToScreen(textBoxName.Location);
 
 
             // Start with no pending changes and Save disabled, whatever the constructor did while
