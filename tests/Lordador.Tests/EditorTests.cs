@@ -103,17 +103,9 @@ namespace Lordador.Tests
 			return text;
 		}
 
-		/// <summary>
-		/// Raises a protected On... event method of a control, as the window system would.
-		/// </summary>
-		private static void Raise(Control control, string method, EventArgs e)
-		{
-			typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
-		}
-
 		private static void Mouse(Control control, string method, MouseButtons button, int x, int y)
 		{
-			Raise(control, method, new MouseEventArgs(button, 1, x, y, 0));
+			Ui.Raise(control, method, new MouseEventArgs(button, 1, x, y, 0));
 		}
 
 		/// <summary>
@@ -123,9 +115,9 @@ namespace Lordador.Tests
 		private static DragDropEffects Drop(Control target, object data, Point screen)
 		{
 			DragEventArgs enter = new DragEventArgs(new DataObject(data), 0, screen.X, screen.Y, DragDropEffects.Copy, DragDropEffects.None);
-			Raise(target, "OnDragEnter", enter);
+			Ui.Raise(target, "OnDragEnter", enter);
 			if (enter.Effect != DragDropEffects.None)
-				Raise(target, "OnDragDrop", new DragEventArgs(new DataObject(data), 0, screen.X, screen.Y, DragDropEffects.Copy, enter.Effect));
+				Ui.Raise(target, "OnDragDrop", new DragEventArgs(new DataObject(data), 0, screen.X, screen.Y, DragDropEffects.Copy, enter.Effect));
 			return enter.Effect;
 		}
 
@@ -302,9 +294,9 @@ namespace Lordador.Tests
 				ContextMenuStrip menu = Field<ContextMenuStrip>(table, "contextMenuStrip");
 				Timer detailOpen = WhenOpen<FormDetail>(detail =>
 				{
-					Raise(Ui.Find<Label>(detail, "labelEndHour"), "OnClick", EventArgs.Empty);
+					Ui.Raise(Ui.Find<Label>(detail, "labelEndHour"), "OnClick", EventArgs.Empty);
 					Ui.Find<NumericUpDown>(detail, "upd").Value = 15;
-					Raise(Ui.Find<Label>(detail, "labelEndMinute"), "OnClick", EventArgs.Empty);
+					Ui.Raise(Ui.Find<Label>(detail, "labelEndMinute"), "OnClick", EventArgs.Empty);
 					Ui.Find<NumericUpDown>(detail, "upd").Value = 30;
 					Tool(detail, "toolDetail_Save").PerformClick();
 				});
@@ -382,7 +374,7 @@ namespace Lordador.Tests
 			using (Bitmap shot = new Bitmap(sunday.Width, sunday.Height))
 			using (Graphics g = Graphics.FromImage(shot))
 			{
-				Raise(sunday, "OnPaint", new PaintEventArgs(g, sunday.ClientRectangle));
+				Ui.Raise(sunday, "OnPaint", new PaintEventArgs(g, sunday.ClientRectangle));
 				Assert.Equal(Color.Navy.ToArgb(), shot.GetPixel(sunday.Width - 10, sunday.Height / 2).ToArgb());
 				// The line between the day's name and its entry is 50 pixels in.
 				Assert.Equal(Color.Red.ToArgb(), shot.GetPixel(50, sunday.Height / 2).ToArgb());

@@ -234,7 +234,7 @@ namespace Lordador.Tests
 				// A layout of one area typed over the stored one of two, and Enter.
 				TextBox layoutName = Ui.Find<TextBox>(editor, "textBoxLayoutName");
 				layoutName.Text = "All Screen";
-				try { typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(layoutName, new object[] { new KeyEventArgs(Keys.Return) }); }
+				try { Ui.Raise(layoutName, "OnKeyDown", new KeyEventArgs(Keys.Return)); }
 				catch (Exception e) { typing = e; }
 				typedAreas = Ui.Find<ComboBox>(editor, "comboBoxDisplayArea").Items.Count;
 				typedFirst = Ui.Find<TextBox>(editor, "textBoxContent1").Text;
@@ -287,7 +287,7 @@ namespace Lordador.Tests
 				// A click on the first row, then Ctrl+A, which selects every row of a list of several rows.
 				DataGridView grid = Grid(form, "list");
 				grid.CurrentCell = grid.Rows[0].Cells[1];
-				typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.A | Keys.Control) });
+				Ui.Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.A | Keys.Control));
 				Assert.Equal(1, grid.SelectedRows.Count);
 			}
 		}

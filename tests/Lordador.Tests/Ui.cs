@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Lordador.Tests
@@ -74,6 +75,14 @@ namespace Lordador.Tests
 		public static void Click(Control owner, string name)
 		{
 			Find<Button>(owner, name).PerformClick();
+		}
+
+		/// <summary>
+		/// Raises a protected On... event method of a control, as the window system would.
+		/// </summary>
+		public static void Raise(Control control, string method, EventArgs e)
+		{
+			typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
 		}
 	}
 }
