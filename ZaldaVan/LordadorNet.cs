@@ -363,7 +363,7 @@ namespace ZaldaVan
             // Only text before the first "<EOF>" is kept; anything after it, such as a second
             // frame, is dropped.
             int n = data.IndexOf(LordadorNet.ConstEOF);
-            if (n > (int)-1)
+            if (n > -1)
             {
                 sendData = data.Substring(0, n);
             }

@@ -94,7 +94,7 @@ namespace ZaldaVan.Data
             _receiveName = String.Empty;
             // -1 means no port was received. This holds only while the port element is absent:
             // when it is present but does not parse, TryParse writes 0, not -1.
-            _receivePortNo = (int)-1;
+            _receivePortNo = -1;
             XmlNode root = _receiveXml.SelectSingleNode("lordador_root");
             XmlNode content = root.SelectSingleNode("content");
             if (content != null)
@@ -119,9 +119,9 @@ namespace ZaldaVan.Data
             _sendName = String.Empty;
             // -1 marks a port that was never set; CreateResponse writes "-1" if SendPortNo was not
             // assigned first.
-            _sendPortNo = (int)-1;
+            _sendPortNo = -1;
             _receiveName = String.Empty;
-            _receivePortNo = (int)-1;
+            _receivePortNo = -1;
         }
     }
 }
