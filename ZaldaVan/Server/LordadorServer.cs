@@ -159,7 +159,7 @@ namespace ZaldaVan.Server
                                 } while (_ns.DataAvailable);
                                 // A message can arrive in several TCP segments with a gap between
                                 // them, so polling goes on until its end marker is in.
-                                if (!receiveCheck || receivedatabuf.ToString().IndexOf("<EOF>") > -1)
+                                if (!receiveCheck || receivedatabuf.ToString().IndexOf(LordadorNet.ConstEOF) > -1)
                                 {
                                     break;
                                 }
@@ -174,7 +174,7 @@ namespace ZaldaVan.Server
                             string data = receivedatabuf.ToString();
                             // A message counts as complete only if it contains the end marker; the
                             // marker is passed on to the handler.
-                            if (data.IndexOf("<EOF>") > -1)
+                            if (data.IndexOf(LordadorNet.ConstEOF) > -1)
                             {
                                 if (LordadorServerReceived != null)
                                 {
