@@ -362,10 +362,10 @@ namespace ZaldaVan
 
             // Only text before the first "<EOF>" is kept; anything after it, such as a second
             // frame, is dropped.
-            int n = data.IndexOf(LordadorNet.ConstEOF);
-            if (n > -1)
+            int eofIndex = data.IndexOf(LordadorNet.ConstEOF);
+            if (eofIndex > -1)
             {
-                sendData = data.Substring(0, n);
+                sendData = data.Substring(0, eofIndex);
             }
             return sendData;
         }

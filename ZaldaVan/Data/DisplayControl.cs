@@ -55,17 +55,17 @@ namespace ZaldaVan.Data
             XmlNode xmlNodeSendRoot = _sendXml.SelectSingleNode("lordador_root");
 
             // Each call appends another content element; earlier ones are kept.
-            XmlElement _content = _sendXml.CreateElement("content");
+            XmlElement content = _sendXml.CreateElement("content");
 
             XmlElement xmlElementSendObject = _sendXml.CreateElement("object");
             xmlElementSendObject.InnerText = _sendObjectType;
             XmlElement xmlElementSendName = _sendXml.CreateElement("name");
             xmlElementSendName.InnerText = _sendName;
 
-            _content.AppendChild(xmlElementSendObject);
-            _content.AppendChild(xmlElementSendName);
+            content.AppendChild(xmlElementSendObject);
+            content.AppendChild(xmlElementSendName);
 
-            xmlNodeSendRoot.AppendChild(_content);
+            xmlNodeSendRoot.AppendChild(content);
 
         }
 
