@@ -207,10 +207,10 @@ namespace GarsaTor
 		public I_Stack Pop()
 		{
 			// Throws ArgumentOutOfRangeException when the stack is empty.
-			I_Stack bitmap = i_StackList[0];
+			I_Stack entry = i_StackList[0];
 			i_StackList.RemoveAt(0);
 
-			return bitmap;
+			return entry;
 		}
 		
 		public void Clear()
