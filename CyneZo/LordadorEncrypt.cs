@@ -159,7 +159,7 @@ namespace CyneZo
 
         private byte[] ResizeBytesArrayKey(byte[] bytes, int newSize)
         {
-            byte[] vs = new byte[newSize];
+            byte[] resized = new byte[newSize];
             int iTo;
             if (bytes.Length <= newSize)
             {
@@ -171,10 +171,10 @@ namespace CyneZo
             }
             for (int i = 0; i < iTo; i++)
             {
-                vs[i] = bytes[i];
+                resized[i] = bytes[i];
             }
 
-            return vs;
+            return resized;
         }
 
     }
