@@ -627,11 +627,11 @@ namespace ZenlaTro.BrowserForm
                 {
                     bool same = false;
 
-                    foreach (var tmpItem in toolSub_Cmb.Items)
+                    foreach (var item in toolSub_Cmb.Items)
                     {
                         // The direct cast holds because only URL strings are ever inserted into
                         // the list.
-                        if (url == (string)tmpItem)
+                        if (url == (string)item)
                         {
                             same = true;
                             break;
