@@ -146,8 +146,7 @@ namespace WelriZo
         /// </summary>
         public string GetViewTime()
         {
-            string time = GetStartTime() + " - " + GetEndTime();
-            return time;
+            return GetStartTime() + " - " + GetEndTime();
         }
 
 
@@ -375,7 +374,6 @@ namespace WelriZo
 
         void _pic_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            PictureBox pb = (PictureBox)sender;
             // Double click toggles edit mode; leaving it is where listeners hear about the change.
             if (_activate)
             {
@@ -456,23 +454,19 @@ namespace WelriZo
 
         private string GetStartTime()
         {
-            string retval;
             // Minutes to "h:mm"; 545 becomes "9:05". Hours are not wrapped, so 1500 shows "25:00".
             int hour = _startTime / 60;
             int min = _startTime % 60;
 
-            retval = hour.ToString() + ":" + min.ToString("00");
-            return retval;
+            return hour.ToString() + ":" + min.ToString("00");
         }
 
         private string GetEndTime()
         {
-            string retval;
             int hour = _endTime / 60;
             int min = _endTime % 60;
 
-            retval = hour.ToString() + ":" + min.ToString("00");
-            return retval;
+            return hour.ToString() + ":" + min.ToString("00");
         }
 
         private void DisplayString(Graphics g)

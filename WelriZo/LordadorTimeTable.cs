@@ -454,8 +454,7 @@ namespace WelriZo
                         // Twelve labels per hour, from :00 to :55.
                         for (int k = 0; k < timeWidth; k += 5)
                         {
-                            String l = j + ":" + k.ToString("00");
-                            timeList.Add(l);
+                            timeList.Add(j + ":" + k.ToString("00"));
                         }
                     }
                     break;

@@ -46,8 +46,6 @@ namespace WelriZo
             {
                 string text = (string)e.Data.GetData(typeof(string));
 
-                Panel targetPanel = (Panel)sender;
-
                 // マウスの位置を取得
                 Point dropPosition = new Point(e.X, e.Y);
 
