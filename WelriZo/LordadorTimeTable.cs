@@ -425,36 +425,36 @@ namespace WelriZo
                 case TimeListMode.List60:
                     for (int i = 0; i < 24; i++)
                     {
-                        String j = i.ToString("00");
-                        timeList.Add(j + ":00");
+                        String hour = i.ToString("00");
+                        timeList.Add(hour + ":00");
                     }
                     break;
                 case TimeListMode.List30:
                     for (int i = 0; i < 24; i++)
                     {
-                        String j = i.ToString("00");
-                        timeList.Add(j + ":00");
-                        timeList.Add(j + ":30");
+                        String hour = i.ToString("00");
+                        timeList.Add(hour + ":00");
+                        timeList.Add(hour + ":30");
                     }
                     break;
                 case TimeListMode.List15:
                     for (int i = 0; i < 24; i++)
                     {
-                        String j = i.ToString("00");
-                        timeList.Add(j + ":00");
-                        timeList.Add(j + ":15");
-                        timeList.Add(j + ":30");
-                        timeList.Add(j + ":45");
+                        String hour = i.ToString("00");
+                        timeList.Add(hour + ":00");
+                        timeList.Add(hour + ":15");
+                        timeList.Add(hour + ":30");
+                        timeList.Add(hour + ":45");
                     }
                     break;
                 case TimeListMode.List5:
                     for (int i = 0; i < 24; i++)
                     {
-                        String j = i.ToString("00");
+                        String hour = i.ToString("00");
                         // Twelve labels per hour, from :00 to :55.
                         for (int k = 0; k < timeWidth; k += 5)
                         {
-                            timeList.Add(j + ":" + k.ToString("00"));
+                            timeList.Add(hour + ":" + k.ToString("00"));
                         }
                     }
                     break;
@@ -495,12 +495,12 @@ namespace WelriZo
             Graphics g = Graphics.FromImage(bitmap);
 
             // 背景を描画
-            SolidBrush sb1 = new SolidBrush(this.BackColor);
-            g.FillRectangle(sb1, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
-            sb1.Dispose();
+            SolidBrush backBrush = new SolidBrush(this.BackColor);
+            g.FillRectangle(backBrush, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
+            backBrush.Dispose();
 
             // 文字色描画ブラシ作成
-            SolidBrush sb = new SolidBrush(Color.Black);
+            SolidBrush textBrush = new SolidBrush(Color.Black);
             // 文字描画フォント作成
             Font font = new Font(this.Font.FontFamily, 16.0f);
 
@@ -508,13 +508,13 @@ namespace WelriZo
             int locationX = 0;
             int locationY = 0;
 
-            SolidBrush sb2 = new SolidBrush(alternateColor1);
-            SolidBrush sb3 = new SolidBrush(alternateColor2);
-            Pen p = new Pen(lineColor);
+            SolidBrush alternateBrush1 = new SolidBrush(alternateColor1);
+            SolidBrush alternateBrush2 = new SolidBrush(alternateColor2);
+            Pen linePen = new Pen(lineColor);
 
             for (int i = 0; i < timeList.Count; i++)
             {
-                g.DrawString(timeList[i], font, sb, locationX, locationY);
+                g.DrawString(timeList[i], font, textBrush, locationX, locationY);
 
                 // Width is reduced by 1 because DrawRectangle draws the right edge at x + width,
                 // and this keeps that edge inside the bitmap.
@@ -522,26 +522,26 @@ namespace WelriZo
                 // 交互に色を塗る
                 if ((i % 2) == 0)
                 {
-                    g.FillRectangle(sb2, recTable);
+                    g.FillRectangle(alternateBrush1, recTable);
                 }
                 else
                 {
-                    g.FillRectangle(sb3, recTable);
+                    g.FillRectangle(alternateBrush2, recTable);
                 }
-                g.DrawRectangle(p, recTable);
+                g.DrawRectangle(linePen, recTable);
                 
                 locationY += ToDot(GetMinute());
             }
-            sb2.Dispose();
-            sb3.Dispose();
+            alternateBrush1.Dispose();
+            alternateBrush2.Dispose();
 
             // The last row's bottom edge falls one pixel below the bitmap, so it is drawn here on
             // the final pixel row.
-            g.DrawLine(p, locationX + timeWidth, bitmap.Height - 1, bitmap.Width, bitmap.Height - 1);
-            p.Dispose();
+            g.DrawLine(linePen, locationX + timeWidth, bitmap.Height - 1, bitmap.Width, bitmap.Height - 1);
+            linePen.Dispose();
 
             font.Dispose();
-            sb.Dispose();
+            textBrush.Dispose();
             g.Dispose();
 
             picBase.Image = bitmap;
