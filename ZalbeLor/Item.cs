@@ -131,8 +131,8 @@ namespace ZalbeLor
         /// </summary>
         private void DisplayString(System.Drawing.Graphics g)
         {
-            System.Drawing.Font ft1 = new System.Drawing.Font("MS UI Gothic",16,System.Drawing.FontStyle.Bold);
-            System.Drawing.Font ft2 = new System.Drawing.Font("MS UI Gothic",16);
+            System.Drawing.Font dayFont = new System.Drawing.Font("MS UI Gothic",16,System.Drawing.FontStyle.Bold);
+            System.Drawing.Font nameFont = new System.Drawing.Font("MS UI Gothic",16);
 
             System.Drawing.StringFormat drawFormat = new System.Drawing.StringFormat();
             drawFormat.Alignment = System.Drawing.StringAlignment.Near;
@@ -145,20 +145,20 @@ namespace ZalbeLor
                                        this._pic.ClientRectangle.Height);
             // The day label is laid out over the full width but is left-aligned, so short
             // abbreviations stay inside the 50 px column left of the divider line.
-            g.DrawString(this.strDayOfWeek, ft1, System.Drawing.Brushes.Black,
+            g.DrawString(this.strDayOfWeek, dayFont, System.Drawing.Brushes.Black,
                                             new System.Drawing.Rectangle(0, 0, this._pic.Width, this._pic.Height),
                                             drawFormat);
-            g.DrawString(this._name, ft2, System.Drawing.Brushes.Black,
+            g.DrawString(this._name, nameFont, System.Drawing.Brushes.Black,
                                             new System.Drawing.Rectangle(weekWidth, 0, this._pic.Width - weekWidth, this._pic.Height),
                                             drawFormat);
             drawBrush.Dispose();
             drawBrush = null;
 
-            ft1.Dispose();
-            ft1 = null;
+            dayFont.Dispose();
+            dayFont = null;
 
-            ft2.Dispose();
-            ft2 = null;
+            nameFont.Dispose();
+            nameFont = null;
 
             drawFormat.Dispose();
             drawFormat = null;
