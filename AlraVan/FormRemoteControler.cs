@@ -539,11 +539,11 @@ namespace AlraVan {
 					break;
 				}
 				foreach(PageItem pageItem in pageItemList) {
-					object[] o = new object[3];
-					o[0] = null;
-					o[1] = pageItem.Name;
-					o[2] = pageItem.ObjectType;
-					dgv.Rows.Add(o);
+					object[] rowValues = new object[3];
+					rowValues[0] = null;
+					rowValues[1] = pageItem.Name;
+					rowValues[2] = pageItem.ObjectType;
+					dgv.Rows.Add(rowValues);
 				}
 				// Old indices point into the previous list, so the selection is cleared and Play
 				// disabled.
