@@ -1362,7 +1362,7 @@ namespace GalviRex
 
         /// <summary>
         /// Telop content shows its Time as a count followed by the localized times unit. Web, Image
-        /// and Etc content read Time as seconds, truncated to whole seconds, and format it as
+        /// and Etc content read Time as whole seconds and format it as
         /// h:mm:ss; for example 3725 becomes "1:02:05". Hours are not wrapped at 24. Other types
         /// show the raw value followed by " (?)".
         /// </summary>
@@ -1379,7 +1379,7 @@ namespace GalviRex
                 case "Web":
                 case "Image":
                 case "Etc":
-                    int inputTimer = (int)content.Time;
+                    int inputTimer = content.Time;
                     int hourTime = inputTimer / (60 * 60);
                     int minTime = (inputTimer % (60 * 60)) / 60;
                     int secTime = inputTimer % (60);
@@ -1887,11 +1887,11 @@ namespace GalviRex
                 //---------------------------------------------
                 //2-1：全画面、その下にテロップ
                 //---------------------------------------------
-                wakuLS2 = new Layout(0.0f, 0.0f, 1.0f, (heightStandard - kizyunHeight) / (float)heightStandard, FileType_System);
+                wakuLS2 = new Layout(0.0f, 0.0f, 1.0f, (heightStandard - kizyunHeight) / heightStandard, FileType_System);
                 layout.Add(wakuLS2);
                 // The telop band starts at y = 0.84375 and is 0.15625 high, so the two frames tile
                 // the screen with no gap.
-                wakuLS2 = new Layout(0.0f, (heightStandard - kizyunHeight) / (float)heightStandard, 1.0f, kizyunHeight / (float)heightStandard, FileType_System);
+                wakuLS2 = new Layout(0.0f, (heightStandard - kizyunHeight) / heightStandard, 1.0f, kizyunHeight / heightStandard, FileType_System);
                 layout.Add(wakuLS2);
 
                 layout.Save();
@@ -1912,17 +1912,17 @@ namespace GalviRex
                 //---------------------------------------------
                 //3-1：右：標準ディスプレイ３つ
                 //---------------------------------------------
-                wakuLS3 = new Layout(0.0f, 0.0f, (widthStandard - kizyunWidth) / (float)widthStandard, 1.0f, FileType_System);
+                wakuLS3 = new Layout(0.0f, 0.0f, (widthStandard - kizyunWidth) / widthStandard, 1.0f, FileType_System);
                 layout.Add(wakuLS3);
 
                 // Two stacked right-hand frames, each 0.375 wide and half the screen high. The
                 // upper one starts at y = 0, the lower one at y = 0.5.
-                wakuLS3 = new Layout((widthStandard - kizyunWidth) / (float)widthStandard, 0.0f,
-                                     kizyunWidth / (float)widthStandard, (heightStandard / 2.0f) / heightStandard, FileType_System);
+                wakuLS3 = new Layout((widthStandard - kizyunWidth) / widthStandard, 0.0f,
+                                     kizyunWidth / widthStandard, (heightStandard / 2.0f) / heightStandard, FileType_System);
                 layout.Add(wakuLS3);
 
-                wakuLS3 = new Layout((widthStandard - kizyunWidth) / (float)widthStandard, (heightStandard / 2.0f) / heightStandard,
-                                     kizyunWidth / (float)widthStandard, (heightStandard / 2.0f) / heightStandard, FileType_System);
+                wakuLS3 = new Layout((widthStandard - kizyunWidth) / widthStandard, (heightStandard / 2.0f) / heightStandard,
+                                     kizyunWidth / widthStandard, (heightStandard / 2.0f) / heightStandard, FileType_System);
                 layout.Add(wakuLS3);
 
                 layout.Save();
@@ -1944,20 +1944,20 @@ namespace GalviRex
                 //4-1：右標準ディスプレイ３、その下にテロップ
                 //---------------------------------------------
 
-                wakuLS4 = new Layout(0.0f, 0.0f, (widthStandard - kizyunWidth) / (float)widthStandard, (heightStandard - kizyunHeight) / (float)heightStandard, FileType_System);
+                wakuLS4 = new Layout(0.0f, 0.0f, (widthStandard - kizyunWidth) / widthStandard, (heightStandard - kizyunHeight) / heightStandard, FileType_System);
                 layout.Add(wakuLS4);
 
                 // Each right-hand frame is (1024-160)/2 = 432 px, which is 0.421875 of the height.
                 // The lower one starts at y = 0.421875.
-                wakuLS4 = new Layout((widthStandard - kizyunWidth) / (float)widthStandard, 0.0f, kizyunWidth / (float)widthStandard,
-                                     ((heightStandard - kizyunHeight) / 2.0f) / (float)heightStandard, FileType_System);
+                wakuLS4 = new Layout((widthStandard - kizyunWidth) / widthStandard, 0.0f, kizyunWidth / widthStandard,
+                                     ((heightStandard - kizyunHeight) / 2.0f) / heightStandard, FileType_System);
                 layout.Add(wakuLS4);
-                wakuLS4 = new Layout((widthStandard - kizyunWidth) / (float)widthStandard, ((heightStandard - kizyunHeight) / 2.0f) / (float)heightStandard, kizyunWidth / (float)widthStandard,
-                                     ((heightStandard - kizyunHeight) / 2.0f) / (float)heightStandard, FileType_System);
+                wakuLS4 = new Layout((widthStandard - kizyunWidth) / widthStandard, ((heightStandard - kizyunHeight) / 2.0f) / heightStandard, kizyunWidth / widthStandard,
+                                     ((heightStandard - kizyunHeight) / 2.0f) / heightStandard, FileType_System);
                 layout.Add(wakuLS4);
 
                 // The telop band spans the full width below all three frames.
-                wakuLS4 = new Layout(0.0f, (heightStandard - kizyunHeight) / (float)heightStandard, 1.0f, kizyunHeight / (float)heightStandard, FileType_System);
+                wakuLS4 = new Layout(0.0f, (heightStandard - kizyunHeight) / heightStandard, 1.0f, kizyunHeight / heightStandard, FileType_System);
                 layout.Add(wakuLS4);
 
                 layout.Save();
