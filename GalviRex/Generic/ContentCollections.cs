@@ -173,8 +173,7 @@ namespace GalviRex.Generic
                         // ここからジェネリック化の無理やり
                         // 汚いけど、ジェネリクスメソッド使用時にコンストラクタが引数なしであることを保証できないので仕方なく。
                         // ジェネリクスを使用してもコンストラクタの引数を指定するインターフェースを取得できないためやむなく。
-                        T d = item;
-                        Type t = d.GetType();
+                        Type t = item.GetType();
                         // The method is looked up on the runtime type of each item, then invoked
                         // on it.
                         MethodInfo mi = t.GetMethod(ConstGetNodeString);

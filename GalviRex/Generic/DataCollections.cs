@@ -108,8 +108,7 @@ namespace GalviRex.Generic
 				// index entry and attribute are registered.
 				ContentCollections<T> collections = new ContentCollections<T>(folder, Name);
 				indexFile.AddIndexFile(Name);
-				LordadorAttribute at = new LordadorAttribute(folder, Name, FileType);
-				attribute.Add(at);
+				attribute.Add(new LordadorAttribute(folder, Name, FileType));
 				status = true;
 			}
 			return (status);
@@ -242,8 +241,7 @@ namespace GalviRex.Generic
 			}
 			foreach (System.IO.FileInfo fi in files)
 			{
-				string uri = bkupFolder + Path.DirectorySeparatorChar + fi.Name;
-				fi.CopyTo(uri);
+				fi.CopyTo(bkupFolder + Path.DirectorySeparatorChar + fi.Name);
 			}
 			// ********************************************************
 
@@ -253,8 +251,7 @@ namespace GalviRex.Generic
 			// to the index.
 			foreach (IndexFile.NameStatus ns in indexFile.NameList)
 			{
-				LordadorAttribute ca = new LordadorAttribute(folder, ns.Name);
-				attribute.Add(ca);
+				attribute.Add(new LordadorAttribute(folder, ns.Name));
 			}
 			{
 				// The first index entry is loaded at start-up only if it is in normal state;

@@ -96,9 +96,7 @@ namespace GalviRex.SystemSettings
             int intHour = intValue / 3600;
             int intMinuit = (intValue % 3600) / 60;
             int intSecond = intValue % 60;
-            string strValue = intHour.ToString("D") + ":" + intMinuit.ToString("D2") + ":" + intSecond.ToString("D2");
-
-            return strValue;
+            return intHour.ToString("D") + ":" + intMinuit.ToString("D2") + ":" + intSecond.ToString("D2");
         }
 
         public FormMediaPalyerDevelopSettings(System.Windows.Forms.Form owner, Lordador_Data baseClass, LordadorMediaPlayerDevelopSettings lordadorMediaPlayerDevelopSettings)

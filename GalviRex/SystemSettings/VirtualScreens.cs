@@ -149,9 +149,8 @@ namespace GalviRex.SystemSettings
                     int.TryParse(xmlNodeTagHeight.InnerText, out height);
                 }
 
-                VirtualScreen virtualScreen = new VirtualScreen(name, width, height);
                 // Entries are kept in file order and duplicates are not removed.
-                virtualScreenList.Add(virtualScreen);
+                virtualScreenList.Add(new VirtualScreen(name, width, height));
             }
         }
 

@@ -25,8 +25,7 @@ namespace GalviRex.Trace
 			if (streamWriter != null)
 			{
 				string writeString;
-				DateTime dateTime = DateTime.Now;
-				writeString = dateTime.ToString();
+				writeString = DateTime.Now.ToString();
 
 				writeString = writeString + ": " + category + ": " + title +
 					": " + message + ": " + code.ToString();

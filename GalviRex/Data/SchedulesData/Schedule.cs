@@ -15,9 +15,7 @@ namespace GalviRex.Data.SchedulesData
         public string GetNodeString()
         {
             // Schedule data has no fields yet, so its node string is always empty.
-            string Result = string.Empty;
-
-            return Result;
+            return string.Empty;
         }
         /// <summary>
         /// 스케줄 데이터를 읽습니다.

@@ -90,8 +90,7 @@ namespace GalviRex.Data.WeekScheduleData
             System.Xml.XmlNode dayOfWeeknode = node.SelectSingleNode(ConstTagDayOfWeek); 
             if (dayOfWeeknode != null) 
             {
-                string str = dayOfWeeknode.InnerText;
-                switch (str)
+                switch (dayOfWeeknode.InnerText)
                 {
                     case "Sunday":
                         day = DayOfWeek.Sunday;
