@@ -317,10 +317,10 @@ namespace GalviRex.Common
 					{
 						name = nameNode.InnerText;
 					}
-					System.Xml.XmlNode fileType = fatherNode.SelectSingleNode(ConstTagFileType);
-					if (fileType != null)
+					System.Xml.XmlNode fileTypeNode = fatherNode.SelectSingleNode(ConstTagFileType);
+					if (fileTypeNode != null)
 					{
-						int.TryParse(fileType.InnerText, out this.fileType);
+						int.TryParse(fileTypeNode.InnerText, out this.fileType);
 					}
 					System.Xml.XmlNode createNode = fatherNode.SelectSingleNode(ConstTagCreate);
 					if (createNode != null)

@@ -73,16 +73,16 @@ namespace GalviRex.SystemSettings
 
         private void CreateVirtualScreenFile(string CreatePath)
         {
-            XmlTextWriter writer_schedule = new XmlTextWriter(CreatePath, System.Text.Encoding.Unicode);
-            writer_schedule.Formatting = System.Xml.Formatting.Indented;
-            writer_schedule.WriteStartDocument();
-            writer_schedule.WriteComment("Lordador Virtual Screen List");
+            XmlTextWriter xmlWriter = new XmlTextWriter(CreatePath, System.Text.Encoding.Unicode);
+            xmlWriter.Formatting = System.Xml.Formatting.Indented;
+            xmlWriter.WriteStartDocument();
+            xmlWriter.WriteComment("Lordador Virtual Screen List");
 
-            writer_schedule.WriteStartElement(ConstTagLordador_Root);
-            writer_schedule.WriteEndElement();
+            xmlWriter.WriteStartElement(ConstTagLordador_Root);
+            xmlWriter.WriteEndElement();
 
-            writer_schedule.WriteEndDocument();
-            writer_schedule.Close();
+            xmlWriter.WriteEndDocument();
+            xmlWriter.Close();
         }
         private void Save(string SavePath)
         {
@@ -95,26 +95,26 @@ namespace GalviRex.SystemSettings
             virtualScreenXmlNode.RemoveAll();
             foreach (VirtualScreen virtualScreen in virtualScreenList)
             {
-                System.Xml.XmlElement xmlRootNode;
-                System.Xml.XmlElement xmlNodeTagStatus;
+                System.Xml.XmlElement xmlNodeMonitor;
+                System.Xml.XmlElement xmlNodeTagName;
                 System.Xml.XmlElement xmlNodeTagWidth;
                 System.Xml.XmlElement xmlNodeTagHeight;
 
-                xmlRootNode = virtualScreenXmlDoc.CreateElement(ConstTagNode);
+                xmlNodeMonitor = virtualScreenXmlDoc.CreateElement(ConstTagNode);
 
-                xmlNodeTagStatus = virtualScreenXmlDoc.CreateElement(ConstTagName);
-                xmlNodeTagStatus.InnerText = virtualScreen.Name;
-                xmlRootNode.AppendChild(xmlNodeTagStatus);
+                xmlNodeTagName = virtualScreenXmlDoc.CreateElement(ConstTagName);
+                xmlNodeTagName.InnerText = virtualScreen.Name;
+                xmlNodeMonitor.AppendChild(xmlNodeTagName);
 
                 xmlNodeTagWidth = virtualScreenXmlDoc.CreateElement(ConstTagWidth);
                 xmlNodeTagWidth.InnerText = virtualScreen.Width.ToString();
-                xmlRootNode.AppendChild(xmlNodeTagWidth);
+                xmlNodeMonitor.AppendChild(xmlNodeTagWidth);
 
                 xmlNodeTagHeight = virtualScreenXmlDoc.CreateElement(ConstTagHeight);
                 xmlNodeTagHeight.InnerText = virtualScreen.Height.ToString();
-                xmlRootNode.AppendChild(xmlNodeTagHeight);
+                xmlNodeMonitor.AppendChild(xmlNodeTagHeight);
 
-                virtualScreenXmlNode.AppendChild(xmlRootNode);
+                virtualScreenXmlNode.AppendChild(xmlNodeMonitor);
             }
 
             Static.DocumentReadWrite.SaveDocument(SavePath, virtualScreenXmlDoc);

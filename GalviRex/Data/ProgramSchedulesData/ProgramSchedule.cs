@@ -48,21 +48,21 @@ namespace GalviRex.Data.ProgramSchedulesData
 			_start = 0;
 			_time = 0;
 			_name = string.Empty;
-			XmlNode node01 = Node.SelectSingleNode(ConstTagStart);
-			if(node01 != null)
+			XmlNode startNode = Node.SelectSingleNode(ConstTagStart);
+			if(startNode != null)
 			{
 				// A failed parse sets the value to 0.
-				Int32.TryParse(node01.InnerText, out _start);
+				Int32.TryParse(startNode.InnerText, out _start);
 			}
-			XmlNode node02 = Node.SelectSingleNode(ConstTagTime);
-			if(node02!=null)
+			XmlNode timeNode = Node.SelectSingleNode(ConstTagTime);
+			if(timeNode!=null)
 			{
-				Int32.TryParse(node02.InnerText, out _time);
+				Int32.TryParse(timeNode.InnerText, out _time);
 			}
-			XmlNode node03 = Node.SelectSingleNode(ConstTagName);
-			if(node03 != null)
+			XmlNode nameNode = Node.SelectSingleNode(ConstTagName);
+			if(nameNode != null)
 			{
-				_name = node03.InnerText;
+				_name = nameNode.InnerText;
 			}
 		}
 		//***********************************
