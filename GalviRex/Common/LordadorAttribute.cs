@@ -70,13 +70,13 @@ namespace GalviRex.Common
 				// only 0 and 1 are protected.
 				switch (fileType)
 				{
-					case 0:
+					case Lordador_Data.FileType_System:
 						return "System";
-					case 1:
+					case Lordador_Data.FileType_Demonstration:
 						return "Demonstration";
-					case 10:
+					case Lordador_Data.FileType_User:
 						return "User";
-					case 20:
+					case Lordador_Data.FileType_DisplayData:
 						return "Display Data";
 					default:
 						return "???";
