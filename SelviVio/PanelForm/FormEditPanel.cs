@@ -281,12 +281,9 @@ namespace SelviVio.PanelForm
 		{
 			lordadorObjectType = ObjectType;
 
-			DataCollections<GalviRex.Data.PlayersData.Player> PD = lordador_Data.PlayerData;
-			ContentCollections<GalviRex.Data.PlayersData.Player> PC = PD.Inquire(lordador_Data.MyComputerNameIs);
-			GalviRex.Data.PlayersData.Player PA = PC.ContentList[0];
+			GalviRex.Data.PlayersData.Player player = lordador_Data.PlayerData.Inquire(lordador_Data.MyComputerNameIs).ContentList[0];
 
-			Point f = new Point((PA.Width / 2) - (Width / 2), (PA.Height / 2) - (Height / 2));
-			Location = f;
+			Location = new Point((player.Width / 2) - (Width / 2), (player.Height / 2) - (Height / 2));
 
 			InitiallizeList();
 			// Load lists the asked type only on the first show; a panel shown again lists it here.
@@ -351,8 +348,7 @@ namespace SelviVio.PanelForm
 						// Screen.AllScreens, starting at its origin.
 						starpt = new Point(0, 0);
 						Screen[] sc = Screen.AllScreens;
-						Rectangle sbs = sc[0].Bounds;
-						starsz = new Size(sbs.Width, sc[0].Bounds.Height);
+						starsz = new Size(sc[0].Bounds.Width, sc[0].Bounds.Height);
 						lordadorEditLayout.ShowForm(this, starpt, starsz, Name, lordador_Data);
 						lordadorObjectList.ListRefresh(ObjectType);
 					}
