@@ -288,9 +288,7 @@ namespace GalleTec.EditForm
 					int Minute = (TimeData % 3600) / 60;
 					int Second = TimeData % 60;
 
-					string TimeString = Hour.ToString("D") + ":" + Minute.ToString("D2") + ":" + Second.ToString("D2");
-
-					dgvDst[e.ColumnIndex, e.RowIndex].Value = TimeString;
+					dgvDst[e.ColumnIndex, e.RowIndex].Value = Hour.ToString("D") + ":" + Minute.ToString("D2") + ":" + Second.ToString("D2");
 				}
 			}
 		}
@@ -304,8 +302,7 @@ namespace GalleTec.EditForm
 		{
 			if (dgvDst.Columns[e.ColumnIndex].Name.Equals(ConstDstTime) && e.FormattedValue.ToString() != string.Empty)
 			{
-				string Data = e.FormattedValue.ToString();
-				int Time = CheckTime(Data, e.RowIndex);
+				int Time = CheckTime(e.FormattedValue.ToString(), e.RowIndex);
 
 				if (Time < 0)
 				{
