@@ -415,10 +415,10 @@ namespace GalleTec.EditForm
 
 					string[] selectedData = new string[dataGridView.SelectedRows.Count];
 					// Fills the array from the last SelectedRows entry to the first.
-					int Data = dataGridView.SelectedRows.Count - 1;
+					int selectedIndex = dataGridView.SelectedRows.Count - 1;
 
-					for (int i = 0; i < dataGridView.SelectedRows.Count; i++, Data--)
-						selectedData[i] = dataGridView.SelectedRows[Data].Cells[ConstSrcName].Value.ToString();
+					for (int i = 0; i < dataGridView.SelectedRows.Count; i++, selectedIndex--)
+						selectedData[i] = dataGridView.SelectedRows[selectedIndex].Cells[ConstSrcName].Value.ToString();
 
 					dataGridView.DoDragDrop(selectedData, DragDropEffects.Copy);
 				}
