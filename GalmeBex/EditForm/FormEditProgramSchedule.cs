@@ -186,15 +186,13 @@ namespace GalmeBex.EditForm {
 				//データを追加する場合
 				{
 
-					Item itimAdd;
 					foreach (ProgramSchedule prog in psContentCollections.ContentList) {
 						// Stored entries hold a start and a duration, while timetable items hold a
 						// start and an end. A start of 10:00 with a time of 0:30 becomes an item
 						// ending at 10:30.
-						itimAdd = new Item(prog.Start,
+						lordadorTimeTable.AddItem(new Item(prog.Start,
 							prog.Start + prog.Time,
-							prog.Name, lordadorTimeTable.GetColor());
-						lordadorTimeTable.AddItem(itimAdd);
+							prog.Name, lordadorTimeTable.GetColor()));
 					}
 				}
 			}
@@ -263,12 +261,10 @@ namespace GalmeBex.EditForm {
 			// schedule too.
 			if (contentCollections != null) { contentCollections.RemoveAll(); }
 
-			ProgramSchedule prog;
 			foreach (Item itm in lordadorTimeTable.ItemList) {
 				// The saved duration is end minus start, the inverse of the conversion made when
 				// loading.
-				prog = new ProgramSchedule(itm.StartTime, itm.EndTime - itm.StartTime, itm.Name);
-				contentCollections.Add(prog);
+				contentCollections.Add(new ProgramSchedule(itm.StartTime, itm.EndTime - itm.StartTime, itm.Name));
 			}
 			dataCollections.Save(editName);
 
