@@ -355,8 +355,7 @@ namespace SyreVex.EditForm
                 if (read.Name != String.Empty)
                 {
                     // One entry per named day item, tagged with that item's Week.
-                    WeekSchedule edit = new WeekSchedule(read.Name, read.Week);
-                    contentCollections.Add(edit);
+                    contentCollections.Add(new WeekSchedule(read.Name, read.Week));
                 }                
             }
             // Nothing is written to storage until this call.
