@@ -52,11 +52,11 @@ namespace SyreVex.EditForm
             dataCollections = lordador_Data.WeekScheduleData;
 
             //メニュー
-            ToolStripProfessionalRenderer r = new ToolStripProfessionalRenderer(lordador_Data.LordadorColor.LordadorRenderer);
+            ToolStripProfessionalRenderer renderer = new ToolStripProfessionalRenderer(lordador_Data.LordadorColor.LordadorRenderer);
             // Square corners; the renderer is shared by the toolbar and the context menu.
-            r.RoundedEdges = false;
-            toolMain.Renderer = r;
-            contextMenuStrip.Renderer = r;
+            renderer.RoundedEdges = false;
+            toolMain.Renderer = renderer;
+            contextMenuStrip.Renderer = renderer;
 
             //表示色
             this.BackColor = lordador_Data.LordadorColor.FaceColor;
@@ -444,13 +444,13 @@ namespace SyreVex.EditForm
             if ((srcDragMousePoint != Point.Empty) && (e.Button == MouseButtons.Left))
             {
                 //マウス押された位置からSystemInformation.DragSizeだけ離れるとドラッグ開始とする
-                Rectangle r = new Rectangle(srcDragMousePoint.X - (SystemInformation.DragSize.Width / 2),
-                                            srcDragMousePoint.Y - (SystemInformation.DragSize.Height / 2),
-                                            SystemInformation.DragSize.Width,
-                                            SystemInformation.DragSize.Height);
+                Rectangle dragRectangle = new Rectangle(srcDragMousePoint.X - (SystemInformation.DragSize.Width / 2),
+                                                        srcDragMousePoint.Y - (SystemInformation.DragSize.Height / 2),
+                                                        SystemInformation.DragSize.Width,
+                                                        SystemInformation.DragSize.Height);
 
                 // RowIndex is -1 on the column header, which has no list entry.
-                if (r.Contains(e.X, e.Y) == false && e.RowIndex >= 0)
+                if (dragRectangle.Contains(e.X, e.Y) == false && e.RowIndex >= 0)
                 {
                     // Rows were filled in ListName order, so the row index is also the list index.
                     string data = srcDataCollections.ListName[e.RowIndex].Name;
