@@ -1,8 +1,0 @@
-using GalviRex;
-using GalviRex.Common;
-using GalviRex.Generic;
-using GalviRex.Static;
-
-namespace LordadorDisplayDataLib
-{
-}
