@@ -14,7 +14,7 @@ namespace LordadorDisplayDataLib
   public class DisplayDataList : IDisposable
   {
     // ステータス変更イベントハンドラ
-    private eventDisplayDataListStatusChanged d;
+    private eventDisplayDataListStatusChanged statusChanged;
     
     // 画面制御モード
     public enum ControlMode
@@ -61,9 +61,9 @@ namespace LordadorDisplayDataLib
       // Synchronized locks on the instance, so concurrent subscribe and unsubscribe calls do not
       // lose a handler from the delegate chain.
       [MethodImpl(MethodImplOptions.Synchronized)]
-      add { d += value; }
+      add { statusChanged += value; }
       [MethodImpl(MethodImplOptions.Synchronized)]
-      remove { d -= value; }
+      remove { statusChanged -= value; }
     }
 
     // 情報オブジェクトの種類を取得する
@@ -480,9 +480,9 @@ namespace LordadorDisplayDataLib
     private void Fire(string status)
     {
       // With no subscriber the status is dropped.
-      if (d != null)
+      if (statusChanged != null)
       {
-        d(this, status);
+        statusChanged(this, status);
       }
     }
   }

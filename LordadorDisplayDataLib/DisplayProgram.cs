@@ -184,12 +184,12 @@ namespace LordadorDisplayDataLib
                 // silently. The resulting list can therefore be shorter than the file.
                 if (nameNode != null && timeNode != null)
                 {
-                    string name1 = nameNode.InnerText;
+                    string itemName = nameNode.InnerText;
                     int time = 0;
 
                     if (Int32.TryParse(timeNode.InnerText, out time) == true)
                     {
-                        DisplayProgramItem item = new DisplayProgramItem(lordador_Data, name1, time);
+                        DisplayProgramItem item = new DisplayProgramItem(lordador_Data, itemName, time);
                         XmlNode accountNode = node.SelectSingleNode(ConstTagAccount);
                         bool account = false;
                         if (accountNode != null) bool.TryParse(accountNode.InnerText, out account);
@@ -485,14 +485,14 @@ namespace LordadorDisplayDataLib
                 // integer, are skipped without notice.
                 if (nameNode != null && startNode != null && timeNode != null)
                 {
-                    string name1 = nameNode.InnerText;
+                    string itemName = nameNode.InnerText;
                     int start = 0;
                     int time = 0;
 
                     if (Int32.TryParse(startNode.InnerText, out start) == true)
                         if (Int32.TryParse(timeNode.InnerText, out time) == true)
                         {
-                            DisplayProgramScheduleItem item = new DisplayProgramScheduleItem(lordador_Data, name1, start, time);
+                            DisplayProgramScheduleItem item = new DisplayProgramScheduleItem(lordador_Data, itemName, start, time);
                             _displayProgramScheduleItemList.Add(item);
                         }
                 }

@@ -60,11 +60,11 @@ namespace LordadorDisplayDataLib
             // Returns the first item whose CheckDisplayTime() result is false, or null when the
             // list is empty or every item returns true.
             DisplayWeekScheduleItem dwsi = null;
-            foreach (DisplayWeekScheduleItem o in _displayWeekScheduleItemList)
+            foreach (DisplayWeekScheduleItem item in _displayWeekScheduleItemList)
             {
-                if (o.CheckDisplayTime() == false)
+                if (item.CheckDisplayTime() == false)
                 {
-                    dwsi = o;
+                    dwsi = item;
                     break;
                 }
             }
@@ -147,7 +147,7 @@ namespace LordadorDisplayDataLib
                 // Nodes missing either a name or a week element are skipped silently.
                 if (nameNode != null && weekNode != null)
                 {
-                    string n = nameNode.InnerText;
+                    string itemName = nameNode.InnerText;
                     string week = weekNode.InnerText;
                     DayOfWeek day;
 
@@ -188,7 +188,7 @@ namespace LordadorDisplayDataLib
                             break;
                     }
 
-                    DisplayWeekScheduleItem dwsi = new DisplayWeekScheduleItem(lordador_Data, n, day);
+                    DisplayWeekScheduleItem dwsi = new DisplayWeekScheduleItem(lordador_Data, itemName, day);
                     _displayWeekScheduleItemList.Add(dwsi);
                 }
             }
@@ -239,19 +239,19 @@ namespace LordadorDisplayDataLib
             // a later step throws.
             DocumentReadWrite.SaveDocument(filename, xmlDoc);
 
-            foreach (string n in programNameList)
+            foreach (string itemName in programNameList)
             {
                 DisplayProgramSchedule dpsc = new DisplayProgramSchedule(lordador_Data);
                 if (mode == ControlMode.Display)
                 {
-                    dpsc.CreateDisplayData(n, DisplayProgramSchedule.ControlMode.Display);
+                    dpsc.CreateDisplayData(itemName, DisplayProgramSchedule.ControlMode.Display);
                 }
                 else
                 {
                     // Only Distribution mode forwards the child's status to this object's
                     // listeners. Display mode creates children without reporting their progress.
                     dpsc.StatusChanged += new eventDisplayProgramScheduleStatusChanged(displayProgramSchedule_StatusChanged);
-                    dpsc.CreateDisplayData(n, DisplayProgramSchedule.ControlMode.Distribution);
+                    dpsc.CreateDisplayData(itemName, DisplayProgramSchedule.ControlMode.Distribution);
                 }
             }
         }
