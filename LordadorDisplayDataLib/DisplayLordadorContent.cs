@@ -156,9 +156,7 @@ namespace LordadorDisplayDataLib
                 contentList.Add(content);
             }
 
-            DisplayAreaData displayAreaData = new DisplayAreaData(layout, contentList);
-
-            return displayAreaData;
+            return new DisplayAreaData(layout, contentList);
         }
 
         /// <summary>

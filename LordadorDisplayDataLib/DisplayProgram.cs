@@ -71,12 +71,10 @@ namespace LordadorDisplayDataLib
             if (_controlMode == ControlMode.Display)
             {
                 _folder = lordador_Data.DisplayDataProgramFolder;
-                string displayUnitMemoFolder = lordador_Data.DisplayDataLocalFolder;
             }
             else
             {
                 _folder = lordador_Data.DistributeDisplayDataProgramFolder;
-                string displayUnitMemoFolder = lordador_Data.DistributeDisplayDataLocalFolder;
             }
             //コンテンツの作成
             Create(_folder, _name, _controlMode);

@@ -47,19 +47,16 @@ namespace LordadorDisplayDataLib
             // between.
             _timeMode = TimeMode.Stop;
 
-            int start, end;
             DateTime dateTime = DateTime.Now;
             // Minutes since midnight, e.g. 13:45 gives 825.
             int nowTime = dateTime.Hour * 60 + dateTime.Minute;
 
             // The end minute is exclusive: with start 600 and time 30, the item shows from 600 to
             // 629.
-            end = _endTime - 1;            
-            if (nowTime <= end)
+            if (nowTime <= _endTime - 1)
             {
                 _timeMode = TimeMode.Wait;
-                start = _startTime;
-                if (start <= nowTime)
+                if (_startTime <= nowTime)
                 {
                     _timeMode = TimeMode.Display;
                 }
