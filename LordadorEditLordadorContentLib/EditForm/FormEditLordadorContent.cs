@@ -337,7 +337,7 @@ namespace LordadorEditLordadorContentLib.EditForm
             }
             contentsName = new List<string>();
 
-            for (int i = 0; i < (int)lordador_Data.Mode.ContentItemMax; i++)
+            for (int i = 0; i < lordador_Data.Mode.ContentItemMax; i++)
             {
                 contentsName.Add(string.Empty);
             }
@@ -1014,7 +1014,7 @@ namespace LordadorEditLordadorContentLib.EditForm
 
             // The grid has a fixed ContentItemMax rows, and previewed entries are written from row
             // 0, so a content item must not have more entries than that.
-            dgv.RowCount = (int)lordador_Data.Mode.ContentItemMax;
+            dgv.RowCount = lordador_Data.Mode.ContentItemMax;
             
             dgv.Columns[ConstType].HeaderText = lordador_Data.RmString("strType");
             dgv.Columns[ConstName].HeaderText = lordador_Data.RmString("strName");
