@@ -302,8 +302,7 @@ namespace LordadorEditLordadorContentLib.EditForm
                     // so index 0 is listed as area 1.
                     pictureBoxLayoutView.Controls.Add(pictureBox[i++]);
 
-                    string areaName = lordador_Data.RmString("strDisplayArea");
-                    comboBoxDisplayArea.Items.Add(areaName + (i).ToString());
+                    comboBoxDisplayArea.Items.Add(lordador_Data.RmString("strDisplayArea") + i.ToString());
                     panelContentView.Enabled = true;
                 }
 
@@ -384,7 +383,7 @@ namespace LordadorEditLordadorContentLib.EditForm
                 int labelWidth = 43;
                 label.Width = labelWidth;
 
-                label.Text = (L).ToString();
+                label.Text = L.ToString();
                 label.Dock = DockStyle.Left;
                 label.Click += new EventHandler(labelNo_Click);
 
@@ -513,7 +512,7 @@ namespace LordadorEditLordadorContentLib.EditForm
 
             for (int j = 0; j < viewContentNo; j++)
             {
-                contentNoLabel[j].Text = (i).ToString();
+                contentNoLabel[j].Text = i.ToString();
                 i++;
             }
 
@@ -983,10 +982,9 @@ namespace LordadorEditLordadorContentLib.EditForm
             int viewAreaNo = 1;
             foreach (string name in contentsName)
             {
-                LordadorContent lordadorContent = new LordadorContent(layoutName,
-                                                             viewAreaNo++,
-                                                             name);
-                contentCollections.Add(lordadorContent);
+                contentCollections.Add(new LordadorContent(layoutName,
+                                                           viewAreaNo++,
+                                                           name));
             }
 
             dataCollections.Save(editName);
@@ -1031,8 +1029,7 @@ namespace LordadorEditLordadorContentLib.EditForm
 
         private void comboBoxDisplayArea_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int i = comboBoxDisplayArea.SelectedIndex;
-            RefleshContentView(contentsName[i]);
+            RefleshContentView(contentsName[comboBoxDisplayArea.SelectedIndex]);
         }
 
         ///<summary>
