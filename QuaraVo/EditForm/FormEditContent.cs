@@ -96,20 +96,20 @@ namespace QuaraVo.EditForm {
 			editName = EditName;
 			lordador_Data = Edit_Lordador_Data;
 			dataCollections = lordador_Data.ContentData;
-			ToolStripProfessionalRenderer testRenderer = new ToolStripProfessionalRenderer(lordador_Data.LordadorColor.LordadorRenderer);
-			testRenderer.RoundedEdges = false;
-			this.toolMain.Renderer = testRenderer;
+			ToolStripProfessionalRenderer renderer = new ToolStripProfessionalRenderer(lordador_Data.LordadorColor.LordadorRenderer);
+			renderer.RoundedEdges = false;
+			this.toolMain.Renderer = renderer;
 
 			this.BackColor = lordador_Data.LordadorColor.FaceColor;
 			this.toolMain_Close.ForeColor = lordador_Data.LordadorColor.ExitColor;
 
-			this.contextMenuWeb.Renderer = testRenderer;
+			this.contextMenuWeb.Renderer = renderer;
 			this.contextMenuWeb.BackColor = lordador_Data.LordadorColor.FaceColor;
-			this.contextMenuTelop.Renderer = testRenderer;
+			this.contextMenuTelop.Renderer = renderer;
 			this.contextMenuTelop.BackColor = lordador_Data.LordadorColor.FaceColor;
-			this.contextMenuImage.Renderer = testRenderer;
+			this.contextMenuImage.Renderer = renderer;
 			this.contextMenuImage.BackColor = lordador_Data.LordadorColor.FaceColor;
-			this.contextMenuEtc.Renderer = testRenderer;
+			this.contextMenuEtc.Renderer = renderer;
 			this.contextMenuEtc.BackColor = lordador_Data.LordadorColor.FaceColor;
 			
 			this.StartPosition = FormStartPosition.Manual;

@@ -30,9 +30,9 @@ namespace QuaraVo.SettingForm {
             // editContent only. The caller's item changes only if it takes EditContent back.
             editContent = new Content(Edit_Content.Type, Edit_Content.Title, Edit_Content.Link, Edit_Content.TelopAttribute, Edit_Content.Time, Edit_Content.Cache);
             InitializeComponent();
-            ToolStripProfessionalRenderer r = new ToolStripProfessionalRenderer(lordador_Data.LordadorColor.LordadorRenderer);
-            r.RoundedEdges = false;
-            this.toolMainSetting.Renderer = r;
+            ToolStripProfessionalRenderer renderer = new ToolStripProfessionalRenderer(lordador_Data.LordadorColor.LordadorRenderer);
+            renderer.RoundedEdges = false;
+            this.toolMainSetting.Renderer = renderer;
 
             this.BackColor = lordador_Data.LordadorColor.FaceColor;
             this.toolMainSetting_Close.ForeColor = lordador_Data.LordadorColor.ExitColor;
