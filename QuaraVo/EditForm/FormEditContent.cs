@@ -1269,7 +1269,7 @@ namespace QuaraVo.EditForm {
 			int typeNo = cb.SelectedIndex < 0 ? -1 : (int)this.typeTable.Rows[cb.SelectedIndex]["Value"];
 			if(contentList[rowIndex].Type != contentList[rowIndex].GetTypeName(typeNo)) {
 				contentList[rowIndex].Type = contentList[rowIndex].GetTypeName(typeNo);
-				if(contentList[rowIndex].Type == contentList[rowIndex].GetTypeName(2)) {
+				if(contentList[rowIndex].Type == contentList[rowIndex].GetTypeName((int)Content.ContentType.Image)) {
 					contentList[rowIndex].Local = true;
 				} else {
 					contentList[rowIndex].Local = false;
