@@ -258,8 +258,7 @@ namespace QuaraVo.EditForm {
 			// list index equals row index everywhere. This needs DgvInitialize to have set
 			// RowCount first.
 			for(int count=contentList.Count; count < dgv.RowCount; count++) {
-				Content listContent = new Content("Unknow", string.Empty, string.Empty, null, -1, string.Empty);
-				this.contentList.Add(listContent);
+				this.contentList.Add(new Content("Unknow", string.Empty, string.Empty, null, -1, string.Empty));
 			}
 		}
 
@@ -1293,14 +1292,12 @@ namespace QuaraVo.EditForm {
 		}
 		
 		int TimeCellDataCheck(DataGridViewCell Cell) {
-			int intValue = -1;
-			return intValue;
+			return -1;
 		}
 		
 		void dgv_DragOver(object sender, DragEventArgs e) {
-			Point p = new Point(e.X, e.Y);
-			Point q = dgv.PointToClient(p);
-			HitTestInfo hitInfo = dgv.HitTest(q.X, q.Y);
+			Point clientPoint = dgv.PointToClient(new Point(e.X, e.Y));
+			HitTestInfo hitInfo = dgv.HitTest(clientPoint.X, clientPoint.Y);
 			
 			e.Effect = DragDropEffects.None;
 			
@@ -1351,9 +1348,8 @@ namespace QuaraVo.EditForm {
 		/// file drops.
 		/// </summary>
 		void dgv_DragDrop(object sender, DragEventArgs e) {
-			Point p = new Point(e.X, e.Y);
-			Point q = dgv.PointToClient(p);
-			HitTestInfo hitInfo = dgv.HitTest(q.X, q.Y);
+			Point clientPoint = dgv.PointToClient(new Point(e.X, e.Y));
+			HitTestInfo hitInfo = dgv.HitTest(clientPoint.X, clientPoint.Y);
 			
 			if(e.Data.GetDataPresent(typeof(I_Stack))) {
 				if((e.Effect & DragDropEffects.Copy) == DragDropEffects.Copy) {

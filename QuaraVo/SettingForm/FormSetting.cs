@@ -297,8 +297,7 @@ namespace QuaraVo.SettingForm {
             // Filter needs the "description|pattern" form, so ImageFilter must supply the rest
             // after this label. Otherwise setting Filter throws ArgumentException.
             ofd.Filter = "画像" + lordador_Data.ImageFilter;
-            DialogResult result = ofd.ShowDialog(this);
-            if (result == DialogResult.OK) {
+            if (ofd.ShowDialog(this) == DialogResult.OK) {
                 string iName = ofd.FileName;
                 FileInfo fileInfo = new FileInfo(iName);
                 // Only files whose attributes are exactly Archive or exactly Normal are taken. Any
