@@ -188,9 +188,8 @@ namespace RallaBex.EditForm
             displaySize                         = panelBase.Size;
             float Ratio                         = 1.00f;
 
-            foreach (float d in virtualRatio)
+            foreach (float VirtualRatio in virtualRatio)
             {
-                float VirtualRatio              = (float)d;
                 int width                       = (int)((float)Data.Width * VirtualRatio);
                 int height                      = (int)((float)Data.Height * VirtualRatio);
 
@@ -319,8 +318,7 @@ namespace RallaBex.EditForm
                 {
                     // RefreshViewInArea has already selected index 0, so the spinners show that
                     // same area.
-                    ViewInArea frontView        = areaList[0];
-                    UpdControlRefresh(frontView);
+                    UpdControlRefresh(areaList[0]);
 
                     if (panelSelect.Enabled == false)
                     {
@@ -480,8 +478,7 @@ namespace RallaBex.EditForm
             VirtualScreens          virtualScreen = lordador_Data.VirtualScreenList;
             foreach(VirtualScreens.VirtualScreen Screen in virtualScreen.VirtualScreenList)
             {
-                String              strScreen = "W:" + Screen.Width + " H:" + Screen.Height + " " + Screen.Name;
-                toolSub_cmbVirtualScreen.Items.Add(strScreen);
+                toolSub_cmbVirtualScreen.Items.Add("W:" + Screen.Width + " H:" + Screen.Height + " " + Screen.Name);
             }
             // This handler is attached here in code rather than in the designer file.
             toolSub_Remove.DropDownItemClicked      += new ToolStripItemClickedEventHandler(toolSub_Remove_DropDownItemClicked);

@@ -181,16 +181,14 @@ namespace RallaBex.EditForm
         {
             // The stored fractions are scaled to the virtual screen size. For example, 0.25 × 1920
             // gives 480. The int cast truncates.
-            Point point = new Point((int)(this.layout.Left * this.virtualSize.Width), (int)(this.layout.Top * this.virtualSize.Height));
-            return point;
+            return new Point((int)(this.layout.Left * this.virtualSize.Width), (int)(this.layout.Top * this.virtualSize.Height));
         }
 
         /// <summary>仮想エリアのサイズを返す</summary>
         /// <returns>仮想エリアのサイズ</returns>
         public Size VirtualAreaSize()
         {
-            Size size = new Size((int)(this.layout.Width * this.virtualSize.Width), (int)(this.layout.Height * this.virtualSize.Height));
-            return size;
+            return new Size((int)(this.layout.Width * this.virtualSize.Width), (int)(this.layout.Height * this.virtualSize.Height));
         }
 
         /// <summary>エリア部品を前面に持ってくる</summary>
