@@ -331,7 +331,7 @@ namespace RallaBex.EditForm
                 // This is the size the box would have after applying this move's delta. It is
                 // checked against the 32-pixel minimum before anything is changed, so a drag can
                 // never shrink the box below 32 x 32.
-                Size tmpSize = new Size(this.areaBox.Width, this.areaBox.Height);
+                Size newSize = new Size(this.areaBox.Width, this.areaBox.Height);
 
                 switch (this.mouseMode)
                 {
@@ -345,18 +345,18 @@ namespace RallaBex.EditForm
                         this.AreaMoving(this);
                         break;
                     case MouseMode.TopLeft:
-                        tmpSize.Width += (e.X - this.mousePoint.X) * -1;
-                        tmpSize.Height += (e.Y - this.mousePoint.Y) * -1;
+                        newSize.Width += (e.X - this.mousePoint.X) * -1;
+                        newSize.Height += (e.Y - this.mousePoint.Y) * -1;
 
                         // Corner modes check each axis on its own. When one direction reaches the
                         // 32-pixel minimum, the other can still resize.
-                        if (32 <= tmpSize.Width)
+                        if (32 <= newSize.Width)
                         {
                             this.areaBox.Left += e.X - this.mousePoint.X;
                             this.areaBox.Width += (e.X - this.mousePoint.X) * -1;
                         }
 
-                        if (32 <= tmpSize.Height)
+                        if (32 <= newSize.Height)
                         {
                             this.areaBox.Top += e.Y - this.mousePoint.Y;
                             this.areaBox.Height += (e.Y - this.mousePoint.Y) * -1;
@@ -367,10 +367,10 @@ namespace RallaBex.EditForm
                         this.AreaResize(this);
                         break;
                     case MouseMode.Left:
-                        tmpSize.Width += (e.X - this.mousePoint.X) * -1;
+                        newSize.Width += (e.X - this.mousePoint.X) * -1;
 
                         // Edge modes check both axes, although only the width changes here.
-                        if (32 <= tmpSize.Width && 32 <= tmpSize.Height)
+                        if (32 <= newSize.Width && 32 <= newSize.Height)
                         {
                             this.areaBox.Left += e.X - this.mousePoint.X;
                             this.areaBox.Width += (e.X - this.mousePoint.X) * -1;
@@ -381,16 +381,16 @@ namespace RallaBex.EditForm
                         this.AreaResize(this);
                         break;
                     case MouseMode.BottomLeft:
-                        tmpSize.Width += (e.X - this.mousePoint.X) * -1;
-                        tmpSize.Height += e.Y - this.mousePoint.Y;
+                        newSize.Width += (e.X - this.mousePoint.X) * -1;
+                        newSize.Height += e.Y - this.mousePoint.Y;
 
-                        if (32 <= tmpSize.Width)
+                        if (32 <= newSize.Width)
                         {
                             this.areaBox.Left += e.X - this.mousePoint.X;
                             this.areaBox.Width += (e.X - this.mousePoint.X) * -1;
                         }
 
-                        if (32 <= tmpSize.Height)
+                        if (32 <= newSize.Height)
                         {
                             this.areaBox.Height += e.Y - this.mousePoint.Y;
                             // The bottom edge moves away from the box origin, so the press point
@@ -407,9 +407,9 @@ namespace RallaBex.EditForm
                         this.AreaResize(this);
                         break;
                     case MouseMode.Bottom:
-                        tmpSize.Height += e.Y - this.mousePoint.Y;
+                        newSize.Height += e.Y - this.mousePoint.Y;
 
-                        if (32 <= tmpSize.Width && 32 <= tmpSize.Height)
+                        if (32 <= newSize.Width && 32 <= newSize.Height)
                         {
                             this.areaBox.Height += e.Y - this.mousePoint.Y;
                             // The whole press point is reset because only the bottom edge moves
@@ -421,10 +421,10 @@ namespace RallaBex.EditForm
                         this.AreaResize(this);
                         break;
                     case MouseMode.BottomRight:
-                        tmpSize.Width += e.X - this.mousePoint.X;
-                        tmpSize.Height += e.Y - this.mousePoint.Y;
+                        newSize.Width += e.X - this.mousePoint.X;
+                        newSize.Height += e.Y - this.mousePoint.Y;
 
-                        if (32 <= tmpSize.Width)
+                        if (32 <= newSize.Width)
                         {
                             this.areaBox.Width += e.X - this.mousePoint.X;
                             // X and Y are reset separately, so an axis held at the minimum keeps
@@ -432,7 +432,7 @@ namespace RallaBex.EditForm
                             this.mousePoint.X = e.Location.X;
                         }
 
-                        if (32 <= tmpSize.Height)
+                        if (32 <= newSize.Height)
                         {
                             this.areaBox.Height += e.Y - this.mousePoint.Y;
                             this.mousePoint.Y = e.Location.Y;
@@ -442,9 +442,9 @@ namespace RallaBex.EditForm
                         this.AreaResize(this);
                         break;
                     case MouseMode.Right:
-                        tmpSize.Width += e.X - this.mousePoint.X;
+                        newSize.Width += e.X - this.mousePoint.X;
 
-                        if (32 <= tmpSize.Width && 32 <= tmpSize.Height)
+                        if (32 <= newSize.Width && 32 <= newSize.Height)
                         {
                             this.areaBox.Width += e.X - this.mousePoint.X;
                             this.mousePoint = e.Location;
@@ -454,16 +454,16 @@ namespace RallaBex.EditForm
                         this.AreaResize(this);
                         break;
                     case MouseMode.TopRight:
-                        tmpSize.Width += e.X - this.mousePoint.X;
-                        tmpSize.Height += (e.Y - this.mousePoint.Y) * -1;
+                        newSize.Width += e.X - this.mousePoint.X;
+                        newSize.Height += (e.Y - this.mousePoint.Y) * -1;
 
-                        if (32 <= tmpSize.Width)
+                        if (32 <= newSize.Width)
                         {
                             this.areaBox.Width += e.X - this.mousePoint.X;
                             this.mousePoint.X = e.Location.X;
                         }
 
-                        if (32 <= tmpSize.Height)
+                        if (32 <= newSize.Height)
                         {
                             this.areaBox.Top += e.Y - this.mousePoint.Y;
                             this.areaBox.Height += (e.Y - this.mousePoint.Y) * -1;
@@ -474,9 +474,9 @@ namespace RallaBex.EditForm
                         this.AreaResize(this);
                         break;
                     case MouseMode.Top:
-                        tmpSize.Height += (e.Y - this.mousePoint.Y) * -1;
+                        newSize.Height += (e.Y - this.mousePoint.Y) * -1;
 
-                        if (32 <= tmpSize.Width && 32 <= tmpSize.Height)
+                        if (32 <= newSize.Width && 32 <= newSize.Height)
                         {
                             this.areaBox.Top += e.Y - this.mousePoint.Y;
                             this.areaBox.Height += (e.Y - this.mousePoint.Y) * -1;
