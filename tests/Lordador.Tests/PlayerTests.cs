@@ -49,7 +49,8 @@ namespace Lordador.Tests
 		public void ALordadorContentShowsEachContentForItsTimeBesideItsTelop()
 		{
 			TestData.Make(data.ContentData, "Images", new Content("Image", "A", imageA, null, 1, ""), new Content("Image", "B", imageB, null, 1, ""));
-			TestData.Make(data.ContentData, "Telop", new Content("Telop", "T", "Welcome", new TelopAttributeClass(), 0, ""));
+			// A telop saved without its detail setting holds no colours.
+			TestData.Make(data.ContentData, "Telop", new Content("Telop", "T", "Welcome", null, 0, ""));
 			TestData.Make(data.LordadorContentData, "LC",
 				new LordadorContent { LayoutName = "All Screen with Telop", No = 1, ContentsName = "Images" },
 				new LordadorContent { LayoutName = "All Screen with Telop", No = 2, ContentsName = "Telop" });

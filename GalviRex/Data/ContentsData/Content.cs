@@ -113,7 +113,8 @@ namespace GalviRex.Data.ContentsData
 			_cache = Text(Node, ConstTagCache, string.Empty);
 			bool.TryParse(Text(Node, ConstTagLocal, "False"), out _local);
 			_localPath = Text(Node, ConstTagLocalPath, string.Empty);
-			_telopAttribute = null;
+			// A telop saved without its detail setting plays in the default telop colours.
+			_telopAttribute = (TypeNo == ContentTypeClass.ContentTypeNo.CONTENT_TYPE_TELOP) ? new TelopAttributeClass() : null;
 			int foreColor, backColor, fontSize;
 			if (int.TryParse(Text(Node, ConstTagForeColor, string.Empty), out foreColor)
 				&& int.TryParse(Text(Node, ConstTagBackColor, string.Empty), out backColor)
