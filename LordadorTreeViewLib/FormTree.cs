@@ -368,6 +368,7 @@ namespace LordadorTreeViewLib
             this.treeView.Size = new System.Drawing.Size(518, 441);
             this.treeView.TabIndex = 1;
             this.treeView.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.treeView_NodeMouseClick);
+            this.treeView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.treeView_MouseDown);
             // 
             // contextMenuStrip
             // 
@@ -862,6 +863,16 @@ namespace LordadorTreeViewLib
             // A right click does not change the TreeView's selection by itself. Selecting here
             // lets contextMenuStrip_Opening see the node that was clicked.
             treeView.SelectedNode = e.Node;
+        }
+
+        /// <summary>
+        /// Under Mono the context menu opens on the right button's press, before NodeMouseClick:
+        /// the node under the pointer is selected on the press too, so that the menu edits it.
+        /// </summary>
+        private void treeView_MouseDown(object sender, MouseEventArgs e)
+        {
+            TreeNode node = treeView.GetNodeAt(e.Location);
+            if (e.Button == MouseButtons.Right && node != null) treeView.SelectedNode = node;
         }
 
         /// <summary>

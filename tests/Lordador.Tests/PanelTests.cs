@@ -176,8 +176,12 @@ namespace Lordador.Tests
 				edited = Ui.Find<TextBox>(editor, "textBoxName").Text;
 				Press(editor, "toolMain_Close");
 			});
-			view.SelectedNode = lordadorContent;
-			view.ContextMenuStrip.Show(view, System.Drawing.Point.Empty);
+			// A right press on the node opens the menu on it, whatever was selected before.
+			view.SelectedNode = lordadorContent.Parent;
+			lordadorContent.EnsureVisible();
+			System.Drawing.Rectangle bounds = lordadorContent.Bounds;
+			Ui.Raise(view, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, bounds.X + 2, bounds.Y + 2, 0));
+			view.ContextMenuStrip.Show(view, bounds.Location);
 			view.ContextMenuStrip.Items["contextMenuStrip_Edit"].PerformClick();
 			Assert.Equal("LC1", edited);
 			Assert.True(tree.IsDisposed);
