@@ -276,7 +276,9 @@ namespace GalleTec.EditForm
 				DateTime Time;
 				if (DateTime.TryParseExact(Data, new string[] { @"H':'m':'s", @"m':'s" }, DateTimeFormatInfo.InvariantInfo, DateTimeStyles.None, out Time))  //H:mm:ss が入ってる時
 				{
-					dgvDst[e.ColumnIndex, e.RowIndex].Value = Time.ToString(@"H':'mm':'ss");
+					// Value is written only when it changes: each write repaints the cell and formats it again.
+					string TimeString = Time.ToString(@"H':'mm':'ss");
+					if (TimeString != Data) dgvDst[e.ColumnIndex, e.RowIndex].Value = TimeString;
 				}
 				else //s が入ってる時
 				{

@@ -241,6 +241,13 @@ namespace Lordador.Tests
 				name = Ui.Find<TextBox>(form, "textBoxName").Text;
 				DataGridView list = Ui.Find<DataGridView>(form, "dgvDst");
 				effect = Drop(list, new[] { "Morning", "Evening" }, list.PointToScreen(new Point(20, 40)));
+				// Once painted, the times are not written again: each write formats the cell anew.
+				Ui.Until(() => false, 1);
+				int writes = 0;
+				list.CellValueChanged += delegate { writes++; };
+				list.Invalidate();
+				Ui.Until(() => false, 1);
+				Assert.Equal(0, writes);
 				foreach (string bad in new[] { "2:00:00", "soon" })
 					refusals.Add(Answer(() => SetTime(list, 0, bad), "button_Ok"));
 				SetTime(list, 0, "1:30");
