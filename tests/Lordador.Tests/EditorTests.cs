@@ -345,13 +345,17 @@ namespace Lordador.Tests
 			Edit<FormEditWeekSchedule>(owner => editor.ShowForm(owner, EditLocation, EditSize, string.Empty, data), form =>
 			{
 				name = Ui.Find<TextBox>(form, "textBoxName").Text;
-				Panel days = Ui.Find<Panel>(Ui.Find<LordadorWeekTable>(form, "weekTable"), "panel");
+				LordadorWeekTable table = Ui.Find<LordadorWeekTable>(form, "weekTable");
+				// The table stands beside the program schedule list, as tall as it, as the designer places them.
+				DataGridView list = Ui.Find<DataGridView>(form, "dgvSrc");
+				Assert.Equal(new[] { list.Top, list.Bottom }, new[] { table.Top, table.Bottom });
+				Panel days = Ui.Find<Panel>(table, "panel");
 				int row = days.Height / 7;
 				Func<DayOfWeek, Point> day = d => new Point(days.Width / 2, (int)d * row + row / 2);
 				Func<DayOfWeek, Point> screen = d => days.PointToScreen(day(d));
 				Drop(days, "Weekday", screen(DayOfWeek.Monday));
 				Drop(days, "Weekday", screen(DayOfWeek.Tuesday));
-				Drop(days, "Holiday", screen(DayOfWeek.Sunday));
+				Drop(days, "Holiday", screen(DayOfWeek.Saturday));
 				// Tuesday's entry is removed through its context menu.
 				Control tuesday = days.GetChildAtPoint(day(DayOfWeek.Tuesday));
 				Mouse(tuesday, "OnMouseDown", MouseButtons.Right, 10, 10);
@@ -360,7 +364,7 @@ namespace Lordador.Tests
 			});
 
 			WeekSchedule[] saved = Saved(data.WeekScheduleData, name).ToArray();
-			Assert.Equal(new[] { "Sunday Holiday", "Monday Weekday" }, saved.Select(w => w.Week + " " + w.Name).ToArray());
+			Assert.Equal(new[] { "Monday Weekday", "Saturday Holiday" }, saved.Select(w => w.Week + " " + w.Name).ToArray());
 
 			string[] shown = null;
 			Edit<FormEditWeekSchedule>(owner => editor.ShowForm(owner, EditLocation, EditSize, name, data), form =>
@@ -368,7 +372,7 @@ namespace Lordador.Tests
 				shown = Ui.Find<LordadorWeekTable>(form, "weekTable").ItemList.Select(i => i.Name).ToArray();
 				Tool(form, "toolMain_Close").PerformClick();
 			});
-			Assert.Equal(new[] { "Holiday", "Weekday", "", "", "", "", "" }, shown);
+			Assert.Equal(new[] { "", "Weekday", "", "", "", "", "Holiday" }, shown);
 		}
 
 		[Fact]
